@@ -1,0 +1,96 @@
+using Ralsalio.ValsaRen.Maci;
+using System;
+
+namespace Domain.Helpers
+{
+    /// <summary>
+    /// One shape for log records from both device generations; every field is a string and is never
+    /// null after construction.
+    /// </summary>
+    public class LocalLogEntry
+    {
+        public string Id { get; set; }
+        public string Date { get; set; }
+        public string Action { get; set; }
+        public string Status { get; set; }
+        public string UserId { get; set; }
+
+        public LocalLogEntry()
+        {
+            Id          = string.Empty;
+            Date        = string.Empty;
+            Action      = string.Empty;
+            Status      = string.Empty;
+            UserId      = string.Empty;
+        }
+
+        /// <summary>
+        /// Throws NotSupportedException for any entry type not handled below.
+        /// </summary>
+        static public LocalLogEntry FromMaciLogEntry(ILogEntry logEntry)
+        {
+            return new LocalLogEntry(logEntry);
+        }
+
+        private LocalLogEntry(ILogEntry logEntry)
+        {
+            var entryType = logEntry.GetLogEntryType();            
+            switch (entryType)
+            {
+                case EntryType.ENTRY_TYPE_MA_2G_AUTHENTICATION:
+                    // With "as", a record whose type does not match its reported entry type gives
+                    // null, and the next call throws NullReferenceException.
+                    var authLogEntry = logEntry as IMa2gAuthenticationLogEntry;
+                    // MA2G records carry no unique id, so Id stays empty; only MA5G entries fill
+                    // it.
+                    Id = string.Empty;
+                    Date = authLogEntry.GetDate();
+                    // MA2G actions get fixed labels, while MA5G uses the device's action enum
+                    // name, so code comparing Action must expect both forms.
+                    Action = "AUTHENTICATION";
+                    var authResult = authLogEntry.GetResult();
+                    Status = authResult.ToString();
+                    UserId = authLogEntry.GetUserId();
+                    break;
+
+                case EntryType.ENTRY_TYPE_MA_2G_IDENTIFICATION:
+                    var identLogEntry = logEntry as IMa2gIdentificationLogEntry;
+                    Id = string.Empty;
+                    Date = identLogEntry.GetDate();
+                    Action = "IDENTIFICATION";
+                    var identResult = identLogEntry.GetResult();
+                    Status = identResult.ToString();
+                    UserId = identLogEntry.GetUserId();
+                    break;
+
+                case EntryType.ENTRY_TYPE_MA_2G_BIO_EVENT:
+                    var bioLogEntry = logEntry as Ma2gIdentificationLogEntry;
+                    Id = string.Empty;
+                    Date = bioLogEntry.GetDate();
+                    Action = "BIO_EVENT";
+                    var bioResult = bioLogEntry.GetResult();
+                    Status = bioResult.ToString();
+                    UserId = bioLogEntry.GetUserId();
+                    break;
+
+                case EntryType.ENTRY_TYPE_MA_5G_TRANSACTION:
+                    var ma5GLogEntry = logEntry as IMa5gTransactionLogEntry;
+                    Id = ma5GLogEntry.GetUniqueId();
+                    Date = ma5GLogEntry.GetDate();
+                    var action = ma5GLogEntry.GetAction();
+                    Action = action.ToString();
+                    var actionStatus = ma5GLogEntry.GetActionStatus();
+                    Status = actionStatus.ToString();
+                    UserId = ma5GLogEntry.GetUserId();
+                    break;
+
+                // Undefined and any newer entry types are rejected rather than mapped to an empty
+                // entry.
+                case EntryType.ENTRY_TYPE_UNDEFINED:
+                default:
+                    var errorText = string.Format("The log entry type '{0}' is not supported.", entryType);
+                    throw new NotSupportedException(errorText);
+            }
+        }
+    }
+}
