@@ -4,12 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Ralsalio.ValsaRen.Maci.Errors;
-using Ralsalio.ValsaRen.Maci.Protocol;
-using RALSALIO.ValsaRen.Maci.Device;
-using RALSALIO.ValsaRen.Maci.Events;
-using Ralsalio.ValsaRen.ExtCards.IClass;
-using Ralsalio.ValsaRen.ExtCards.MifareClassic;
 
 namespace GarnoTra {
 	public partial class FormMath : Form {

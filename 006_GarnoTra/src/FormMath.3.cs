@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Linq;
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.LogConfiguration;
 
 namespace GarnoTra
 {

@@ -20,10 +20,6 @@ namespace GarnoTra
     using TasksAsync = System.Threading.Tasks;
 
     using Ralsalio.ValsaRen.Maci;
-    using Ralsalio.ValsaRen.Maci.Diagnostic;
-    using Ralsalio.ValsaRen.Maci.Configuration;
-    using Ralsalio.ValsaRen.Maci.Bio;
-    using Ralsalio.ValsaRen.Maci.Database;
     #endregion
 
     public partial class FormMath : System.Windows.Forms.Form

@@ -4,16 +4,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.Proxies;
-using Ralsalio.ValsaRen.Maci.Proxies.BioManager;
-using Ralsalio.ValsaRen.Maci.Proxies.Configuration;
-using Ralsalio.ValsaRen.Maci.Proxies.Database;
-using Ralsalio.ValsaRen.Maci.Proxies.Encoder;
-using Ralsalio.ValsaRen.Maci.Proxies.ExternalLink;
-using Ralsalio.ValsaRen.Maci.Proxies.KeyMgt;
-using Ralsalio.ValsaRen.Maci.Proxies.LogProxy;
-using Ralsalio.ValsaRen.Maci.Proxies.ScheduleManager;
-using Ralsalio.ValsaRen.Maci.Proxies.UserInterface;
 
 namespace GarnoTra
 {

@@ -1,7 +1,4 @@
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.Callbacks;
-using Ralsalio.ValsaRen.Maci.Events;
-using Ralsalio.ValsaRen.Maci.Exceptions;
 using System.Security;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -118,7 +115,8 @@ namespace GarnoTra
         MA_J_Series,
         MA_VP_Series,
         MA_500_Series,
-        MA_SIGMA_Series
+        MA_SIGMA_Series,
+        MA_200_Series
     };
 
     internal enum DesfireCipher
@@ -181,6 +179,7 @@ namespace GarnoTra
         /// New key ids go above the marker comment, so OSDP_BASE keeps the value zero.
         /// </summary>
         OSDP_BASE,
+        AES,
         // Add new OSDP AES key id's above this line!
     };
 

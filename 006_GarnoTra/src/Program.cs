@@ -27,8 +27,11 @@ namespace GarnoTra
         static void Main()
         {
             // Must run before any native SDK library is loaded, so that the DLL for the matching
-            // architecture is found in its subfolder.
-            SetDllDirectory(Architecture);
+            // architecture is found in its subfolder. kernel32 is only there on Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetDllDirectory(Architecture);
+            }
 
             AppDomain.CurrentDomain.SetupInformation.PrivateBinPath = Architecture;
 

@@ -9,7 +9,6 @@ using System.Threading;
 using static System.Net.WebRequestMethods;
 using System.IO.Ports;
 using GarnoTra.MassLoadConfig;
-using static GarnoTra.TemplateSequenceType;
 using Timer = System.Threading.Timer;
 using System.Windows.Forms;
 using System.Drawing;
@@ -285,7 +284,7 @@ namespace GarnoTra
                     {
                         case Family.MA_100_Series:
                         case Family.MA_200_Series:
-                        case Family.MA_Sigma_Series:
+                        case Family.MA_SIGMA_Series:
                             m_databaseFormat = m_databaseFormatDefault100;
                             break;
                         case Family.MA_500_Series:
