@@ -204,7 +204,7 @@ namespace DESFireEncoding
             {
                 desfireKey.SetKeyId(keyId);
                 desfireKey.SetKeyValue(byteVector);
-                desfireKey.SetCipherAlgo(ContactlessCipherAlgo.AES128);
+                desfireKey.SetCipherAlgo(ContactlessCipherAlgo.AES);
                 desfireKey.SetValidityStartDate(String.Format("{0:yyyyMMddTHHmmss}", startDate));
                 desfireKey.SetValidityEndDate(String.Format("{0:yyyyMMddTHHmmss}", endDate));
                 desfireKey.SetVersion(0);
@@ -266,29 +266,29 @@ namespace DESFireEncoding
             // IDs. For MA2G both sets are equal; for MA5G they differ (0x0000 is loaded, 0x0002 is
             // referenced here).
             desfireProfile.SetCardMasterKeyId(InternalCardKeyId);
-            desfireProfile.SetCipherAlgo(ContactlessCipherAlgo.AES128);
-            desfireProfile.SetDiversifyAlgo(ContactlessDiversifyAlgo.AN10922);
+            desfireProfile.SetCipherAlgo(ContactlessCipherAlgo.AES);
+            desfireProfile.SetDiversifyAlgo(ContactlessDiversifyAlgo.CONTACTLESS_DIVERSIFY_ALGO_NXP_MAC);
 
             var app = new DesfireApplication();
             app.SetApplicationId(BioApplicationId);
             app.SetApplicationKeySettings(0x0B);
             app.SetDiversifyAlgo(ContactlessDiversifyAlgo.Simple);
-            app.SetCipherAlgo(ContactlessCipherAlgo.AES128);
+            app.SetCipherAlgo(ContactlessCipherAlgo.AES);
             // Key numbers zero and two both map to the application key, and key one maps to the
             // read key; the file rights below depend on this numbering.
-            app.AddAccessKey(ContactlessDesfireAppKeyNumber.KeyZERO, InternalAppKeyId);
-            app.AddAccessKey(ContactlessDesfireAppKeyNumber.KeyONE, InternalReadKeyId);
-            app.AddAccessKey(ContactlessDesfireAppKeyNumber.KeyTWO, InternalAppKeyId);
+            app.AddAccessKey(ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY0, InternalAppKeyId);
+            app.AddAccessKey(ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY1, InternalReadKeyId);
+            app.AddAccessKey(ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY2, InternalAppKeyId);
 
             var file = new DesfireFile();
             file.SetIdentifier(BioFileId);
-            file.SetCommunicationSettings(ContactlessDesfireFileSecurity.Mac);
+            file.SetCommunicationSettings(ContactlessDesfireFileSecurity.MAC);
             // Reading needs key one, while writing, read-write and changing the file all need key
             // two.
-            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Read, ContactlessDesfireAppKeyNumber.KeyONE);
-            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Write, ContactlessDesfireAppKeyNumber.KeyTWO);
-            file.SetAccessRights(ContactlessDesfireFileAccessRightType.ReadWrite, ContactlessDesfireAppKeyNumber.KeyTWO);
-            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Change, ContactlessDesfireAppKeyNumber.KeyTWO);
+            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Read, ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY1);
+            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Write, ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY2);
+            file.SetAccessRights(ContactlessDesfireFileAccessRightType.ReadWrite, ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY2);
+            file.SetAccessRights(ContactlessDesfireFileAccessRightType.Change, ContactlessDesfireAppKeyNumber.ACCESS_RIGHT_KEY2);
 
             // With null, as in read and erase, the file carries no data and only identifies where
             // to read from or what to erase.

@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DESFireEncoding.Properties;
-using Ralsalio.ValsaRen.Maci.Terminal;
 
 namespace DESFireEncoding
 {

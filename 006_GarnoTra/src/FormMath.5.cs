@@ -29,7 +29,7 @@ namespace GarnoTra
             uint sector = decimal.ToUInt32(numKeyMifareSector.Value);
             // The Plus radio button selects the cipher as well as the length, so these two choices
             // cannot drift apart.
-            ContactlessCipherAlgo cipher = radioKeyPlus.Checked ? ContactlessCipherAlgo.AES : ContactlessCipherAlgo.MIFARE;
+            ContactlessCipherAlgo cipher = radioKeyPlus.Checked ? ContactlessCipherAlgo.AES : ContactlessCipherAlgo.ALGO_CRYPTO1;
             byte[] keyA = Tools.HexadecimalStringToByteArray(txtKeyMifareA.Text);
             byte[] keyB = Tools.HexadecimalStringToByteArray(txtKeyMifareB.Text);
 
@@ -110,7 +110,7 @@ namespace GarnoTra
             }
 
             // Convert control type panel UI to device cipher algo
-            ContactlessCipherAlgo cipher = radioKeyDesfireAES.Checked ? ContactlessCipherAlgo.AES : ContactlessCipherAlgo.DESFIRE;
+            ContactlessCipherAlgo cipher = radioKeyDesfireAES.Checked ? ContactlessCipherAlgo.AES : ContactlessCipherAlgo.TRIPLE_DES;
             byte[] key = Tools.HexadecimalStringToByteArray(txtKeyDesfireKey.Text);
 
             int storedAmount = m_maDevice.AddDesfireKey(

@@ -5,14 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ralsalio.ValsaRen.Maci;
 using Ralsalio.ValsaRen.Maci.Data;
-using Ralsalio.ValsaRen.Maci.KeyManagement;
-using Ralsalio.ValsaRen.Maci.KeyManagement.Mifare;
-using Ralsalio.ValsaRen.Maci.KeyManagement.Desfire;
-using Ralsalio.ValsaRen.Maci.KeyManagement.SEOS;
-using Ralsalio.ValsaRen.Maci.KeyManagement.RSA;
-using Ralsalio.ValsaRen.Maci.CardEncoding;
-using Ralsalio.ValsaRen.Maci.CardEncoding.MifareProfiles;
-using Ralsalio.ValsaRen.Maci.CardEncoding.DesfireProfiles;
 using Ralsalio.ValsaRen.Maci.ExternalLinks;
 
 namespace GarnoTra

@@ -907,7 +907,7 @@ namespace GarnoTra
                         return 2;
                 }
             }
-            else if (ContactlessCipherAlgo.CONTACTLESS_CIPHER_ALGO_AES128 == algo)
+            else if (ContactlessCipherAlgo.AES == algo)
             {
                 switch (id)
                 {
@@ -919,7 +919,7 @@ namespace GarnoTra
                         return MA2G_DESFIRE_AES_FILE_READ_KEY;
                 }
             }
-            else if (ContactlessCipherAlgo.CONTACTLESS_CIPHER_ALGO_3DES == algo)
+            else if (ContactlessCipherAlgo.TRIPLE_DES == algo)
             {
                 switch (id)
                 {

@@ -61,8 +61,8 @@ namespace GarnoTra
             profile_cm.SetSecurityPolicy(security_policy);
             if (mifare_plus)
             {
-                profile_cm.SetCipherAlgo(ContactlessCipherAlgo.ALGO_AES128);
-                WriteLog(LogLevel.VERBOSE, string.Format("Add Mifare Plus profile using {0} cipher algorithm.", nameof(ContactlessCipherAlgo.ALGO_AES128)));
+                profile_cm.SetCipherAlgo(ContactlessCipherAlgo.AES);
+                WriteLog(LogLevel.VERBOSE, string.Format("Add Mifare Plus profile using {0} cipher algorithm.", nameof(ContactlessCipherAlgo.AES)));
             }
             else
             {
