@@ -157,6 +157,6 @@ namespace GarnoTra
             tls_profile == 0 ? FileSubType.SSL_PROFILE_0 : FileSubType.SSL_PROFILE_1;
 
         public static PassphraseId ToPassphraseId(uint tls_profile) =>
-            tls_profile == 0 ? PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0 : PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1;
+            tls_profile == 0 ? PassphraseId.PASSPHRASE_ID_PROFILE0 : PassphraseId.PASSPHRASE_ID_PROFILE1;
     }
 }
