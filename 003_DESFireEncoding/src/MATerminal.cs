@@ -44,7 +44,7 @@ namespace DESFireEncoding
             switch (type)
             {
                 case TerminalType.MA2G:
-                    Protocol = ApplicationProtocol.MA2G;
+                    Protocol = ApplicationProtocol.LegacyRalsalioProtocol;
                     CardKeyId = 0x20102;
                     AppKeyId = 0x20104;
                     ReadKeyId = 0x20106;
@@ -54,7 +54,7 @@ namespace DESFireEncoding
                     break;
 
                 case TerminalType.MA5G:
-                    Protocol = ApplicationProtocol.MA5G;
+                    Protocol = ApplicationProtocol.ThriftProtocol;
                     CardKeyId = 0x0000;
                     AppKeyId = 0x0001;
                     ReadKeyId = 0x0002;

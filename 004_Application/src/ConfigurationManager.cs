@@ -73,7 +73,7 @@ namespace Application
             IStatusSet status;
             status = this.m_maciConfigProxy.RetrieveAllRegistryKeys(out p_parameterSet);
 
-            if (status.GetGlobalStatus() != Status.TR_OK)
+            if (status.GetGlobalStatus() != StatusValue.STATUS_OK)
             {
                 Debug.WriteLine(string.Format("Error {0} happened when retrieving registry keys.", status.GetGlobalStatus()));
                 IStatusSetIterator histoIt = status.ErrorsIterator();
@@ -103,7 +103,7 @@ namespace Application
             }
 
             var status = m_maciConfigProxy.RetrieveParameterSet(parameterSet);
-            if (status.GetGlobalStatus() != Status.TR_OK)
+            if (status.GetGlobalStatus() != StatusValue.STATUS_OK)
             {
                 Debug.WriteLine(string.Format("Error {0} during parameters retrieval.", status.GetGlobalStatus()));
                 IStatusSetIterator histoIt = status.ErrorsIterator();
@@ -138,7 +138,7 @@ namespace Application
             {
                 IStatusSet statusSet = this.m_maciConfigProxy.SendParameterSet(set);
 
-                if (statusSet.GetGlobalStatus() != Status.TR_OK)
+                if (statusSet.GetGlobalStatus() != StatusValue.STATUS_OK)
                 {
                     Debug.WriteLine(string.Format("Error {0} during parameters retrieval.", statusSet.GetGlobalStatus()));
                     IStatusSetIterator histoIt = statusSet.ErrorsIterator();

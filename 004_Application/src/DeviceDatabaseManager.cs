@@ -628,7 +628,7 @@ namespace Application
 
                 // Displaying Global Status
                 StatusValue globalStatus = warningAndErrorList.GetGlobalStatus();
-                if (StatusValue.MAQ_OK != globalStatus)
+                if (StatusValue.STATUS_OK != globalStatus)
                 {
                     // Displaying Global Status
                     Debug.WriteLine(string.Format("Global Status is {0}.", globalStatus));
@@ -644,7 +644,7 @@ namespace Application
                         // are left out of the log.
                         if (StatusValue.MAQ_IDENTIFIER_NOT_FOUND_ERROR != warningValue
                             && StatusValue.MAQ_PARTIAL_RECORD_RETRIEVED != warningValue
-                            && StatusValue.MAQ_WARNING != warningValue)
+                            && StatusValue.STATUS_WARNING != warningValue)
                         {
                             if (first)
                             {

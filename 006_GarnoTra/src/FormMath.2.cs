@@ -162,23 +162,22 @@ namespace GarnoTra
             List<FactoryResetSettings> list;
             switch (m_deviceProtocol)
             {
-                case ApplicationProtocol.APP_PROTOCOL_SOP:
+                case ApplicationProtocol.LegacyRalsalioProtocol:
                     list = new List<FactoryResetSettings>
                     {
-                        FactoryResetSettings.FRST_ALL,
-                        FactoryResetSettings.FRST_CONFIGURATION,
-                        FactoryResetSettings.FRST_CUSTOM_USER_DATA,
-                        FactoryResetSettings.FRST_PKI_MATERIAL,
-                        FactoryResetSettings.FRST_TLS,
+                        FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS,
+                        FactoryResetSettings.FACTORY_USER_DB,
+                        FactoryResetSettings.FACTORY_CRYPTO_KEYS,
+                        FactoryResetSettings.FACTORY_SSL_COMPONENTS,
                     };
                     break;
-                case ApplicationProtocol.APP_PROTOCOL_SIGMA:
+                case ApplicationProtocol.ThriftProtocol:
                     // SIGMA starts from every enum value and removes the forbidden ones, so a
                     // value added to the enum later appears here automatically; SOP uses only the
                     // fixed list above.
                     list = Enum.GetValues(typeof(FactoryResetSettings)).Cast<FactoryResetSettings>().ToList();
-                    list.Remove(FactoryResetSettings.FRST_TLS); // Per SIGMA specification, FRST_TLS setting is forbidden
-                    list.Remove(FactoryResetSettings.FRST_PKI_MATERIAL); // Only FRST_ALL can be used to delete PKI Material
+                    list.Remove(FactoryResetSettings.FACTORY_SSL_COMPONENTS); // Per SIGMA specification, FRST_TLS setting is forbidden
+                    list.Remove(FactoryResetSettings.FACTORY_CRYPTO_KEYS); // Only FRST_ALL can be used to delete PKI Material
                     break;
                 default:
                     // Any other protocol, including the common one, has no reset list and throws.
@@ -262,7 +261,7 @@ namespace GarnoTra
                         return false;
                     }
 
-                    return CheckIPVersion(ref ipv, IpVersion.IP_VERSION_4);
+                    return CheckIPVersion(ref ipv, IpVersion.IPv4);
                 }
             }
 
@@ -282,7 +281,7 @@ namespace GarnoTra
             if (4 == prefix_length)
             {
                 prefix_length = 0;
-                return CheckIPVersion(ref ipv, IpVersion.IP_VERSION_4);
+                return CheckIPVersion(ref ipv, IpVersion.IPv4);
             }
 
             if (6 == prefix_length)
@@ -311,7 +310,7 @@ namespace GarnoTra
             else
             {
                 // With no channel selected, the WiFi channel is used.
-                channel = IpChannel.IP_CHANNEL_WIFI;
+                channel = IpChannel.Wifi;
             }
 
             ipv = IpVersion.IP_VERSION_NONE;
@@ -620,7 +619,7 @@ namespace GarnoTra
                     comboAppProtocol.SelectedIndex = 0;
                     break;
 
-                case ApplicationProtocol.APP_PROTOCOL_SOP:
+                case ApplicationProtocol.LegacyRalsalioProtocol:
                     btnDestroyDb.Enabled = true;
                     btnCreateDb.Enabled = true;
                     break;
@@ -793,7 +792,7 @@ namespace GarnoTra
                 btnConfigProxy_Click(sender, e);
             }
 
-            if (m_deviceProtocol == ApplicationProtocol.APP_PROTOCOL_SIGMA && !tabController.Controls.Contains(pageKeyMgt))
+            if (m_deviceProtocol == ApplicationProtocol.ThriftProtocol && !tabController.Controls.Contains(pageKeyMgt))
             {
                 btnKeyMgt_Click(sender, e);
             }

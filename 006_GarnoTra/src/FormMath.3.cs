@@ -209,7 +209,7 @@ namespace GarnoTra
 		{
 			// The list shows setting names without FACTORY_SETTINGS_PREFIX, so the prefix is cut
 			// off HARD's enum name to find the matching entry.
-			var hardreset_entry_string = FactoryResetSettings.HARD.ToString().Substring(FACTORY_SETTINGS_PREFIX.Length);
+			var hardreset_entry_string = FactoryResetSettings.FACTORY_ETHERNET.ToString().Substring(FACTORY_SETTINGS_PREFIX.Length);
 			// Selecting the HARD entry in the factory settings list turns the secure flag off;
 			// with it unselected the hard reset runs secure.
 			bool secure =
@@ -245,11 +245,11 @@ namespace GarnoTra
 						// The update runs off the UI thread so the form stays responsive; the file
 						// name is read from the dialog inside the task, after the using block has
 						// disposed it.
-						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MINEXE_ENCRYPTED_SIGMA_WIDE, false));
+						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA2G_FIRMWARE_FILE_FORMAT, false));
 					}
 					else
 					{
-						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MINEXE_ENCRYPTED, false));
+						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, false));
 					}
 
 				}

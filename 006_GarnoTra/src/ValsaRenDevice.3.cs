@@ -20,7 +20,7 @@ namespace GarnoTra
                 Parameter[] configResult;
                 IStatusSet statusSet = m_maciConfigProxy.RetrieveAllRegistryKeys(out configResult);
 
-                if (statusSet.GetGlobalStatus() != StatusValue.MA_OK)
+                if (statusSet.GetGlobalStatus() != StatusValue.STATUS_OK)
                 {
                     WriteLog(LogLevel.ERROR, string.Format("Error {0} happened when retrieving registry keys.", statusSet.GetGlobalStatus()));
                     IStatusSetIterator it = statusSet.ErrorsIterator();
@@ -76,7 +76,7 @@ namespace GarnoTra
                 setParameters.Add(param);
             }
             IStatusSet setRetrieved = m_maciConfigProxy.RetrieveParameterSet(setParameters);
-            if (setRetrieved.GetGlobalStatus() != StatusValue.MA_OK)
+            if (setRetrieved.GetGlobalStatus() != StatusValue.STATUS_OK)
             {
                 WriteLog(LogLevel.ERROR, string.Format("Error {0} during parameters retrieval.", setRetrieved.GetGlobalStatus()));
                 IStatusSetIterator it = setRetrieved.ErrorsIterator();
@@ -132,7 +132,7 @@ namespace GarnoTra
                 if (configProxy == null)
                     configProxy = m_maciTerminal.CreateConfigProxy();
                 IStatusSet dictionarySetReport = configProxy.SendParameterSet(setParameters);
-                if (dictionarySetReport.GetGlobalStatus() != StatusValue.MA_OK)
+                if (dictionarySetReport.GetGlobalStatus() != StatusValue.STATUS_OK)
                 {
                     WriteLog(LogLevel.ERROR, string.Format("Error {0} during parameters setting.", dictionarySetReport.GetGlobalStatus()));
                     IStatusSetIterator it = dictionarySetReport.ErrorsIterator();
@@ -655,7 +655,7 @@ namespace GarnoTra
         public IIpSettings[] RetrieveIpSettings()
         {
             List<IIpSettings> result_list = new List<IIpSettings>(6);
-            IpVersion[] ipVersions = new IpVersion[] { IpVersion.IPv4, IpVersion.IPv6 };
+            IpVersion[] ipVersions = new IpVersion[] { IpVersion.IPv4, IpVersion.IP_VERSION_6 };
             foreach (IpVersion ipv in ipVersions)
             {
                 // The channel list is fetched again for each IP version, so up to three channels
@@ -726,7 +726,7 @@ namespace GarnoTra
                 settings.SetIpChannel(channel);
                 // An undetermined version falls back to IPv4 so the netmask below is built in
                 // dotted form.
-                if (IpVersion.Undetermined != ipv)
+                if (IpVersion.IP_VERSION_NONE != ipv)
                 {
                     settings.SetIpVersion(ipv);
                 }

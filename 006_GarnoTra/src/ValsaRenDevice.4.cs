@@ -895,7 +895,7 @@ namespace GarnoTra
         {
             // With the legacy protocol, the key identifiers are fixed at 0, 1 and 2 and the cipher
             // algorithm is ignored.
-            if (ApplicationProtocol.APPLICATION_PROTOCOL_LEGACY == m_terminalAppProtocol)
+            if (ApplicationProtocol.LegacyRalsalioProtocol == m_terminalAppProtocol)
             {
                 switch (id)
                 {

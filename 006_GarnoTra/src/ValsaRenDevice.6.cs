@@ -458,7 +458,7 @@ namespace GarnoTra
                 // The timeout is reapplied after connecting, using the value remembered before a
                 // terminal existed or the one read back from the current terminal.
                 m_maciTerminal.SetTimeoutInMs(ConnectionTimeoutInMs);
-                m_terminalIsSigmaLegacy = ApplicationProtocol.RALSALIO_PROTO == termGeneration && "0.0.0.0" == m_maciTerminal.GetContactlessVersion();
+                m_terminalIsSigmaLegacy = ApplicationProtocol.LegacyRalsalioProtocol == termGeneration && "0.0.0.0" == m_maciTerminal.GetContactlessVersion();
             }
             catch (LicenceException)
             {
@@ -616,7 +616,7 @@ namespace GarnoTra
             // The terminal clock is set before loading certificates, since certificate validity is
             // checked against it.
             SetDateTime(null);
-            if (ApplicationProtocol.THRIFT == m_terminalAppProtocol)
+            if (ApplicationProtocol.ThriftProtocol == m_terminalAppProtocol)
             {
                 return ActivateSecureConnectionThrift(terminalCertPath, passphrase);
             }
@@ -726,7 +726,7 @@ namespace GarnoTra
                     case Family.MA_500_Series:
                         return false;
                     default:
-                        return ApplicationProtocol.THRIFT == m_terminalAppProtocol;
+                        return ApplicationProtocol.ThriftProtocol == m_terminalAppProtocol;
                 }
             }
         }

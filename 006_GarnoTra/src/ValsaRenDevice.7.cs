@@ -379,7 +379,7 @@ namespace GarnoTra
 
                 WriteLog(LogLevel.INFO, "Terminal upgrading...");
 
-                if (fw_format == FirmwareFileFormat.FFF)
+                if (fw_format == FirmwareFileFormat.SENSOR_FIRMWARE_FILE_FORMAT)
                 {
                     m_maciTerminal.SetTimeoutInMs(0); //since commit event callback is not implemented
                 }
@@ -442,7 +442,7 @@ namespace GarnoTra
             bool result = false;
             try
             {
-                IFileDetails diagnosticFile = new Ma5gFileDetails(string.Empty, FileType.Diagnostic, FileSubType.NoDiagnosticSubType, FileAction.NoAction);
+                IFileDetails diagnosticFile = new Ma5gFileDetails(string.Empty, FileType.DIAGNOSTIC_INFO, FileSubType.UNKNOWN_SUB_TYPE, FileAction.NOTHING);
 
                 // Increase throughput timeout
                 if (ConnectionTimeoutInMs < TimeSpan.FromSeconds(120).TotalMilliseconds)
@@ -613,7 +613,7 @@ namespace GarnoTra
                 // The subtype comes from the TLS profile number.
                 _lastUploadedCertificate = new Ma5gFileDetails();
                 _lastUploadedCertificate.SetName(Path.GetFileName(terminal_certificate_path));
-                _lastUploadedCertificate.SetFileType(FileType.SslCertificate);
+                _lastUploadedCertificate.SetFileType(FileType.SSL_COMPONENT);
                 _lastUploadedCertificate.SetSubType(Tools.ToFileSubType(tls_profile));
             }
             catch (MaciException e)

@@ -531,7 +531,7 @@ namespace GarnoTra
             {
                 // An operator cancellation is logged as a single line, without the exception
                 // details written for other biometric errors.
-                if (biometricException.GetErrorCode() == StatusValue.INTERRUPTED)
+                if (biometricException.GetErrorCode() == StatusValue.STC_REQUEST_CANCELLED)
                 {
                     WriteLog(LogLevel.ERROR, string.Format("Command was cancelled by operator: {0}", biometricException.GetErrorCode()));
                 }
@@ -699,7 +699,7 @@ namespace GarnoTra
             }
             catch (BiometricException biometricException)
             {
-                if (biometricException.GetErrorCode() == StatusValue.INTERRUPTED)
+                if (biometricException.GetErrorCode() == StatusValue.STC_REQUEST_CANCELLED)
                 {
                     WriteLog(LogLevel.ERROR, string.Format("Command was cancelled by operator: {0}", biometricException.GetErrorCode()));
                 }

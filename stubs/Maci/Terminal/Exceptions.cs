@@ -5,7 +5,24 @@ namespace Ralsalio.ValsaRen.Maci
 {
     public class MaciException : Exception
     {
-        public MaciException(string message) : base(message) { }
+        private readonly StatusValue m_errorCode;
+
+        public MaciException(string message) : this(message, StatusValue.STATUS_ERROR) { }
+
+        public MaciException(string message, StatusValue error_code) : base(message)
+        {
+            m_errorCode = error_code;
+        }
+
+        public StatusValue GetErrorCode()
+        {
+            return m_errorCode;
+        }
+
+        public string GetMessage()
+        {
+            return Message;
+        }
     }
 
     public class ConnectionFailedException : MaciException
@@ -30,7 +47,22 @@ namespace Ralsalio.ValsaRen.Maci
 
     public class TerminalException : MaciException
     {
+        private readonly string m_identifier;
+
         public TerminalException(string message) : base(message) { }
+
+        public TerminalException(string message, StatusValue error_code, string identifier) : base(message, error_code)
+        {
+            m_identifier = identifier;
+        }
+
+        /// <summary>
+        /// What the terminal refused (a key, a file name...); empty when it names nothing.
+        /// </summary>
+        public string GetIdentifier()
+        {
+            return m_identifier ?? string.Empty;
+        }
     }
 
     public class TerminalProtocolException : MaciException
@@ -51,6 +83,8 @@ namespace Ralsalio.ValsaRen.Maci
     public class BiometricException : MaciException
     {
         public BiometricException(string message) : base(message) { }
+
+        public BiometricException(string message, StatusValue error_code) : base(message, error_code) { }
     }
 
     public class EncoderException : MaciException

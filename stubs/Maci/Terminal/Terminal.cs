@@ -8,7 +8,7 @@ namespace Ralsalio.ValsaRen.Maci
     public partial class Terminal : IDisposable
     {
         private string m_stateName;
-        private int m_timeoutInMs = 10000;
+        private uint m_timeoutInMs = 10000;
 
         public void Connect(ConnectionParameters parameters, ApplicationProtocol protocol)
         {
@@ -17,8 +17,12 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 throw new ConnectionFailedException("Unable to connect to " + host);
             }
-            TerminalState.Load(parameters.StateName);
+            parameters.Admit(TerminalState.Load(parameters.StateName));
             m_stateName = parameters.StateName;
+            if (parameters is SslConnectionParameters)
+            {
+                m_tlsKeylog?.Invoke("CLIENT_RANDOM " + RandomHex(32) + " " + RandomHex(48));
+            }
         }
 
         internal static bool IsLoopback(string host)
@@ -39,12 +43,12 @@ namespace Ralsalio.ValsaRen.Maci
             return TerminalState.Load(m_stateName);
         }
 
-        public void SetTimeoutInMs(int timeout)
+        public void SetTimeoutInMs(uint timeout)
         {
             m_timeoutInMs = timeout;
         }
 
-        public int GetTimeoutInMs()
+        public uint GetTimeoutInMs()
         {
             return m_timeoutInMs;
         }

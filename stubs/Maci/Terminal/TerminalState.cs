@@ -12,7 +12,7 @@ namespace Ralsalio.ValsaRen.Maci
     public partial class TerminalState
     {
         [JsonIgnore]
-        internal string FilePath { get; private set; }
+        internal string FilePath { get; set; }
 
         internal static string Folder =>
             Environment.GetEnvironmentVariable("TERMINAL_STANDIN_DIR") is string dir && dir.Length > 0
