@@ -95,7 +95,7 @@ namespace Ralsalio.ValsaRen
             switch (from)
             {
                 case true: return EnrollmentType.CONSOLIDATED;
-                default: return EnrollmentType.NON_CONSOLIDATED;
+                default: return EnrollmentType.NOT_CONSOLIDATED;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Ralsalio.ValsaRen
             switch (from)
             {
                 case true: return BiometricCoder.JUVENILE;
-                default: return BiometricCoder.ADULT;
+                default: return BiometricCoder.DEFAULT;
             }
         }
 
@@ -141,13 +141,13 @@ namespace Ralsalio.ValsaRen
                 // DEFAULT_ENROLLMENT is not preserved.
                 case AcquisitionExtendedSecurityLevel.LOW:
                 case AcquisitionExtendedSecurityLevel.DEFAULT_ENROLLMENT:
-                    return FFDSecurityLevel.FFD_OPERATIONAL;
+                    return FFDSecurityLevel.FFD_SECURITY_LEVEL_STANDARD;
                 case AcquisitionExtendedSecurityLevel.HIGH:
-                    return FFDSecurityLevel.FFD_HIGHLY_ACCURATE;
+                    return FFDSecurityLevel.FFD_SECURITY_LEVEL_HIGH;
                 // This catch-all covers VERYLOW and any unlisted extended level. All of them
                 // disable the threshold rather than failing.
                 default:
-                    return FFDSecurityLevel.FFD_NO_THRESHOLD;
+                    return FFDSecurityLevel.FFD_SECURITY_LEVEL_DISABLED;
             }
         }
 
@@ -155,9 +155,9 @@ namespace Ralsalio.ValsaRen
         {
             switch (to)
             {
-                case FFDSecurityLevel.FFD_OPERATIONAL:
+                case FFDSecurityLevel.FFD_SECURITY_LEVEL_STANDARD:
                     return AcquisitionExtendedSecurityLevel.LOW;
-                case FFDSecurityLevel.FFD_HIGHLY_ACCURATE:
+                case FFDSecurityLevel.FFD_SECURITY_LEVEL_HIGH:
                     return AcquisitionExtendedSecurityLevel.HIGH;
                 default:
                     return AcquisitionExtendedSecurityLevel.VERYLOW;
@@ -178,11 +178,11 @@ namespace Ralsalio.ValsaRen
             {
                 case AcquisitionExtendedSecurityLevel.LOW:
                 case AcquisitionExtendedSecurityLevel.DEFAULT_ENROLLMENT:
-                    return FVPSecurityLevel.FVP_LOW;
+                    return FVPSecurityLevel.FVP_SECURITY_LEVEL_STANDARD;
                 case AcquisitionExtendedSecurityLevel.HIGH:
-                    return FVPSecurityLevel.FVP_HIGH;
+                    return FVPSecurityLevel.FVP_SECURITY_LEVEL_HIGH;
                 default:
-                    return FVPSecurityLevel.FVP_NO_THRESHOLD;
+                    return FVPSecurityLevel.FVP_SECURITY_LEVEL_DEFAULT;
             }
         }
 
@@ -190,9 +190,9 @@ namespace Ralsalio.ValsaRen
         {
             switch (to)
             {
-                case FVPSecurityLevel.FVP_LOW:
+                case FVPSecurityLevel.FVP_SECURITY_LEVEL_STANDARD:
                     return AcquisitionExtendedSecurityLevel.LOW;
-                case FVPSecurityLevel.FVP_HIGH:
+                case FVPSecurityLevel.FVP_SECURITY_LEVEL_HIGH:
                     return AcquisitionExtendedSecurityLevel.HIGH;
                 default:
                     return AcquisitionExtendedSecurityLevel.VERYLOW;
@@ -319,9 +319,9 @@ namespace Ralsalio.ValsaRen
         {
             switch(to)
             {
-                case BiometricStatus.ACQUISITION_CAPTURED:
-                case BiometricStatus.NO_HIT:
-                case BiometricStatus.HIT:
+                case BiometricStatus.OK:
+                case BiometricStatus.RALSALIO_NO_HIT:
+                case BiometricStatus.RALSALIO_HIT:
                 case BiometricStatus.HIT_FASTER_UNUSED_FINGER:
                 case BiometricStatus.HIT_FASTER_USED_FINGER:
                 case BiometricStatus.HIT_FASTER_OTHER_FINGER:
@@ -352,30 +352,18 @@ namespace Ralsalio.ValsaRen
         {
             switch (from)
             {
-                case FingerEventStatus.FEL_INIT:
+                case FingerEventStatus.BIO_EVENT_CAPTURE_STARTED:
                     return AcquisitionFingerEventStatus.FEL_INIT;
-                case FingerEventStatus.FEL_INIT_FAILED:
-                    return AcquisitionFingerEventStatus.FEL_INIT_FAILED;
-                case FingerEventStatus.FEL_FINGER_DETECTED:
+                case FingerEventStatus.BIO_EVENT_BIO_DETECTED:
                     return AcquisitionFingerEventStatus.FEL_FINGER_DETECTED;
-                case FingerEventStatus.FEL_NO_FINGER_DETECTED:
+                case FingerEventStatus.BIO_EVENT_NO_BIO:
                     return AcquisitionFingerEventStatus.FEL_NO_FINGER_DETECTED;
-                case FingerEventStatus.FEL_NO_HIT:
-                    return AcquisitionFingerEventStatus.FEL_NO_HIT;
-                case FingerEventStatus.FEL_NO_HIT_TIMEOUT:
-                    return AcquisitionFingerEventStatus.FEL_NO_HIT_TIMEOUT;
-                case FingerEventStatus.FEL_NO_HIT_CANCEL:
-                    return AcquisitionFingerEventStatus.FEL_NO_HIT_CANCEL;
-                case FingerEventStatus.FEL_FINGERPRINT_CAPTURED:
+                case FingerEventStatus.BIO_EVENT_BIO_OK:
                     return AcquisitionFingerEventStatus.FEL_FINGERPRINT_CAPTURED;
-                case FingerEventStatus.FEL_FINGERPRINT_MATCHED:
+                case FingerEventStatus.BIO_EVENT_CODING_MATCHING_DONE:
                     return AcquisitionFingerEventStatus.FEL_FINGERPRINT_MATCHED;
-                case FingerEventStatus.FEL_FINGER_NOT_CENTERED:
+                case FingerEventStatus.BIO_EVENT_BIO_MISPLACED:
                     return AcquisitionFingerEventStatus.FEL_FINGER_NOT_CENTERED;
-                case FingerEventStatus.FEL_INIT_SUCCESSFUL:
-                    return AcquisitionFingerEventStatus.FEL_INIT_SUCCESSFUL;
-                case FingerEventStatus.FEL_FAILED_CAPTURE:
-                    return AcquisitionFingerEventStatus.FEL_FAILED_CAPTURE;
                 // FEL_UNDEFINED itself also arrives here, so it round-trips.
                 default:
                     return AcquisitionFingerEventStatus.FEL_UNDEFINED;
@@ -387,31 +375,19 @@ namespace Ralsalio.ValsaRen
             switch (to)
             {
                 case AcquisitionFingerEventStatus.FEL_INIT:
-                    return FingerEventStatus.FEL_INIT;
-                case AcquisitionFingerEventStatus.FEL_INIT_FAILED:
-                    return FingerEventStatus.FEL_INIT_FAILED;
+                    return FingerEventStatus.BIO_EVENT_CAPTURE_STARTED;
                 case AcquisitionFingerEventStatus.FEL_FINGER_DETECTED:
-                    return FingerEventStatus.FEL_FINGER_DETECTED;
+                    return FingerEventStatus.BIO_EVENT_BIO_DETECTED;
                 case AcquisitionFingerEventStatus.FEL_NO_FINGER_DETECTED:
-                    return FingerEventStatus.FEL_NO_FINGER_DETECTED;
-                case AcquisitionFingerEventStatus.FEL_NO_HIT:
-                    return FingerEventStatus.FEL_NO_HIT;
-                case AcquisitionFingerEventStatus.FEL_NO_HIT_TIMEOUT:
-                    return FingerEventStatus.FEL_NO_HIT_TIMEOUT;
-                case AcquisitionFingerEventStatus.FEL_NO_HIT_CANCEL:
-                    return FingerEventStatus.FEL_NO_HIT_CANCEL;
+                    return FingerEventStatus.BIO_EVENT_NO_BIO;
                 case AcquisitionFingerEventStatus.FEL_FINGERPRINT_CAPTURED:
-                    return FingerEventStatus.FEL_FINGERPRINT_CAPTURED;
+                    return FingerEventStatus.BIO_EVENT_BIO_OK;
                 case AcquisitionFingerEventStatus.FEL_FINGERPRINT_MATCHED:
-                    return FingerEventStatus.FEL_FINGERPRINT_MATCHED;
+                    return FingerEventStatus.BIO_EVENT_CODING_MATCHING_DONE;
                 case AcquisitionFingerEventStatus.FEL_FINGER_NOT_CENTERED:
-                    return FingerEventStatus.FEL_FINGER_NOT_CENTERED;
-                case AcquisitionFingerEventStatus.FEL_INIT_SUCCESSFUL:
-                    return FingerEventStatus.FEL_INIT_SUCCESSFUL;
-                case AcquisitionFingerEventStatus.FEL_FAILED_CAPTURE:
-                    return FingerEventStatus.FEL_FAILED_CAPTURE;
+                    return FingerEventStatus.BIO_EVENT_BIO_MISPLACED;
                 default:
-                    return FingerEventStatus.FEL_UNDEFINED;
+                    return FingerEventStatus.BIO_EVENT_UNKNOWN;
             }
         }
     }

@@ -148,7 +148,7 @@ namespace Ralsalio.ValsaRen
                 // The template fields are filled only on success with at least one bio data entry.
                 // On any other status the caller gets only the status and must not read the
                 // template.
-                if (ErrorCodes.MSG_NO_ERROR == enrollmentResult.Status)
+                if (ErrorCodes.CBMENROLL_OK == enrollmentResult.Status)
                 {
                     Maci.Record record = result.GetRecord();
                     if (0 != record.GetBioDataListSize())
@@ -163,8 +163,8 @@ namespace Ralsalio.ValsaRen
 
                         // The template is sized from the data count and then copied, so the result
                         // holds its own array.
-                        enrollmentResult.Template = new byte[bioData.GetData().Count];
-                        bioData.GetData().CopyTo(enrollmentResult.Template);
+                        enrollmentResult.Template = new byte[bioData.GetData().Length];
+                        bioData.GetData().CopyTo(enrollmentResult.Template, 0);
                     }
                 }
 
@@ -650,8 +650,8 @@ namespace Ralsalio.ValsaRen
             bio_manager.SetAcquisitionQualityThreshold(m_qualityTreshold);
             bio_manager.SetBiometricCoder(Converter.ToBiometricCoder(this.m_juvenileMode));
             bio_manager.SetBioPresenceDetectionMode(0);
-            bio_manager.SetExportFingerprintQuality(Maci.ExportFingerprintQuality.HightQuality);
-            bio_manager.SetFingerprintLatentDetection(Maci.FingerprintLatentDetection.Disabled);
+            bio_manager.SetExportFingerprintQuality(Maci.ExportFingerprintQuality.EXPORT_QUALITY);
+            bio_manager.SetFingerprintLatentDetection(Maci.FingerprintLatentDetection.LATENT_DETECTION_DISABLED);
             bio_manager.SetFFDSecurityLevel(Converter.ToFFDSecurityLevel(this.m_securityLevel));
             bio_manager.SetFVPSecurityLevel(Converter.ToFVPSecurityLevel(this.m_securityLevel));
             bio_manager.SetSecurityLevelCompatibility(Converter.ToSecurityLevelCompatibility(this.m_advanced_security_level_compatibility));

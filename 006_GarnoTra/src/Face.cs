@@ -89,11 +89,11 @@ namespace GarnoTra
             // data, type and format alone.
             if (Quality.HasValue)
             {
-                return new BioData(new ByteVector(data), BioDataType.FM_IMAGE, format, defaultIdentifier, Quality.Value);
+                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format, defaultIdentifier, Quality.Value);
             }
             else
             {
-                return new BioData(new ByteVector(data), BioDataType.FM_IMAGE, format);
+                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format);
             }
         }
 

@@ -112,7 +112,7 @@ namespace GarnoTra
             }
 
             // Duress is always set explicitly, to NO unless IsDuress is true.
-            bioData.SetDuress(IsDuress ? BioDataDuress.YES : BioDataDuress.NO);
+            bioData.SetDuress(IsDuress ? BioDataDuress.Duress : BioDataDuress.NotDuress);
             return bioData;
         }
 

@@ -355,7 +355,7 @@ namespace GarnoTra
 			else
 			{
 				// The template size box only applies to EXTENDED and PK_For_Matcher formats.
-				if (BioDataFormat.EXTENDED == format || BioDataFormat.PK_For_Matcher == format)
+				if (BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR == format || BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS == format)
 				{
 					numPkSize.Enabled = true;
 				}
@@ -395,7 +395,7 @@ namespace GarnoTra
 			int timeoutSeconds = Convert.ToInt32(numTimeout.Value);
 			var bioParams = GetBioParameters();
 			BioDataFormat format;
-			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format)) format = BioDataFormat.NONE;
+			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format)) format = BioDataFormat.Unknown;
 
 			BioDataIdentifier[] handIdentifiers;
 
@@ -416,7 +416,7 @@ namespace GarnoTra
 			else if (m_maDevice.HasVisionPassSensor)
 			{
 				// A face sensor always acquires exactly one FACE item.
-				handIdentifiers = new[] {BioDataIdentifier.FACE}.ToArray();
+				handIdentifiers = new[] {BioDataIdentifier.BIOITEM_TYPE_FACE}.ToArray();
 			}
 			else
 			{
@@ -449,7 +449,7 @@ namespace GarnoTra
 
 			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format))
 			{
-				format = BioDataFormat.NONE;
+				format = BioDataFormat.Unknown;
 			}
 
 			// Face sensors skip parsing the combo and keep one biometry.

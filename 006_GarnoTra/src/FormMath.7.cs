@@ -22,7 +22,6 @@ namespace GarnoTra
     using Ralsalio.ValsaRen.Maci;
     using Ralsalio.ValsaRen.Maci.Diagnostic;
     using Ralsalio.ValsaRen.Maci.Configuration;
-    using Ralsalio.ValsaRen.Maci.Bio;
     using Ralsalio.ValsaRen.Maci.Database;
     #endregion
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Ralsalio.ValsaRen.Maci;
 using Ralsalio.ValsaRen.Maci.Proxies;
-using Ralsalio.ValsaRen.Maci.Proxies.BioManager;
 using Ralsalio.ValsaRen.Maci.Proxies.Configuration;
 using Ralsalio.ValsaRen.Maci.Proxies.Database;
 using Ralsalio.ValsaRen.Maci.Proxies.Encoder;

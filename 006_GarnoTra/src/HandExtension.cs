@@ -27,8 +27,8 @@ namespace GarnoTra
         /// </summary>
         private static readonly BioDataIdentifier[] LeftHandIdentifiers =
         {
-            BioDataIdentifier.LeftForefinger, BioDataIdentifier.LeftMiddleFinger,
-            BioDataIdentifier.LeftRingFinger, BioDataIdentifier.LeftLittleFinger
+            BioDataIdentifier.LeftIndex, BioDataIdentifier.LeftMiddle,
+            BioDataIdentifier.LeftRing, BioDataIdentifier.LeftLittle
         };
 
         /// <summary>
@@ -36,8 +36,8 @@ namespace GarnoTra
         /// </summary>
         private static readonly BioDataIdentifier[] RightHandIdentifiers =
         {
-            BioDataIdentifier.RightForefinger, BioDataIdentifier.RightMiddleFinger,
-            BioDataIdentifier.RightRingFinger, BioDataIdentifier.RightLittleFinger
+            BioDataIdentifier.RightIndex, BioDataIdentifier.RightMiddle,
+            BioDataIdentifier.RightRing, BioDataIdentifier.RightLittle
         };
 
     }

@@ -122,14 +122,14 @@ namespace GarnoTra
                     switch (bioData.GetBioDataType())
                     {
                         // Image and minutiae entries are both treated as fingers.
-                        case BioDataType.BIO_FINGER_IMAGE:
+                        case BioDataType.FINGERPRINT_IMAGE:
                         // Sometimes the finger minutiae is response
                         case BioDataType.BIO_FINGER_MINUTIAE:
                             var finger = new Finger(bioData.GetData())
                             {
                                 Identifier = bioData.GetIdentifier(),
                                 Format = bioData.GetFormat(),
-                                IsDuress = (bioData.GetDuress() == BioDataDuress.DURESS_BIODATA)
+                                IsDuress = (bioData.GetDuress() == BioDataDuress.Duress)
                             };
                             // Set even when the finger is invalid and not kept, so it means the
                             // record had finger data at all.
@@ -138,7 +138,7 @@ namespace GarnoTra
                                 fingerlist.Add(finger);
                             break;
 
-                        case BioDataType.BIO_FACE:
+                        case BioDataType.BL_FACE_RAW_IMAG:
                             var face = new Face(bioData.GetData())
                             {
                                 Identifier = bioData.GetIdentifier(),

@@ -113,7 +113,7 @@ namespace GarnoTra
 
                                 switch (enrollmentStatus)
                                 {
-                                    case BiometricStatus.RALSALIO_OK:
+                                    case BiometricStatus.OK:
                                         {
                                             // Dump the record for information
                                             WriteLog(LogLevel.VERBOSE, "The user biometry has been enrolled successfully.");
@@ -439,8 +439,8 @@ namespace GarnoTra
             // Set parameters
             m_maciBioManager.SetAcquisitionQualityThreshold(bioParams.AcquisitionQualityThreshold);
             m_maciBioManager.SetSecurityLevelCompatibility(bioParams.AdvancedSecurityLevelsCompatibility
-                ? AdvancedSecurityLevelsCompatibility.ADVANCED_SECURITY_LEVEL_COMPATIBILITY_ENABLED
-                : AdvancedSecurityLevelsCompatibility.ADVANCED_SECURITY_LEVEL_COMPATIBILITY_DISABLED
+                ? AdvancedSecurityLevelsCompatibility.V2
+                : AdvancedSecurityLevelsCompatibility.V1
             );
             if (!HasFingerVeinPrintSensor && !HasVisionPassSensor)
             {
@@ -454,8 +454,8 @@ namespace GarnoTra
             if (!HasMultiFingerSensor && !HasVisionPassSensor)
             {
                 m_maciBioManager.SetFingerprintLatentDetection(bioParams.DetectLatentFingerprint
-                ? FingerprintLatentDetection.ISO_COMPLIANT_ENABLED
-                    : FingerprintLatentDetection.ISO_COMPLIANT_DISABLED);
+                ? FingerprintLatentDetection.LATENT_DETECTION_ENABLED
+                    : FingerprintLatentDetection.LATENT_DETECTION_DISABLED);
 
                 m_maciBioManager.SetAcquireDuressFinger(bioParams.AcquireDuressFinger);
             }
@@ -626,7 +626,7 @@ namespace GarnoTra
             }
 
             // Only uncompressed 8-bit images are forwarded.
-            if (compressionAlgorithm != ImageCompressionAlgorithm.RALSALIO_NO_COMPRESS)
+            if (compressionAlgorithm != ImageCompressionAlgorithm.UNCOMPRESSED)
             {
                 return;
             }

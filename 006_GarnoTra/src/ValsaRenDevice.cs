@@ -428,12 +428,12 @@ namespace GarnoTra
             // therefore logs the size error, not the format error.
             switch (biometricFormat)
             {
-                case BioDataFormat.MA_ALGORITHM:
-                case BioDataFormat.MAT_FFD:
+                case BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR:
+                case BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS:
                 {
                     break; // All is well.
                 }
-                case BioDataFormat.NONE:
+                case BioDataFormat.Unknown:
                 {
                     WriteLog(LogLevel.ERROR, "You must specify a template format to perform an acquisition with template export.");
                     return null;
@@ -456,7 +456,7 @@ namespace GarnoTra
                 SetBioParameters(bioParams);
 
                 // Consolidation selects MA_INDEX; otherwise MA_VERIF is used.
-                EnrollmentType enrollmentType = enableConsolidation == true ? EnrollmentType.MA_INDEX : EnrollmentType.MA_VERIF;
+                EnrollmentType enrollmentType = enableConsolidation == true ? EnrollmentType.CONSOLIDATED : EnrollmentType.NOT_CONSOLIDATED;
                 
                 // The negative checks above guarantee these uint casts do not wrap. A -1 timeout
                 // would otherwise become uint.MaxValue. m_maciBioManager must already exist, as in
@@ -508,12 +508,12 @@ namespace GarnoTra
                             WriteLog(LogLevel.VERBOSE, "Biometry quality is too low to be acquired.");
                             break;
                         }
-                        case BiometricStatus.FINGER_TOO_MOIST:
+                        case BiometricStatus.RALSALIO_FINGER_TOO_MOIST:
                         {
                             WriteLog(LogLevel.VERBOSE, "Finger is too moist to be acquired.");
                             break;
                         }
-                        case BiometricStatus.FAKE_FINGER:
+                        case BiometricStatus.RALSALIO_FAKE_FINGER:
                         {
                             WriteLog(LogLevel.VERBOSE, "Fake biometry was detected.");
                             break;
@@ -592,12 +592,12 @@ namespace GarnoTra
 
             switch (biometricFormat)
             {
-                case BioDataFormat.MA_ALGORITHM:
-                case BioDataFormat.MAT_FFD:
+                case BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR:
+                case BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS:
                 {
                     break; // All is well.
                 }
-                case BioDataFormat.NONE:
+                case BioDataFormat.Unknown:
                 {
                     WriteLog(LogLevel.ERROR, "You must specify a template format to perform an acquisition with template export.");
                     return null;
@@ -630,7 +630,7 @@ namespace GarnoTra
 
                     SetBioParameters(bioParams);
 
-                    EnrollmentType enrollmentType = enableConsolidation == true ? EnrollmentType.MA_INDEX : EnrollmentType.MA_VERIF;
+                    EnrollmentType enrollmentType = enableConsolidation == true ? EnrollmentType.CONSOLIDATED : EnrollmentType.NOT_CONSOLIDATED;
 
                     // m_maciBioManager is not checked here. If CreateBioManager has not succeeded,
                     // the NullReferenceException reaches the final catch and the method returns
@@ -678,12 +678,12 @@ namespace GarnoTra
                             WriteLog(LogLevel.VERBOSE, "Biometry quality is too low to be acquired.");
                             break;
                         }
-                        case BiometricStatus.FINGER_TOO_MOIST:
+                        case BiometricStatus.RALSALIO_FINGER_TOO_MOIST:
                         {
                             WriteLog(LogLevel.VERBOSE, "Finger is too moist to be acquired.");
                             break;
                         }
-                        case BiometricStatus.FAKE_FINGER:
+                        case BiometricStatus.RALSALIO_FAKE_FINGER:
                         {
                             WriteLog(LogLevel.VERBOSE, "Fake biometry was detected.");
                             break;

@@ -117,13 +117,13 @@ namespace Domain.DTOs
                 {
                     switch ( bioData.GetBioDataType() )
                     {
-                        case BioDataType.BL_FINGERPRINT_AS_ISO_19794_2_2005:
-                        case BioDataType.BL_FINGERPRINT_AS_CBEFF:
+                        case BioDataType.FINGERPRINT_IMAGE:
+                        case BioDataType.BIO_FINGER_MINUTIAE:
                             var finger = new Finger(bioData.GetData())
                             {
                                 Identifier = bioData.GetIdentifier(),
                                 Format = bioData.GetFormat(),
-                                IsDuress = bioData.GetDuress() == BioDataDuress.DURESS
+                                IsDuress = bioData.GetDuress() == BioDataDuress.Duress
                             };
 
                             if ( finger.IsValid )

@@ -373,7 +373,7 @@ namespace GarnoTra.MassLoadConfig
                     RightHand = new WaveHand(Hand.Right, fingers),
                     LeftHand = new WaveHand(Hand.Left, fingers),
 
-                    Face = new Face(u.Face.BioDataFilePath, facefmt, Ralsalio.ValsaRen.Maci.BioDataIdentifier.FACE),
+                    Face = new Face(u.Face.BioDataFilePath, facefmt, Ralsalio.ValsaRen.Maci.BioDataIdentifier.BIOITEM_TYPE_FACE),
 
                     DuplicateDetectionEnabled = u.CheckDuplicateTemplate,
 
@@ -416,7 +416,7 @@ namespace GarnoTra.MassLoadConfig
                 Console.Error.WriteLine(ex.StackTrace);
             }
 
-            return Ralsalio.ValsaRen.Maci.BioDataFormat.UNKNOWN;
+            return Ralsalio.ValsaRen.Maci.BioDataFormat.Unknown;
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace GarnoTra.MassLoadConfig
                 Console.Error.WriteLine(ex.StackTrace);
             }
 
-            return Ralsalio.ValsaRen.Maci.BioDataIdentifier.RIGHT_FORE;
+            return Ralsalio.ValsaRen.Maci.BioDataIdentifier.RightIndex;
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 // Stand-in for the terminal SDK's database types.
 namespace Ralsalio.ValsaRen.Maci
 {
-    public class Record { }
+    public partial class Record { }
     public class DatabaseFormat { }
 }

@@ -13,7 +13,7 @@ namespace Domain.DTOs.BiometricFormats
         public Face()
         {
             URI = null;
-            Format = BioDataFormat.BDF_UNDEFINED;
+            Format = BioDataFormat.Unknown;
             Quality = null;
         }
 
@@ -24,7 +24,7 @@ namespace Domain.DTOs.BiometricFormats
         public Face(byte[] data)
         {
             URI = String.Format("{0}{1}", Tools.URI_BASE64_STRING, Convert.ToBase64String(data));
-            Format = BioDataFormat.BDF_UNDEFINED;
+            Format = BioDataFormat.Unknown;
             Quality = null;
         }
 
@@ -124,7 +124,7 @@ namespace Domain.DTOs.BiometricFormats
                 return null;
             }
 
-            var format = Format == BioDataFormat.BDF_UNDEFINED ? ExtensionToBioDataFormat(URI) : Format;
+            var format = Format == BioDataFormat.Unknown ? ExtensionToBioDataFormat(URI) : Format;
             var identifier = BioDataIdentifier.SAME_AS_BD;
             return Quality.HasValue ? new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format, identifier, Quality.Value)
                                     : new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format);
@@ -140,7 +140,7 @@ namespace Domain.DTOs.BiometricFormats
                 case ".facev1lc":
                     return BioDataFormat.BDF_VISIONPASS_1_LC;
                 default:
-                    return BioDataFormat.BDF_UNDEFINED;
+                    return BioDataFormat.Unknown;
             }
         }
     }

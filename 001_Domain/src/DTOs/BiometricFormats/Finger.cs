@@ -20,7 +20,7 @@ namespace Domain.DTOs.BiometricFormats
             URI = null;
             Format = BioDataFormat.Unknown;
             Quality = null;
-            Identifier = BioDataIdentifier.UnknownOrNotDefined;
+            Identifier = BioDataIdentifier.BIOITEM_TYPE_UNDEFINED;
             IsDuress = false;
         }
 
@@ -35,7 +35,7 @@ namespace Domain.DTOs.BiometricFormats
             URI = $"{Tools.URI_BASE64_STRING}{Convert.ToBase64String(data)}";
             Format = BioDataFormat.Unknown;
             Quality = null;
-            Identifier = BioDataIdentifier.UnknownOrNotDefined;
+            Identifier = BioDataIdentifier.BIOITEM_TYPE_UNDEFINED;
             IsDuress = false;
         }
 
@@ -147,16 +147,16 @@ namespace Domain.DTOs.BiometricFormats
             var format = Format != BioDataFormat.Unknown ? Format : ExtensionToBioDataFormat(URI);
             // A stored identifier wins; the caller's default covers fingers saved without one,
             // such as those built from raw bytes only.
-            var identifier = Identifier != BioDataIdentifier.UnknownOrNotDefined ? Identifier : defaultIdentifier;
+            var identifier = Identifier != BioDataIdentifier.BIOITEM_TYPE_UNDEFINED ? Identifier : defaultIdentifier;
 
             BioData biodata;
 
             // Quality is passed only when set, so the BioData quality is left to the other
             // constructor when none was recorded.
             if (Quality.HasValue)
-                biodata = new BioData(new ByteVector(data), BioDataType.BiometricData, format, identifier, Quality.Value);
+                biodata = new BioData(new ByteVector(data), BioDataType.FINGERPRINT_IMAGE, format, identifier, Quality.Value);
             else
-                biodata = new BioData(new ByteVector(data), BioDataType.BiometricData, format, identifier);
+                biodata = new BioData(new ByteVector(data), BioDataType.FINGERPRINT_IMAGE, format, identifier);
 
             // Duress is always set explicitly, so the result never keeps whatever default BioData
             // starts with.
@@ -178,25 +178,25 @@ namespace Domain.DTOs.BiometricFormats
 
             switch (extension)
             {
-                case "pkc": return BioDataFormat.PKCOMP;
+                case "pkc": return BioDataFormat.PK_COMP_V2;
                 case "pkcn": return BioDataFormat.PKCOMPNORM;
                 // Both spellings map to the same format, as do the plain and dated forms of the
                 // ANSI and ISO names below.
                 case "pkmat":
-                case "pkm": return BioDataFormat.PKLITE;
+                case "pkm": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_PK_MAT;
                 case "pkmn": return BioDataFormat.PKMATNORM;
                 case "ansi-fmr":
-                case "ansi-fmr-2009": return BioDataFormat.ANSIFMR2009;
+                case "ansi-fmr-2009": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ANSI_378_2004;
                 case "minex-a": return BioDataFormat.MINEXA;
                 case "iso-fmr":
-                case "iso-fmr-2011": return BioDataFormat.ISOFMR2011;
-                case "iso-fmc-ns": return BioDataFormat.ISOFMCNS;
-                case "iso-fmc-cs": return BioDataFormat.ISOFMCCS;
-                case "moc": return BioDataFormat.MOC;
+                case "iso-fmr-2011": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR;
+                case "iso-fmc-ns": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_NS;
+                case "iso-fmc-cs": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS;
+                case "moc": return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_PK_MOC;
                 case "din-cs": return BioDataFormat.DINCS;
-                case "fvp": return BioDataFormat.FVP;
+                case "fvp": return BioDataFormat.PK_FVP;
                 case "fvp-m": return BioDataFormat.FACEVACS_FVP;
-                case "pklite": return BioDataFormat.PKLITE_STANDARD;
+                case "pklite": return BioDataFormat.PK_LITE;
                 case "cfv": return BioDataFormat.FACEVACS_COIS;
 
                 case "ilo-fmr": return BioDataFormat.ISOFMR_ILO;

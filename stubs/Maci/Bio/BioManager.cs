@@ -1,0 +1,302 @@
+// Stand-in for the terminal SDK's BioManager: captures on the simulated terminal's fingerprint sensor.
+// The finger on the sensor is TerminalState.Finger; a capture derives its template and image bytes
+// from that value, so matching hits only the same finger.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+
+namespace Ralsalio.ValsaRen.Maci
+{
+    public class BioManager : IBioManager
+    {
+        private const int TEMPLATE_SIZE = 64;
+        private const int IMAGE_SIDE = 32;
+        private const int IMAGE_RESOLUTION = 500;
+        private const int CONSOLIDATION_CAPTURES = 3;
+        private const uint DEFAULT_MATCHING_THRESHOLD = 5;
+        private const uint SCORE_PER_THRESHOLD_LEVEL = 1000;
+        private const uint MAX_SCORE = 10000;
+
+        private readonly Terminal m_terminal;
+
+        private uint m_acquisitionQualityThreshold;
+        private BiometricCoder m_biometricCoder;
+        private uint m_bioPresenceDetectionMode;
+        private ExportFingerprintQuality m_exportFingerprintQuality;
+        private FingerprintLatentDetection m_fingerprintLatentDetection;
+        private FFDSecurityLevel m_ffdSecurityLevel;
+        private FVPSecurityLevel m_fvpSecurityLevel;
+        private AdvancedSecurityLevelsCompatibility m_securityLevelCompatibility;
+        private bool m_acquireDuressFinger;
+        private BioDataFormat[] m_additionalFormats = new BioDataFormat[0];
+
+        private FingerEvent m_fingerCallback;
+        private QualityEvent m_qualityCallback;
+        private EnrollmentEvent m_enrollmentCallback;
+        private ImageEvent m_imageCallback;
+        private BiometryEvent m_biometryCallback;
+
+        internal BioManager(Terminal terminal)
+        {
+            m_terminal = terminal;
+        }
+
+        public AcquisitionResult Acquire(BioDataFormat biometric_format, uint export_minutiae_size, uint biometric_data_count, EnrollmentType enrollment_type, uint timeout_in_seconds)
+        {
+            Record record = new Record();
+            for (uint i = 0; i < Math.Max(1, biometric_data_count); i++)
+            {
+                BiometricStatus status = Capture((int)i, enrollment_type, timeout_in_seconds, out string finger, out uint quality);
+                if (status != BiometricStatus.OK)
+                {
+                    return new AcquisitionResult(status, record);
+                }
+                foreach (BioDataFormat format in ExportedFormats(biometric_format))
+                {
+                    record.AddBioData(Template(finger, quality, BioDataType.BIO_FINGER_MINUTIAE, format, BioDataIdentifier.BIOITEM_TYPE_UNDEFINED, export_minutiae_size));
+                }
+            }
+            return new AcquisitionResult(BiometricStatus.OK, record);
+        }
+
+        public BiometricStatus AcquireRecord(Record record, BioDataFormat biometric_format, uint export_minutiae_size, EnrollmentType enrollment_type, uint timeout_in_seconds)
+        {
+            return FillRecord(record, biometric_format, export_minutiae_size, enrollment_type, timeout_in_seconds);
+        }
+
+        public EnrollmentResult Enroll(Record record, DatabaseFormat db_format, BioDataFormat biometric_format, uint export_minutiae_size, uint biometric_data_count, uint database_id, uint timeout_in_seconds)
+        {
+            throw new NotSupportedException();
+        }
+
+        public IdentificationResult Identify(uint database_id, DatabaseFormat db_format, uint matching_threshold, ReturnMatchingScore return_matching_score, uint timeout)
+        {
+            throw new NotSupportedException();
+        }
+
+        public VerificationResult Verify(Record record, uint matching_threshold, ReturnMatchingScore return_matching_score, uint timeout)
+        {
+            if (record == null || record.GetBioDataListSize() == 0)
+            {
+                throw new MaciArgumentException("The reference record holds no bio data");
+            }
+            BiometricStatus status = Capture(0, EnrollmentType.NOT_CONSOLIDATED, timeout, out string finger, out uint quality);
+            if (status != BiometricStatus.OK)
+            {
+                return new VerificationResult(status, 0);
+            }
+            uint score = Score(finger, record);
+            return new VerificationResult(IsHit(score, matching_threshold) ? BiometricStatus.RALSALIO_HIT : BiometricStatus.RALSALIO_NO_HIT, score);
+        }
+
+        public BiometricCoder GetBiometricCoder() { throw new NotSupportedException(); }
+
+        public void SetBiometricCoder(BiometricCoder biometric_coder) { m_biometricCoder = biometric_coder; }
+
+        public FFDSecurityLevel GetFFDSecurityLevel() { throw new NotSupportedException(); }
+
+        public void SetFFDSecurityLevel(FFDSecurityLevel security_level) { m_ffdSecurityLevel = security_level; }
+
+        public FVPSecurityLevel GetFVPSecurityLevel() { throw new NotSupportedException(); }
+
+        public void SetFVPSecurityLevel(FVPSecurityLevel security_level) { m_fvpSecurityLevel = security_level; }
+
+        public AdvancedSecurityLevelsCompatibility GetSecurityLevelCompatibility() { throw new NotSupportedException(); }
+
+        public void SetSecurityLevelCompatibility(AdvancedSecurityLevelsCompatibility advanced_security_level_compatibility) { m_securityLevelCompatibility = advanced_security_level_compatibility; }
+
+        public uint GetBioPresenceDetectionMode() { throw new NotSupportedException(); }
+
+        public void SetBioPresenceDetectionMode(uint bio_presence_detection_mode) { m_bioPresenceDetectionMode = bio_presence_detection_mode; }
+
+        public FingerprintLatentDetection GetFingerprintLatentDetection() { throw new NotSupportedException(); }
+
+        public void SetFingerprintLatentDetection(FingerprintLatentDetection fingerprint_latent_detection) { m_fingerprintLatentDetection = fingerprint_latent_detection; }
+
+        public uint GetAcquisitionQualityThreshold() { throw new NotSupportedException(); }
+
+        public void SetAcquisitionQualityThreshold(uint acquisition_quality_threshold) { m_acquisitionQualityThreshold = acquisition_quality_threshold; }
+
+        public AcquisitionSecurityThreshold GetAcquisitionSecurityThreshold() { throw new NotSupportedException(); }
+
+        public void SetAcquisitionSecurityThreshold(AcquisitionSecurityThreshold acquisition_security_threshold) { throw new NotSupportedException(); }
+
+        public ExportFingerprintQuality GetExportFingerprintQuality() { throw new NotSupportedException(); }
+
+        public void SetExportFingerprintQuality(ExportFingerprintQuality export_fingerprint_quality) { m_exportFingerprintQuality = export_fingerprint_quality; }
+
+        public bool GetAcquireDuressFinger() { throw new NotSupportedException(); }
+
+        public void SetAcquireDuressFinger(bool acquire_duress_finger) { m_acquireDuressFinger = acquire_duress_finger; }
+
+        public BioMatchingOrder GetMatchingOrder() { throw new NotSupportedException(); }
+
+        public void SetMatchingOrder(BioMatchingOrder matching_order) { throw new NotSupportedException(); }
+
+        public BioImageCategory GetImageCategory() { throw new NotSupportedException(); }
+
+        public void SetImageCategory(BioImageCategory category) { throw new NotSupportedException(); }
+
+        /// <summary>
+        /// Cancels the operation running on the terminal.
+        /// </summary>
+        public void Reset()
+        {
+            m_terminal.CancelOperation();
+        }
+
+        public void SetAdditionalBiometricFormat(BioDataFormat[] template_list) { m_additionalFormats = template_list ?? new BioDataFormat[0]; }
+
+        public BioDataFormat[] GetAdditionalBiometricFormat() { throw new NotSupportedException(); }
+
+        public void SetFingerEventHandler(IFingerEventHandler callback) { throw new NotSupportedException(); }
+
+        public void SetQualityEventHandler(IQualityEventHandler callback) { throw new NotSupportedException(); }
+
+        public void SetEnrollmentEventHandler(IEnrollmentEventHandler callback) { throw new NotSupportedException(); }
+
+        public void SetImageEventHandler(IImageEventHandler callback) { throw new NotSupportedException(); }
+
+        public void SetBiometryEventHandler(IBiometryEventHandler callback) { throw new NotSupportedException(); }
+
+        public void SetFingerCallback(FingerEvent action) { m_fingerCallback = action; }
+
+        public void SetQualityCallback(QualityEvent action) { m_qualityCallback = action; }
+
+        public void SetEnrollmentCallback(EnrollmentEvent action) { m_enrollmentCallback = action; }
+
+        public void SetImageCallback(ImageEvent action) { m_imageCallback = action; }
+
+        public void SetBiometryCallback(BiometryEvent action) { m_biometryCallback = action; }
+
+        public void Dispose() { }
+
+        /// <summary>
+        /// Captures into each bio data the record holds (the requested fingers), keeping its type
+        /// and identifier.
+        /// </summary>
+        private BiometricStatus FillRecord(Record record, BioDataFormat format, uint size, EnrollmentType enrollment_type, uint timeout)
+        {
+            for (uint i = 0; i < record.GetBioDataListSize(); i++)
+            {
+                BioData bioData = record.GetBioData(i);
+                BiometricStatus status = Capture((int)i, enrollment_type, timeout, out string finger, out uint quality);
+                if (status != BiometricStatus.OK)
+                {
+                    return status;
+                }
+                BioData captured = Template(finger, quality, bioData.GetBioDataType(), format, bioData.GetIdentifier(), size);
+                bioData.SetBioData(captured.GetData(), bioData.GetBioDataType(), format, bioData.GetIdentifier(), captured.GetQuality());
+            }
+            return BiometricStatus.OK;
+        }
+
+        /// <summary>
+        /// Waits for the index-th finger on the sensor, raising the events a sensor raises. No
+        /// finger within the timeout (0: none) throws OperationTimeoutException.
+        /// </summary>
+        private BiometricStatus Capture(int index, EnrollmentType enrollment_type, uint timeout_in_seconds, out string finger, out uint quality)
+        {
+            finger = null;
+            quality = 0;
+            DateTime end = DateTime.UtcNow.AddSeconds(timeout_in_seconds);
+            TerminalState state = m_terminal.ReadState();
+            state.BioCancelRequested = false;
+            state.Save();
+            m_fingerCallback?.Invoke(FingerEventStatus.BIO_EVENT_CAPTURE_STARTED);
+            while (true)
+            {
+                state = m_terminal.ReadState();
+                if (state.BioCancelRequested)
+                {
+                    state.BioCancelRequested = false;
+                    state.Save();
+                    return BiometricStatus.OPERATION_CANCELED;
+                }
+                string[] fingers = (state.Finger ?? string.Empty).Split(',');
+                if (index < fingers.Length && fingers[index].Trim().Length > 0)
+                {
+                    finger = fingers[index].Trim();
+                    break;
+                }
+                if (timeout_in_seconds != 0 && DateTime.UtcNow >= end)
+                {
+                    throw new OperationTimeoutException("No finger was placed on the sensor within " + timeout_in_seconds + " s");
+                }
+                Thread.Sleep(100);
+            }
+
+            m_fingerCallback?.Invoke(FingerEventStatus.BIO_EVENT_BIO_DETECTED);
+            quality = 70 + Derive(finger + "/quality", 1)[0] % 31u;
+            m_qualityCallback?.Invoke((int)quality);
+            m_imageCallback?.Invoke(Derive(finger + "/image", IMAGE_SIDE * IMAGE_SIDE), IMAGE_SIDE, IMAGE_RESOLUTION, IMAGE_SIDE, IMAGE_RESOLUTION, ImageCompressionAlgorithm.UNCOMPRESSED, 8);
+            int captures = enrollment_type == EnrollmentType.CONSOLIDATED ? CONSOLIDATION_CAPTURES : 1;
+            for (int capture = 1; capture <= captures; capture++)
+            {
+                m_enrollmentCallback?.Invoke(index, capture);
+            }
+            if (quality < m_acquisitionQualityThreshold)
+            {
+                return BiometricStatus.RALSALIO_QUALITY_ERROR;
+            }
+            m_fingerCallback?.Invoke(FingerEventStatus.BIO_EVENT_BIO_OK);
+            return BiometricStatus.OK;
+        }
+
+        private IEnumerable<BioDataFormat> ExportedFormats(BioDataFormat format)
+        {
+            return new[] { format }.Concat(m_additionalFormats.Where(f => f != format));
+        }
+
+        private BioData Template(string finger, uint quality, BioDataType type, BioDataFormat format, BioDataIdentifier identifier, uint size)
+        {
+            BioData bioData = new BioData();
+            uint exportedQuality = m_exportFingerprintQuality == ExportFingerprintQuality.EXPORT_QUALITY ? quality : 0;
+            bioData.SetBioData(Derive(finger + "/" + format, size > 1 ? (int)size : TEMPLATE_SIZE), type, format, identifier, exportedQuality);
+            return bioData;
+        }
+
+        /// <summary>
+        /// The best score of the finger against the record's templates: the share of equal bytes
+        /// between the template the finger gives in that format and the stored one.
+        /// </summary>
+        internal static uint Score(string finger, Record record)
+        {
+            uint best = 0;
+            for (uint i = 0; i < record.GetBioDataListSize(); i++)
+            {
+                byte[] reference = record.GetBioData(i).GetData();
+                if (reference.Length == 0)
+                {
+                    continue;
+                }
+                byte[] live = Derive(finger + "/" + record.GetBioData(i).GetFormat(), reference.Length);
+                int equal = reference.Where((b, k) => b == live[k]).Count();
+                best = Math.Max(best, (uint)(equal * MAX_SCORE / reference.Length));
+            }
+            return best;
+        }
+
+        internal static bool IsHit(uint score, uint matching_threshold)
+        {
+            return score >= (matching_threshold == 0 ? DEFAULT_MATCHING_THRESHOLD : matching_threshold) * SCORE_PER_THRESHOLD_LEVEL;
+        }
+
+        private static byte[] Derive(string seed, int length)
+        {
+            byte[] bytes = new byte[length];
+            using (SHA256 sha = SHA256.Create())
+            {
+                for (int block = 0; block * 32 < length; block++)
+                {
+                    byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(seed + "#" + block));
+                    Array.Copy(hash, 0, bytes, block * 32, Math.Min(32, length - block * 32));
+                }
+            }
+            return bytes;
+        }
+    }
+}

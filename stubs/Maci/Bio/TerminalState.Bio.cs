@@ -1,0 +1,17 @@
+// Stand-in for what a person does at the terminal's fingerprint sensor: state in the terminal's file.
+namespace Ralsalio.ValsaRen.Maci
+{
+    public partial class TerminalState
+    {
+        /// <summary>
+        /// The finger on the sensor (any text names a finger; null or empty: no finger). Several
+        /// fingers captured in one operation are given comma-separated, one per capture.
+        /// </summary>
+        public string Finger { get; set; }
+
+        /// <summary>
+        /// Set by a cancel sent to the terminal; the running capture ends with OPERATION_CANCELED.
+        /// </summary>
+        public bool BioCancelRequested { get; set; }
+    }
+}
