@@ -16,7 +16,6 @@ namespace Ralsalio.ValsaRen.Maci
 
     public partial interface ITerminal
     {
-        void FastConnect(ConnectionParameters parameters, ApplicationProtocol protocol);
         string[] GetDescriptors();
         string GetDescriptorValue(string name);
         string GetSerialNumber();
@@ -45,7 +44,6 @@ namespace Ralsalio.ValsaRen.Maci
         TerminalPeripheral[] GetPeripherals();
         byte[] Ping(byte[] data);
         void Reboot();
-        void CancelOperation();
         void SetProgressCallback(ProgressCallback callback);
         void SetCommitCallback(CommitCallback callback);
         void SetTlsKeylogCallback(TlsKeylogCallback callback);
@@ -74,11 +72,6 @@ namespace Ralsalio.ValsaRen.Maci
         private ProgressCallback m_progress;
         private CommitCallback m_commit;
         private TlsKeylogCallback m_tlsKeylog;
-
-        public void FastConnect(ConnectionParameters parameters, ApplicationProtocol protocol)
-        {
-            Connect(parameters, protocol);
-        }
 
         public string[] GetDescriptors() { return ReadState().Descriptors.Keys.ToArray(); }
 
@@ -161,13 +154,6 @@ namespace Ralsalio.ValsaRen.Maci
             state.Save();
         }
 
-        public void CancelOperation()
-        {
-            TerminalState state = ReadState();
-            state.CancelCount++;
-            state.Save();
-        }
-
         public void SetProgressCallback(ProgressCallback callback) { m_progress = callback; }
         public void SetCommitCallback(CommitCallback callback) { m_commit = callback; }
         public void SetTlsKeylogCallback(TlsKeylogCallback callback) { m_tlsKeylog = callback; }
@@ -186,7 +172,7 @@ namespace Ralsalio.ValsaRen.Maci
                 status.AddError(format.ToString(), StatusValue.STATUS_ERROR);
                 return status;
             }
-            byte[] data = file.GetData();
+            byte[] data = file.Data;
             for (long sent = Math.Min(FIRMWARE_CHUNK, data.Length); ; sent = Math.Min(sent + FIRMWARE_CHUNK, data.Length))
             {
                 m_progress?.Invoke(new ProgressMessage(sent, data.Length));
@@ -196,7 +182,7 @@ namespace Ralsalio.ValsaRen.Maci
                 }
             }
             m_commit?.Invoke(new CommitMessage(100));
-            state.FirmwareHash = Hex(SHA256.Create().ComputeHash(data));
+            state.FirmwareHash = Hex.Of(SHA256.Create().ComputeHash(data));
             if (reboot)
             {
                 state.RebootCount++;
@@ -368,12 +354,7 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 random.GetBytes(bytes);
             }
-            return Hex(bytes);
-        }
-
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace("-", "");
+            return Hex.Of(bytes);
         }
     }
 }

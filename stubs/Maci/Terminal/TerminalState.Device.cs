@@ -56,8 +56,6 @@ namespace Ralsalio.ValsaRen.Maci
 
         public int RebootCount { get; set; }
 
-        public int CancelCount { get; set; }
-
         /// <summary>
         /// Certificates loaded (profile to file name), and the one waiting for its commit.
         /// </summary>

@@ -9,7 +9,6 @@ namespace Ralsalio.ValsaRen.Maci
     /// </summary>
     public partial interface ITerminal : IDisposable
     {
-        void Connect(ConnectionParameters parameters, ApplicationProtocol protocol);
         void SetTimeoutInMs(uint timeout);
         uint GetTimeoutInMs();
     }
@@ -78,7 +77,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public AuthenticityParameters(ByteVector data)
         {
-            m_data = data.GetData();
+            m_data = data.Data;
         }
 
         public byte[] GetData()
