@@ -73,9 +73,13 @@ namespace Ralsalio.ValsaRen.Maci
 
         internal override void Admit(TerminalState state)
         {
-            if (!state.IsTlsEnabled)
+            if (!state.IsTlsEnabled || state.Certificates.Count == 0)
             {
                 throw new ConnectionFailedException("The terminal's secure connection is not enabled");
+            }
+            if (!File.Exists(ClientCertificatePath))
+            {
+                throw new ConnectionFailedException("No client certificate " + ClientCertificatePath);
             }
         }
     }

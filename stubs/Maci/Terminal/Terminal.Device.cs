@@ -219,7 +219,7 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 throw new MaciArgumentException("No file " + file.GetName() + " waits for its commit");
             }
-            state.Certificates[(uint)(file.GetSubType() - FileSubType.SSL_PROFILE_0)] = state.PendingCertificate;
+            state.Certificates[state.PendingProfile] = state.PendingCertificate;
             state.PendingCertificate = null;
             state.Save();
         }
@@ -300,14 +300,29 @@ namespace Ralsalio.ValsaRen.Maci
         }
 
         /// <summary>
-        /// Uploads the terminal certificate of a TLS profile; it waits for its commit.
+        /// Loads the terminal certificate of a TLS profile (and the host CA if given); while TLS is
+        /// on, the new certificate waits for its commit.
         /// </summary>
         public void LoadSSLCertificates(string terminal_certificate_path, string host_ca_path, uint tls_profile)
         {
-            byte[] certificate = System.IO.File.ReadAllBytes(terminal_certificate_path);
-            System.IO.File.ReadAllBytes(host_ca_path);
+            foreach (string path in new[] { terminal_certificate_path, host_ca_path }.Where(p => !string.IsNullOrEmpty(p)))
+            {
+                if (!System.IO.File.Exists(path))
+                {
+                    throw new MaciArgumentException("No certificate file " + path);
+                }
+            }
             TerminalState state = ReadState();
-            state.PendingCertificate = System.IO.Path.GetFileName(terminal_certificate_path);
+            string name = System.IO.Path.GetFileName(terminal_certificate_path);
+            if (state.IsTlsEnabled)
+            {
+                state.PendingCertificate = name;
+                state.PendingProfile = tls_profile;
+            }
+            else
+            {
+                state.Certificates[tls_profile] = name;
+            }
             state.Save();
         }
 

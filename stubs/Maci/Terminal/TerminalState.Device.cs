@@ -63,5 +63,6 @@ namespace Ralsalio.ValsaRen.Maci
         public Dictionary<uint, string> Certificates { get; set; } = new Dictionary<uint, string>();
 
         public string PendingCertificate { get; set; }
+        public uint PendingProfile { get; set; }
     }
 }
