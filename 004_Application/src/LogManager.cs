@@ -124,7 +124,7 @@ namespace Application
 									EntryType type = log.GetLogEntryType();
 									// Unknown entries are skipped rather than failing the batch,
 									// and the message is written only once per retrieval.
-									if (type == EntryType.Unknown)
+									if (type == EntryType.UNKNOWN_ENTRY_TYPE)
 									{
 										// This should not happen at all as log message contains all required fields
 										if (!isUnknownTypeEncountered)
@@ -224,8 +224,8 @@ namespace Application
                 UserId = "",
                 StartLogId = 0,
                 StartDate = "",
-                ReadStatus = ReadStatus.Unread,
-                LogStatus = OperationLogStatus.Succeed,
+                ReadStatus = ReadStatus.UNREAD,
+                LogStatus = OperationLogStatus.ACTION_PASS,
                 LogFilter = OperationLogFilter.SuccessfulAndIdentifiedRelatedEvents,
                 LogAction = LogAction.LOG_ACTION_NONE,
                 LineOffset = 0,

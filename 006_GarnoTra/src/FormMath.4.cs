@@ -93,7 +93,7 @@ namespace GarnoTra
                 LineOffset = Convert.ToInt32(this.numLineOffset.Value),
                 LineCount = Convert.ToInt32(this.numLinesOfLog.Value),
                 LogFilter = OperationLogFilter.ALL,
-                LogAction = LogAction.UNKNOWN,
+                LogAction = LogAction.LOG_ACTION_NONE,
                 LogStatus = OperationLogStatus.UNKNOWN,
                 UserId = String.Empty,
                 StartDate = String.Empty,

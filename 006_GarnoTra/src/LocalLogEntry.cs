@@ -37,7 +37,7 @@ namespace GarnoTra
 
             switch (type)
             {
-                case EntryType.AUTHENTICATION:
+                case EntryType.MA2G_AUTHENTIFY_ENTRY:
                     var ma2gAuthenticationLogEntry = (IMa2gAuthenticationLogEntry)logEntry;
                     // Only transaction entries carry an id; the other types leave it empty.
                     Id = string.Empty;
@@ -47,7 +47,7 @@ namespace GarnoTra
                     UserId = ma2gAuthenticationLogEntry.GetUserId();
                     break;
 
-                case EntryType.IDENTIFICATION:
+                case EntryType.MA2G_IDENTIFY_ENTRY:
                     var ma2gIdentificationLogEntry = (IMa2gIdentificationLogEntry)logEntry;
                     Id = string.Empty;
                     Date = ma2gIdentificationLogEntry.GetDate();
@@ -56,7 +56,7 @@ namespace GarnoTra
                     UserId = ma2gIdentificationLogEntry.GetUserId();
                     break;
 
-                case EntryType.BIO_EVENT:
+                case EntryType.MA2G_BIO_EVENTS_ENTRY:
                     // Bio events are read through the identification entry class, so their date,
                     // result and user follow that layout.
                     var bioEvent = (Ma2gIdentificationLogEntry)logEntry;
@@ -67,7 +67,7 @@ namespace GarnoTra
                     UserId = bioEvent.GetUserId();
                     break;
 
-                case EntryType.TRANSACTION:
+                case EntryType.MA5G_ENTRY:
                     var ma5gTransactionLogEntry = (IMa5gTransactionLogEntry)logEntry;
                     Id = ma5gTransactionLogEntry.GetUniqueId();
                     Date = ma5gTransactionLogEntry.GetDate();

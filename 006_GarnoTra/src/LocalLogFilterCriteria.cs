@@ -28,24 +28,24 @@ namespace GarnoTra
             // ignored.
             switch (LogFilter)
             {
-                case OperationLogFilter.ACTION_STATUS:
+                case OperationLogFilter.STATUS:
                     criteria.SetActionStatus(LogStatus);
                     break;
-                case OperationLogFilter.DATE_RANGE:
+                case OperationLogFilter.DATE:
                     // Dates are passed through as strings without checking, empty ones included.
                     criteria.SetDateFrom(StartDate);
                     criteria.SetDateTo(EndDate);
                     break;
-                case OperationLogFilter.OPERATION_ACTION:
+                case OperationLogFilter.ACTION:
                     criteria.SetLogAction(LogAction);
                     break;
-                case OperationLogFilter.PHOTO_STATUS:
+                case OperationLogFilter.PHOTO:
                     criteria.SetPhotoStatus(HasPhoto);
                     break;
                 case OperationLogFilter.USER:
                     criteria.SetUserId(UserId);
                     break;
-                case OperationLogFilter.UNIQUE_ID_RANGE:
+                case OperationLogFilter.ID:
                     criteria.SetStartUniqueId(StartLogId);
                     criteria.SetEndUniqueId(EndLogId);
                     break;

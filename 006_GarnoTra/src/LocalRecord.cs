@@ -56,8 +56,8 @@ namespace GarnoTra
         /// </summary>
         public bool DuplicateDetectionEnabled
         {
-            get { return DuplicateDetection == DuplicateTemplateDetection.DEFAULT; }
-            set { DuplicateDetection = value ? DuplicateTemplateDetection.DEFAULT : DuplicateTemplateDetection.IGNORE; }
+            get { return DuplicateDetection == DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE; }
+            set { DuplicateDetection = value ? DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE : DuplicateTemplateDetection.IGNORE_DUPLICATE_TEMPLATE; }
         }
         public DuplicateTemplateDetection DuplicateDetection { get; set; }
         public IDictionary<string, string> UserData { get; set; }

@@ -148,7 +148,7 @@ namespace GarnoTra
                                 // Entries of unknown type are skipped and not returned. The
                                 // warning is written once per retrieval, however many such entries
                                 // arrive.
-                                if (EntryType.UNKNOWN == entry.GetLogEntryType())
+                                if (EntryType.UNKNOWN_ENTRY_TYPE == entry.GetLogEntryType())
                                 {
                                     if (!unknownLogEntryReceived)
                                     {

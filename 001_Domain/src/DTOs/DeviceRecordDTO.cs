@@ -47,8 +47,8 @@ namespace Domain.DTOs
 
         public bool DuplicateDetectionEnabled
         {
-            get { return DuplicateDetection == DuplicateTemplateDetection.ENABLED; }
-            set { DuplicateDetection = value ? DuplicateTemplateDetection.ENABLED : DuplicateTemplateDetection.NOT_ENABLED; }
+            get { return DuplicateDetection == DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE; }
+            set { DuplicateDetection = value ? DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE : DuplicateTemplateDetection.IGNORE_DUPLICATE_TEMPLATE; }
         }
         public DuplicateTemplateDetection DuplicateDetection { get; set; }
         public IDictionary<string, string> UserData { get; set; }

@@ -37,7 +37,7 @@ namespace Domain.Helpers
             var entryType = logEntry.GetLogEntryType();            
             switch (entryType)
             {
-                case EntryType.ENTRY_TYPE_MA_2G_AUTHENTICATION:
+                case EntryType.MA2G_AUTHENTIFY_ENTRY:
                     // With "as", a record whose type does not match its reported entry type gives
                     // null, and the next call throws NullReferenceException.
                     var authLogEntry = logEntry as IMa2gAuthenticationLogEntry;
@@ -53,7 +53,7 @@ namespace Domain.Helpers
                     UserId = authLogEntry.GetUserId();
                     break;
 
-                case EntryType.ENTRY_TYPE_MA_2G_IDENTIFICATION:
+                case EntryType.MA2G_IDENTIFY_ENTRY:
                     var identLogEntry = logEntry as IMa2gIdentificationLogEntry;
                     Id = string.Empty;
                     Date = identLogEntry.GetDate();
@@ -63,7 +63,7 @@ namespace Domain.Helpers
                     UserId = identLogEntry.GetUserId();
                     break;
 
-                case EntryType.ENTRY_TYPE_MA_2G_BIO_EVENT:
+                case EntryType.MA2G_BIO_EVENTS_ENTRY:
                     var bioLogEntry = logEntry as Ma2gIdentificationLogEntry;
                     Id = string.Empty;
                     Date = bioLogEntry.GetDate();
@@ -73,7 +73,7 @@ namespace Domain.Helpers
                     UserId = bioLogEntry.GetUserId();
                     break;
 
-                case EntryType.ENTRY_TYPE_MA_5G_TRANSACTION:
+                case EntryType.MA5G_ENTRY:
                     var ma5GLogEntry = logEntry as IMa5gTransactionLogEntry;
                     Id = ma5GLogEntry.GetUniqueId();
                     Date = ma5GLogEntry.GetDate();
@@ -86,7 +86,7 @@ namespace Domain.Helpers
 
                 // Undefined and any newer entry types are rejected rather than mapped to an empty
                 // entry.
-                case EntryType.ENTRY_TYPE_UNDEFINED:
+                case EntryType.UNKNOWN_ENTRY_TYPE:
                 default:
                     var errorText = string.Format("The log entry type '{0}' is not supported.", entryType);
                     throw new NotSupportedException(errorText);

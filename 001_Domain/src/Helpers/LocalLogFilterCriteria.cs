@@ -30,23 +30,23 @@ namespace Domain.Helpers
             _maciCriteria.SetFilter(LogFilter);
             switch (LogFilter)
             {
-                case OperationLogFilter.LOG_FILTER_ACTIONSTATUS:
+                case OperationLogFilter.STATUS:
                     _maciCriteria.SetActionStatus(LogStatus);
                     break;
-                case OperationLogFilter.LOG_FILTER_DATE:
+                case OperationLogFilter.DATE:
                     _maciCriteria.SetDateFrom(StartDate);
                     _maciCriteria.SetDateTo(EndDate);
                     break;
-                case OperationLogFilter.LOG_FILTER_ACTION:
+                case OperationLogFilter.ACTION:
                     _maciCriteria.SetLogAction(LogAction);
                     break;
-                case OperationLogFilter.LOG_FILTER_PHOTO:
+                case OperationLogFilter.PHOTO:
                     _maciCriteria.SetPhotoStatus(HasPhoto);
                     break;
-                case OperationLogFilter.LOG_FILTER_USERID:
+                case OperationLogFilter.USER:
                     _maciCriteria.SetUserId(UserId);
                     break;
-                case OperationLogFilter.LOG_FILTER_UID_RANGE:
+                case OperationLogFilter.ID:
                     _maciCriteria.SetStartUniqueId(StartLogId);
                     _maciCriteria.SetEndUniqueId(EndLogId);
                     break;
@@ -64,7 +64,7 @@ namespace Domain.Helpers
             {
                 _maciCriteria.SetLogLineOffset(LineOffset);
             }
-            if (ReadStatus != ReadStatus.READ_STATUS_UNSET)
+            if (ReadStatus != ReadStatus.UNKNOWN)
             {
                 _maciCriteria.SetReadStatus(ReadStatus);
             }

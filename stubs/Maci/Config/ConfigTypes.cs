@@ -3,7 +3,6 @@ namespace Ralsalio.ValsaRen.Maci
 {
     public enum IpVersion { }
     public enum IpChannel { }
-    public enum LogAction { }
 
     public class StatusSet { }
     public class ParameterSet { }

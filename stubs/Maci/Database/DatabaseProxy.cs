@@ -1,0 +1,245 @@
+// Stand-in for the terminal SDK's DatabaseProxy: works on a user database in the simulated terminal's state.
+using System;
+using System.Linq;
+using Newtonsoft.Json;
+
+namespace Ralsalio.ValsaRen.Maci
+{
+    public interface IDatabaseProxy : IDisposable
+    {
+        bool IsValid();
+        DatabaseFormat GetFormat();
+        UsersDetailedStatus GetUsersDetailedStatus();
+        void CreateDatabase(DatabaseFormat format, uint maxUsers);
+        void DestroyDatabase();
+        void EraseDatabase();
+        StatusSet AddUsers(RecordSet records);
+        void RemoveUsers(string[] ids);
+        StatusSet UpdateTerminal(RecordSet records);
+        StatusSet UpdatePublicFields(RecordSet records);
+        RecordSet RetrieveAllPublicFields(uint fieldIndex = 0);
+        StatusSet RetrieveUsers(RecordSet records);
+    }
+
+    public partial class Terminal
+    {
+        public DatabaseProxy CreateDatabaseProxy(uint databaseId)
+        {
+            ReadState();
+            return new DatabaseProxy(this, databaseId);
+        }
+    }
+
+    public class DatabaseProxy : IDatabaseProxy
+    {
+        private readonly Terminal m_terminal;
+        private readonly uint m_id;
+
+        internal DatabaseProxy(Terminal terminal, uint databaseId)
+        {
+            m_terminal = terminal;
+            m_id = databaseId;
+        }
+
+        private DatabaseState Database(TerminalState state)
+        {
+            if (!state.Databases.TryGetValue(m_id, out DatabaseState database))
+            {
+                throw new DatabaseException("Database " + m_id + " has not been created");
+            }
+            return database;
+        }
+
+        public bool IsValid()
+        {
+            return m_terminal.ReadState().Databases.ContainsKey(m_id);
+        }
+
+        public DatabaseFormat GetFormat()
+        {
+            return new DatabaseFormat(Database(m_terminal.ReadState()));
+        }
+
+        public UsersDetailedStatus GetUsersDetailedStatus()
+        {
+            return new Ma5gUsersDetailedStatus(Database(m_terminal.ReadState()));
+        }
+
+        public void CreateDatabase(DatabaseFormat format, uint maxUsers)
+        {
+            TerminalState state = m_terminal.ReadState();
+            if (state.Databases.ContainsKey(m_id))
+            {
+                throw new DatabaseException("Database " + m_id + " already exists");
+            }
+            DatabaseState database = new DatabaseFormat(format.State).State;
+            database.MaxUsers = maxUsers;
+            state.Databases[m_id] = database;
+            state.Save();
+        }
+
+        public void DestroyDatabase()
+        {
+            TerminalState state = m_terminal.ReadState();
+            Database(state);
+            state.Databases.Remove(m_id);
+            state.Save();
+        }
+
+        public void EraseDatabase()
+        {
+            TerminalState state = m_terminal.ReadState();
+            Database(state).Records.Clear();
+            state.Save();
+        }
+
+        public StatusSet AddUsers(RecordSet records)
+        {
+            var status = new StatusSet();
+            TerminalState state = m_terminal.ReadState();
+            DatabaseState database = Database(state);
+            foreach (Record record in records.Records)
+            {
+                Store(state, database, record.ToState(), status);
+            }
+            state.Save();
+            return status;
+        }
+
+        public void RemoveUsers(string[] ids)
+        {
+            TerminalState state = m_terminal.ReadState();
+            DatabaseState database = Database(state);
+            foreach (string id in ids)
+            {
+                if (database.Records.RemoveAll(r => r.Id == id) > 0)
+                {
+                    state.AppendUserModification(id);
+                }
+            }
+            state.Save();
+        }
+
+        /// <summary>
+        /// The database ends up holding the set: users only in the database are removed, the others added or updated.
+        /// </summary>
+        public StatusSet UpdateTerminal(RecordSet records)
+        {
+            var status = new StatusSet();
+            TerminalState state = m_terminal.ReadState();
+            DatabaseState database = Database(state);
+            foreach (RecordState gone in database.Records.Where(r => !records.Contains(r.Id)).ToList())
+            {
+                database.Records.Remove(gone);
+                state.AppendUserModification(gone.Id);
+            }
+            foreach (Record record in records.Records)
+            {
+                Store(state, database, record.ToState(), status);
+            }
+            state.Save();
+            return status;
+        }
+
+        /// <summary>
+        /// Sets the public user data fields the set's records carry on the users of the database; the rest stays.
+        /// </summary>
+        public StatusSet UpdatePublicFields(RecordSet records)
+        {
+            var status = new StatusSet();
+            TerminalState state = m_terminal.ReadState();
+            DatabaseState database = Database(state);
+            foreach (Record record in records.Records)
+            {
+                RecordState stored = database.Records.Find(r => r.Id == record.GetRecordId());
+                if (stored == null)
+                {
+                    Report(status, record.GetRecordId(), "not found");
+                    continue;
+                }
+                RecordState changed = JsonConvert.DeserializeObject<RecordState>(JsonConvert.SerializeObject(stored));
+                foreach (var field in record.ToState().UserData.Where(f => database.IsPublic(f.Key)))
+                {
+                    changed.UserData[field.Key] = field.Value;
+                }
+                Store(state, database, changed, status);
+            }
+            state.Save();
+            return status;
+        }
+
+        public RecordSet RetrieveAllPublicFields(uint fieldIndex = 0)
+        {
+            DatabaseState database = Database(m_terminal.ReadState());
+            if (fieldIndex >= database.Fields.Count(f => !f.Private))
+            {
+                throw new MaciArgumentOutOfRangeException("No public field " + fieldIndex);
+            }
+            var records = new RecordSet();
+            foreach (RecordState stored in database.Records)
+            {
+                records.Add(Record.FromState(stored, database));
+            }
+            return records;
+        }
+
+        /// <summary>
+        /// Fills each record of the set, known by its identifier only, with the user's content.
+        /// </summary>
+        public StatusSet RetrieveUsers(RecordSet records)
+        {
+            var status = new StatusSet();
+            DatabaseState database = Database(m_terminal.ReadState());
+            foreach (Record record in records.Records)
+            {
+                RecordState stored = database.Records.Find(r => r.Id == record.GetRecordId());
+                if (stored == null)
+                {
+                    Report(status, record.GetRecordId(), "not found");
+                    continue;
+                }
+                record.Fill(Record.FromState(stored, null));
+            }
+            return status;
+        }
+
+        /// <summary>
+        /// Adds or replaces one user as the terminal does: a full database or a template another user has
+        /// (when the record asks for the check) is refused; a change is logged.
+        /// </summary>
+        private static void Store(TerminalState state, DatabaseState database, RecordState record, StatusSet status)
+        {
+            int index = database.Records.FindIndex(r => r.Id == record.Id);
+            if (index < 0 && database.Records.Count >= database.MaxUsers)
+            {
+                Report(status, record.Id, "database full");
+                return;
+            }
+            if (record.CheckDuplicate && database.Records.Any(r => r.Id != record.Id
+                && r.BioData.Any(b => record.BioData.Any(n => n.Data.SequenceEqual(b.Data)))))
+            {
+                Report(status, record.Id, "duplicate template");
+                return;
+            }
+            if (index < 0)
+            {
+                database.Records.Add(record);
+            }
+            else if (JsonConvert.SerializeObject(database.Records[index]) != JsonConvert.SerializeObject(record))
+            {
+                database.Records[index] = record;
+            }
+            else
+            {
+                return;
+            }
+            state.AppendUserModification(record.Id);
+        }
+
+        private static void Report(StatusSet status, string id, string what)
+        {
+        }
+
+        public void Dispose() { }
+    }
+}
