@@ -1,7 +1,7 @@
 // Stand-in for the terminal SDK's DatabaseProxy: works on a user database in the simulated terminal's state.
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json;
 
 namespace Ralsalio.ValsaRen.Maci
 {
@@ -27,6 +27,11 @@ namespace Ralsalio.ValsaRen.Maci
         {
             ReadState();
             return new DatabaseProxy(this, databaseId);
+        }
+
+        public uint GetDatabaseCount()
+        {
+            return (uint)ReadState().Databases.Count;
         }
     }
 
@@ -100,7 +105,7 @@ namespace Ralsalio.ValsaRen.Maci
             DatabaseState database = Database(state);
             foreach (Record record in records.Records)
             {
-                Store(state, database, record.ToState(), status);
+                Store(state, database, record, status);
             }
             state.Save();
             return status;
@@ -112,7 +117,7 @@ namespace Ralsalio.ValsaRen.Maci
             DatabaseState database = Database(state);
             foreach (string id in ids)
             {
-                if (database.Records.RemoveAll(r => r.Id == id) > 0)
+                if (database.Records.RemoveAll(r => r.GetRecordId() == id) > 0)
                 {
                     state.AppendUserModification(id);
                 }
@@ -128,14 +133,14 @@ namespace Ralsalio.ValsaRen.Maci
             var status = new StatusSet();
             TerminalState state = m_terminal.ReadState();
             DatabaseState database = Database(state);
-            foreach (RecordState gone in database.Records.Where(r => !records.Contains(r.Id)).ToList())
+            foreach (Record gone in database.Records.Where(r => !records.Contains(r.GetRecordId())).ToList())
             {
                 database.Records.Remove(gone);
-                state.AppendUserModification(gone.Id);
+                state.AppendUserModification(gone.GetRecordId());
             }
             foreach (Record record in records.Records)
             {
-                Store(state, database, record.ToState(), status);
+                Store(state, database, record, status);
             }
             state.Save();
             return status;
@@ -151,16 +156,16 @@ namespace Ralsalio.ValsaRen.Maci
             DatabaseState database = Database(state);
             foreach (Record record in records.Records)
             {
-                RecordState stored = database.Records.Find(r => r.Id == record.GetRecordId());
+                Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());
                 if (stored == null)
                 {
                     Report(status, record.GetRecordId(), "not found");
                     continue;
                 }
-                RecordState changed = JsonConvert.DeserializeObject<RecordState>(JsonConvert.SerializeObject(stored));
-                foreach (var field in record.ToState().UserData.Where(f => database.IsPublic(f.Key)))
+                Record changed = stored.Copy();
+                foreach (string field in record.GetUserDataNamesList().Where(database.IsPublic))
                 {
-                    changed.UserData[field.Key] = field.Value;
+                    changed.SetUserDataField(field, record.GetUserDataField(field));
                 }
                 Store(state, database, changed, status);
             }
@@ -176,9 +181,9 @@ namespace Ralsalio.ValsaRen.Maci
                 throw new MaciArgumentOutOfRangeException("No public field " + fieldIndex);
             }
             var records = new RecordSet();
-            foreach (RecordState stored in database.Records)
+            foreach (Record stored in database.Records)
             {
-                records.Add(Record.FromState(stored, database));
+                records.Add(stored.PublicPart(database));
             }
             return records;
         }
@@ -192,13 +197,13 @@ namespace Ralsalio.ValsaRen.Maci
             DatabaseState database = Database(m_terminal.ReadState());
             foreach (Record record in records.Records)
             {
-                RecordState stored = database.Records.Find(r => r.Id == record.GetRecordId());
+                Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());
                 if (stored == null)
                 {
                     Report(status, record.GetRecordId(), "not found");
                     continue;
                 }
-                record.Fill(Record.FromState(stored, null));
+                record.Fill(stored);
             }
             return status;
         }
@@ -207,25 +212,25 @@ namespace Ralsalio.ValsaRen.Maci
         /// Adds or replaces one user as the terminal does: a full database or a template another user has
         /// (when the record asks for the check) is refused; a change is logged.
         /// </summary>
-        private static void Store(TerminalState state, DatabaseState database, RecordState record, StatusSet status)
+        private static void Store(TerminalState state, DatabaseState database, Record record, StatusSet status)
         {
-            int index = database.Records.FindIndex(r => r.Id == record.Id);
+            string id = record.GetRecordId();
+            int index = database.Records.FindIndex(r => r.GetRecordId() == id);
             if (index < 0 && database.Records.Count >= database.MaxUsers)
             {
-                Report(status, record.Id, "database full");
+                Report(status, id, "database full");
                 return;
             }
-            if (record.CheckDuplicate && database.Records.Any(r => r.Id != record.Id
-                && r.BioData.Any(b => record.BioData.Any(n => n.Data.SequenceEqual(b.Data)))))
+            if (record.ChecksDuplicates && database.Records.Any(r => r.GetRecordId() != id && Templates(r).Intersect(Templates(record)).Any()))
             {
-                Report(status, record.Id, "duplicate template");
+                Report(status, id, "duplicate template");
                 return;
             }
             if (index < 0)
             {
                 database.Records.Add(record);
             }
-            else if (JsonConvert.SerializeObject(database.Records[index]) != JsonConvert.SerializeObject(record))
+            else if (database.Records[index].Content != record.Content)
             {
                 database.Records[index] = record;
             }
@@ -233,7 +238,15 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 return;
             }
-            state.AppendUserModification(record.Id);
+            state.AppendUserModification(id);
+        }
+
+        private static IEnumerable<string> Templates(Record record)
+        {
+            for (uint i = 0; i < record.GetBioDataListSize(); i++)
+            {
+                yield return Convert.ToBase64String(record.GetBioData(i).GetData());
+            }
         }
 
         private static void Report(StatusSet status, string id, string what)

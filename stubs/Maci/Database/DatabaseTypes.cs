@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
 
 namespace Ralsalio.ValsaRen.Maci
 {
@@ -18,14 +19,13 @@ namespace Ralsalio.ValsaRen.Maci
     }
 
     /// <summary>
-    /// A user: identifier, user data fields and biometric data.
+    /// A user: identifier, user data fields and biometric data; the terminal's database stores it as it is.
     /// </summary>
-    public class Record : IRecord
+    public partial class Record : IRecord
     {
-        private string m_id;
-        private DuplicateTemplateDetection m_check;
-        private readonly Dictionary<string, byte[]> m_userData = new Dictionary<string, byte[]>();
-        private readonly List<BioData> m_bioData = new List<BioData>();
+        [JsonProperty] private string m_id;
+        [JsonProperty] private DuplicateTemplateDetection m_check;
+        [JsonProperty] private Dictionary<string, byte[]> m_userData = new Dictionary<string, byte[]>();
 
         public Record() : this(string.Empty) { }
 
@@ -37,6 +37,8 @@ namespace Ralsalio.ValsaRen.Maci
         public string GetRecordId() { return m_id; }
 
         public void SetNoCheckOnTemplate(DuplicateTemplateDetection value) { m_check = value; }
+
+        internal bool ChecksDuplicates => m_check == DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE;
 
         public void SetUserDataField(string name, byte[] value) { m_userData[name] = value; }
 
@@ -51,63 +53,41 @@ namespace Ralsalio.ValsaRen.Maci
 
         public string[] GetUserDataNamesList() { return m_userData.Keys.ToArray(); }
 
-        public void AddBioData(BioData bioData) { m_bioData.Add(bioData); }
-
-        public uint GetBioDataListSize() { return (uint)m_bioData.Count; }
-
-        public BioData GetBioData(uint index)
+        internal bool HasFlag(string name)
         {
-            if (index >= m_bioData.Count)
-            {
-                throw new MaciArgumentOutOfRangeException("No bio data at index " + index);
-            }
-            return m_bioData[(int)index];
+            return m_userData.TryGetValue(name, out byte[] value) && value.Length > 0 && value[0] != 0;
         }
 
         public void Dispose() { }
 
-        internal RecordState ToState()
+        internal string Content => JsonConvert.SerializeObject(this);
+
+        internal Record Copy()
         {
-            return new RecordState
-            {
-                Id = m_id,
-                CheckDuplicate = m_check == DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE,
-                UserData = new Dictionary<string, byte[]>(m_userData),
-                BioData = m_bioData.Select(b => BioDataState.Of(b)).ToList()
-            };
+            return JsonConvert.DeserializeObject<Record>(Content);
         }
 
         /// <summary>
-        /// The stored user as a record: whole, or only its public fields of the given database.
+        /// The identifier and the fields of the database that are public.
         /// </summary>
-        internal static Record FromState(RecordState state, DatabaseState publicOf)
+        internal Record PublicPart(DatabaseState database)
         {
-            var record = new Record(state.Id);
-            record.m_check = state.CheckDuplicate ? DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE : DuplicateTemplateDetection.IGNORE_DUPLICATE_TEMPLATE;
-            foreach (var field in state.UserData.Where(f => publicOf == null || publicOf.IsPublic(f.Key)))
+            var record = new Record(m_id);
+            foreach (var field in m_userData.Where(f => database.IsPublic(f.Key)))
             {
                 record.m_userData[field.Key] = field.Value;
-            }
-            if (publicOf == null)
-            {
-                record.m_bioData.AddRange(state.BioData.Select(b => b.ToBioData()));
             }
             return record;
         }
 
         /// <summary>
-        /// Takes over the content of a record the terminal sent back for this identifier.
+        /// Takes over the content of another record for this identifier.
         /// </summary>
         internal void Fill(Record from)
         {
             m_check = from.m_check;
-            m_userData.Clear();
-            foreach (var field in from.m_userData)
-            {
-                m_userData[field.Key] = field.Value;
-            }
-            m_bioData.Clear();
-            m_bioData.AddRange(from.m_bioData);
+            m_userData = from.m_userData;
+            m_bioData = from.m_bioData;
         }
     }
 
@@ -280,23 +260,21 @@ namespace Ralsalio.ValsaRen.Maci
     {
         internal Ma5gUsersDetailedStatus(DatabaseState database) : base(database) { }
 
-        private uint CountWith(Func<RecordState, bool> which) { return (uint)m_database.Records.Count(which); }
+        private uint CountWith(Func<Record, bool> which) { return (uint)m_database.Records.Count(which); }
 
-        private static bool Flag(RecordState r, string name) { return r.UserData.TryGetValue(name, out byte[] v) && v.Length > 0 && v[0] != 0; }
-
-        public uint GetEnrolledUsersDbSize() { return CountWith(r => r.BioData.Count > 0); }
+        public uint GetEnrolledUsersDbSize() { return CountWith(r => r.GetBioDataListSize() > 0); }
 
         public uint GetEnrolledDbCapacity() { return m_database.MaxUsers; }
 
         public uint GetEnrolledUsersDbFree() { return GetEnrolledDbCapacity() - GetEnrolledUsersDbSize(); }
 
-        public uint GetWhiteListUsersDbSize() { return CountWith(r => Flag(r, "white_list_flag")); }
+        public uint GetWhiteListUsersDbSize() { return CountWith(r => r.HasFlag("white_list_flag")); }
 
         public uint GetWhiteListUsersDbCapacity() { return m_database.MaxUsers; }
 
         public uint GetWhiteListUsersDbFree() { return GetWhiteListUsersDbCapacity() - GetWhiteListUsersDbSize(); }
 
-        public uint GetVipUsersDbSize() { return CountWith(r => Flag(r, "VIP_list_flag")); }
+        public uint GetVipUsersDbSize() { return CountWith(r => r.HasFlag("VIP_list_flag")); }
 
         public uint GetVipUsersDbCapacity() { return m_database.MaxUsers; }
 

@@ -25,7 +25,7 @@ namespace Ralsalio.ValsaRen.Maci
         public uint RecordIdMaxSize = 24;
         public uint MaxUsers = 3000;
         public List<FieldState> Fields = new List<FieldState>();
-        public List<RecordState> Records = new List<RecordState>();
+        public List<Record> Records = new List<Record>();
 
         public bool IsPublic(string field)
         {
@@ -38,45 +38,5 @@ namespace Ralsalio.ValsaRen.Maci
         public string Name;
         public uint Size;
         public bool Private;
-    }
-
-    internal class RecordState
-    {
-        public string Id;
-        public bool CheckDuplicate;
-        public Dictionary<string, byte[]> UserData = new Dictionary<string, byte[]>();
-        public List<BioDataState> BioData = new List<BioDataState>();
-    }
-
-    internal class BioDataState
-    {
-        public byte[] Data;
-        public BioDataType Type;
-        public BioDataFormat Format;
-        public BioDataIdentifier Identifier;
-        public uint Quality;
-        public BioDataDuress Duress;
-
-        public static BioDataState Of(BioData bioData)
-        {
-            IBioData data = (IBioData)bioData;
-            return new BioDataState
-            {
-                Data = data.GetData(),
-                Type = data.GetBioDataType(),
-                Format = data.GetFormat(),
-                Identifier = data.GetIdentifier(),
-                Quality = data.GetQuality(),
-                Duress = data.GetDuress()
-            };
-        }
-
-        public BioData ToBioData()
-        {
-            var bioData = new BioData();
-            ((IBioData)bioData).SetBioData(Data, Type, Format, Identifier, Quality);
-            ((IBioData)bioData).SetDuress(Duress);
-            return bioData;
-        }
     }
 }
