@@ -21,6 +21,13 @@ namespace Ralsalio.ValsaRen.Maci
         StatusSet RetrieveUsers(RecordSet records);
     }
 
+    public partial interface ITerminal
+    {
+        DatabaseProxy CreateDatabaseProxy(uint databaseId);
+
+        uint GetDatabaseCount();
+    }
+
     public partial class Terminal
     {
         public DatabaseProxy CreateDatabaseProxy(uint databaseId)

@@ -14,6 +14,11 @@ namespace Ralsalio.ValsaRen.Maci
         void EraseLog(Criteria criteria);
     }
 
+    public partial interface ITerminal
+    {
+        LogProxy CreateLogProxy();
+    }
+
     public partial class Terminal
     {
         public LogProxy CreateLogProxy()
