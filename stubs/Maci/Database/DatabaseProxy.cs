@@ -166,7 +166,7 @@ namespace Ralsalio.ValsaRen.Maci
                 Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());
                 if (stored == null)
                 {
-                    Report(status, record.GetRecordId(), "not found");
+                    status.AddError(record.GetRecordId(), StatusValue.MAQ_IDENTIFIER_NOT_FOUND_ERROR);
                     continue;
                 }
                 Record changed = stored.Copy();
@@ -207,7 +207,7 @@ namespace Ralsalio.ValsaRen.Maci
                 Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());
                 if (stored == null)
                 {
-                    Report(status, record.GetRecordId(), "not found");
+                    status.AddWarning(record.GetRecordId(), StatusValue.MAQ_IDENTIFIER_NOT_FOUND_ERROR);
                     continue;
                 }
                 record.Fill(stored);
@@ -225,12 +225,12 @@ namespace Ralsalio.ValsaRen.Maci
             int index = database.Records.FindIndex(r => r.GetRecordId() == id);
             if (index < 0 && database.Records.Count >= database.MaxUsers)
             {
-                Report(status, id, "database full");
+                status.AddError(id, StatusValue.STATUS_ERROR);
                 return;
             }
             if (record.ChecksDuplicates && database.Records.Any(r => r.GetRecordId() != id && Templates(r).Intersect(Templates(record)).Any()))
             {
-                Report(status, id, "duplicate template");
+                status.AddError(id, StatusValue.STATUS_ERROR);
                 return;
             }
             if (index < 0)
@@ -254,10 +254,6 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 yield return Convert.ToBase64String(record.GetBioData(i).GetData());
             }
-        }
-
-        private static void Report(StatusSet status, string id, string what)
-        {
         }
 
         public void Dispose() { }
