@@ -24,8 +24,6 @@ namespace Ralsalio.ValsaRen.Maci
     public partial interface ITerminal
     {
         DatabaseProxy CreateDatabaseProxy(uint databaseId);
-
-        uint GetDatabaseCount();
     }
 
     public partial class Terminal
@@ -34,11 +32,6 @@ namespace Ralsalio.ValsaRen.Maci
         {
             ReadState();
             return new DatabaseProxy(this, databaseId);
-        }
-
-        public uint GetDatabaseCount()
-        {
-            return (uint)ReadState().Databases.Count;
         }
     }
 

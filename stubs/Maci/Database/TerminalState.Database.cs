@@ -23,7 +23,7 @@ namespace Ralsalio.ValsaRen.Maci
         public uint BioDataMaxCount = 3;
         public uint BioDataType;
         public uint RecordIdMaxSize = 24;
-        public uint MaxUsers = 3000;
+        public uint MaxUsers = 1000;
         public List<FieldState> Fields = new List<FieldState>();
         public List<Record> Records = new List<Record>();
 
