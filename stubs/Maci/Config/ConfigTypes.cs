@@ -6,7 +6,6 @@ namespace Ralsalio.ValsaRen.Maci
 {
     public enum IpVersion { IP_VERSION_NONE, IPv4, IP_VERSION_6 }
     public enum IpChannel { Undetermined, Ethernet, Wifi, Mobile }
-    public enum LogAction { }
 
     public enum TimeHourDisplayFormat { Twelve, TwentyFour }
     public enum TimeDisplayFormat { Time24hWithSeconds, Time24hWithoutSeconds, Time12hWithSeconds, Time12hWithoutSeconds }
