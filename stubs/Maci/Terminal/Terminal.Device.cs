@@ -108,7 +108,7 @@ namespace Ralsalio.ValsaRen.Maci
             return index < parts.Length && uint.TryParse(parts[index], out uint value) ? value : 0;
         }
 
-        public uint GetDatabaseCount() { return ReadState().DatabaseCount; }
+        public uint GetDatabaseCount() { return (uint)ReadState().Databases.Count; }
         public uint GetMaxNumberOfUsersPerBase() { return ReadState().MaxNumberOfUsersPerBase; }
         public TerminalType GetTerminalType() { return ReadState().TerminalType; }
 

@@ -36,7 +36,6 @@ namespace Ralsalio.ValsaRen.Maci
             TerminalPeripheral.Ethernet, TerminalPeripheral.CAP_DISPLAY, TerminalPeripheral.CAP_SPEAKER
         };
 
-        public uint DatabaseCount { get; set; } = 1;
         public uint MaxNumberOfUsersPerBase { get; set; } = 1000;
 
         [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
