@@ -208,7 +208,7 @@ namespace GarnoTra
 		{
 			// The list shows setting names without FACTORY_SETTINGS_PREFIX, so the prefix is cut
 			// off HARD's enum name to find the matching entry.
-			var hardreset_entry_string = FactoryResetSettings.HARD.ToString().Substring(FACTORY_SETTINGS_PREFIX.Length);
+			var hardreset_entry_string = FactoryResetSettings.FACTORY_ETHERNET.ToString().Substring(FACTORY_SETTINGS_PREFIX.Length);
 			// Selecting the HARD entry in the factory settings list turns the secure flag off;
 			// with it unselected the hard reset runs secure.
 			bool secure =
@@ -244,11 +244,11 @@ namespace GarnoTra
 						// The update runs off the UI thread so the form stays responsive; the file
 						// name is read from the dialog inside the task, after the using block has
 						// disposed it.
-						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MINEXE_ENCRYPTED_SIGMA_WIDE, false));
+						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA2G_FIRMWARE_FILE_FORMAT, false));
 					}
 					else
 					{
-						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MINEXE_ENCRYPTED, false));
+						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, false));
 					}
 
 				}
@@ -354,7 +354,7 @@ namespace GarnoTra
 			else
 			{
 				// The template size box only applies to EXTENDED and PK_For_Matcher formats.
-				if (BioDataFormat.EXTENDED == format || BioDataFormat.PK_For_Matcher == format)
+				if (BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR == format || BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS == format)
 				{
 					numPkSize.Enabled = true;
 				}
@@ -394,7 +394,7 @@ namespace GarnoTra
 			int timeoutSeconds = Convert.ToInt32(numTimeout.Value);
 			var bioParams = GetBioParameters();
 			BioDataFormat format;
-			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format)) format = BioDataFormat.NONE;
+			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format)) format = BioDataFormat.Unknown;
 
 			BioDataIdentifier[] handIdentifiers;
 
@@ -415,7 +415,7 @@ namespace GarnoTra
 			else if (m_maDevice.HasVisionPassSensor)
 			{
 				// A face sensor always acquires exactly one FACE item.
-				handIdentifiers = new[] {BioDataIdentifier.FACE}.ToArray();
+				handIdentifiers = new[] {BioDataIdentifier.BIOITEM_TYPE_FACE}.ToArray();
 			}
 			else
 			{
@@ -448,7 +448,7 @@ namespace GarnoTra
 
 			if (!Enum.TryParse(comboBioTemplateFormat.Text, out format))
 			{
-				format = BioDataFormat.NONE;
+				format = BioDataFormat.Unknown;
 			}
 
 			// Face sensors skip parsing the combo and keep one biometry.
