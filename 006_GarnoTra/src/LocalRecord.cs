@@ -298,7 +298,7 @@ namespace GarnoTra
             {
                 if (finger != null)
                 {
-                    var bioDataIdentifier = finger.ToBioData();
+                    var bioDataIdentifier = finger.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
                     AddBioData(ref maciRecord, bioDataIdentifier);
                 }
             }
@@ -306,21 +306,21 @@ namespace GarnoTra
 
         private void AddFace(ref Record maciRecord)
         {
-            BioData bioData = Face?.ToBioData();
+            BioData bioData = Face?.ToBioData(BioDataIdentifier.BIOITEM_TYPE_FACE);
             AddBioData(ref maciRecord, bioData);
         }
 
         private void AddContactFingers(ref Record maciRecord, bool isVeinPrint)
         {
-            BioData firstFinger = FirstFinger?.ToBioData();
-            BioData secondFinger = SecondFinger?.ToBioData();
+            BioData firstFinger = FirstFinger?.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
+            BioData secondFinger = SecondFinger?.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
             AddBioData(ref maciRecord, firstFinger);
             AddBioData(ref maciRecord, secondFinger);
 
             // For vein devices, the third finger is ignored, otherwise this would cause an error on addition
             if (!isVeinPrint)
             {
-                BioData duressFinger = DuressFinger?.ToBioData();
+                BioData duressFinger = DuressFinger?.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
                 AddBioData(ref maciRecord, duressFinger);
             }
         }

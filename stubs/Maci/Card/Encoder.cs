@@ -16,6 +16,11 @@ namespace Ralsalio.ValsaRen.Maci
         void ProcessSpecialCard(SpecialCardType card_type);
     }
 
+    public partial interface ITerminal
+    {
+        Encoder CreateCardEncoder(uint timeout_in_seconds);
+    }
+
     public partial class Terminal
     {
         public Encoder CreateCardEncoder(uint timeout_in_seconds)

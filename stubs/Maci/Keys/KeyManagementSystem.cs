@@ -23,6 +23,11 @@ namespace Ralsalio.ValsaRen.Maci
         void ChangePassword(uint id, string old_value, string new_value);
     }
 
+    public partial interface ITerminal
+    {
+        KeyManagementSystem CreateKeyManagementSystem();
+    }
+
     public partial class Terminal
     {
         public KeyManagementSystem CreateKeyManagementSystem()
