@@ -480,9 +480,9 @@ namespace GarnoTra
 
         public bool SupportsBioDataFormat(BioDataFormat format, bool acquisition)
         {
-            if (m_terminalFamily != null)
+            if (IsConnected)
             {
-                switch (m_terminalFamily)
+                switch (TerminalFamily)
                 {
                     case var family when family == Family.MA_SIGMA_Series:
                         if (HasVisionPassSensor)

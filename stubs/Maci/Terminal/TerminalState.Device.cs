@@ -15,6 +15,7 @@ namespace Ralsalio.ValsaRen.Maci
         {
             { "TX_SN", "1A2B3C4D" },
             { "TX_EXT_SN", "1A2B3C4D-0001" },
+            { "TX_PN", "293645471" },
             { "FW_VERSION", "2.10.5 standin" },
             { "PRODUCT_NAME", "ValsaRen stand-in" },
             { "BIO_APP_NAME", "Bio" },
