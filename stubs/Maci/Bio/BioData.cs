@@ -17,6 +17,21 @@ namespace Ralsalio.ValsaRen.Maci
 
         public BioData() { }
 
+        public BioData(ByteVector data, BioDataType type, BioDataFormat format)
+        {
+            SetBioData(data.Data, type, format);
+        }
+
+        public BioData(ByteVector data, BioDataType type, BioDataFormat format, BioDataIdentifier identifier)
+        {
+            SetBioData(data.Data, type, format, identifier);
+        }
+
+        public BioData(ByteVector data, BioDataType type, BioDataFormat format, BioDataIdentifier identifier, uint quality)
+        {
+            SetBioData(data.Data, type, format, identifier, quality);
+        }
+
         public void SetBioData(byte[] data, BioDataType type, BioDataFormat format)
         {
             m_data = data ?? new byte[0];

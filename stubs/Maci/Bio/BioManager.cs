@@ -195,8 +195,9 @@ namespace Ralsalio.ValsaRen.Maci
         }
 
         /// <summary>
-        /// Waits for the index-th finger on the sensor, raising the events a sensor raises. No
-        /// finger within the timeout (0: none) throws OperationTimeoutException.
+        /// Waits for a finger on the sensor and takes it (the person lifts it after the capture),
+        /// raising the events a sensor raises. No finger within the timeout (0: none) throws
+        /// OperationTimeoutException.
         /// </summary>
         private BiometricStatus Capture(int index, EnrollmentType enrollment_type, uint timeout_in_seconds, out string finger, out uint quality)
         {
@@ -216,10 +217,12 @@ namespace Ralsalio.ValsaRen.Maci
                     state.Save();
                     return BiometricStatus.OPERATION_CANCELED;
                 }
-                string[] fingers = (state.Finger ?? string.Empty).Split(',');
-                if (index < fingers.Length && fingers[index].Trim().Length > 0)
+                string[] fingers = (state.Finger ?? string.Empty).Split(new[] { ',' }, 2);
+                if (fingers[0].Trim().Length > 0)
                 {
-                    finger = fingers[index].Trim();
+                    finger = fingers[0].Trim();
+                    state.Finger = fingers.Length > 1 ? fingers[1] : null;
+                    state.Save();
                     break;
                 }
                 if (timeout_in_seconds != 0 && DateTime.UtcNow >= end)

@@ -4,8 +4,8 @@ namespace Ralsalio.ValsaRen.Maci
     public partial class TerminalState
     {
         /// <summary>
-        /// The finger on the sensor (any text names a finger; null or empty: no finger). Several
-        /// fingers captured in one operation are given comma-separated, one per capture.
+        /// The finger on the sensor (any text names a finger; null or empty: no finger). Fingers
+        /// presented one after another are comma-separated; each capture takes the first.
         /// </summary>
         public string Finger { get; set; }
 
