@@ -99,7 +99,7 @@ namespace Security.Tests
 
             Assert.Throws<NULLParameterException>(() => device.SetActiveDevice(""));
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("IP_Address=127.0.0.1;Port=11010"));
-            Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("USB;IP_Address=127.0.0.1;Port=11010"));
+            Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCP;IP_Address=127.0.0.1;Port=11010"));
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCPIP;IP_Address=terminal;Port=11010"));
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCPIP;IP_Address=127.0.0.1;Port=70000"));
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCPIP;IP_Address=127.0.0.1;Port=11010;Application=Web"));
