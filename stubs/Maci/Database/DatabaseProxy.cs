@@ -67,7 +67,8 @@ namespace Ralsalio.ValsaRen.Maci
 
         public UsersDetailedStatus GetUsersDetailedStatus()
         {
-            return new Ma5gUsersDetailedStatus(Database(m_terminal.ReadState()));
+            TerminalState state = m_terminal.ReadState();
+            return state.TerminalClass == TerminalClass.MA_5G ? new Ma5gUsersDetailedStatus(Database(state)) : new UsersDetailedStatus(Database(state));
         }
 
         public void CreateDatabase(DatabaseFormat format, uint maxUsers)

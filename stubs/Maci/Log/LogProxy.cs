@@ -51,12 +51,12 @@ namespace Ralsalio.ValsaRen.Maci
         }
 
         /// <summary>
-        /// The log's counts, in the form of the terminal family the criteria were made for.
+        /// The log's counts, in the form of the terminal's generation.
         /// </summary>
         public ILogInformation RetrieveLogInformation(Criteria criteria)
         {
             TerminalState state = m_terminal.ReadState();
-            return new LogInformation(criteria.IsSigma ? TerminalClass.MA_5G : TerminalClass.MA_2G, state.Logs, state.LogCapacity);
+            return new LogInformation(state.TerminalClass, state.Logs, state.LogCapacity);
         }
 
         public void MarkAsRead(Criteria criteria)

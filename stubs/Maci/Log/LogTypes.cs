@@ -94,8 +94,6 @@ namespace Ralsalio.ValsaRen.Maci
         public void SetLogLineOffset(int offset) { m_offset = offset; }
         public void SetReadStatus(ReadStatus status) { m_read = status; }
 
-        internal bool IsSigma => m_filter.HasValue;
-
         /// <summary>
         /// The logs the criteria match, oldest first; paged by line count and offset when asked.
         /// </summary>

@@ -17,6 +17,12 @@ namespace Ralsalio.ValsaRen.Maci
         internal uint LogCapacity = 100000;
 
         /// <summary>
+        /// The terminal generation its type belongs to: the MA500 is an MA2G terminal, the others MA5G.
+        /// </summary>
+        internal TerminalClass TerminalClass =>
+            TerminalType == TerminalType.Unknown ? TerminalClass.UNKNOWN : TerminalType == TerminalType.MA500 ? TerminalClass.MA_2G : TerminalClass.MA_5G;
+
+        /// <summary>
         /// Writes an entry to the terminal's log, as the terminal does after a user control or
         /// modification; the caller saves the state.
         /// </summary>
