@@ -36,7 +36,6 @@ namespace Ralsalio.ValsaRen.Maci
             TerminalPeripheral.Ethernet, TerminalPeripheral.CAP_DISPLAY, TerminalPeripheral.CAP_SPEAKER
         };
 
-        public uint DatabaseCount { get; set; } = 1;
         public uint MaxNumberOfUsersPerBase { get; set; } = 1000;
 
         [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
@@ -63,5 +62,6 @@ namespace Ralsalio.ValsaRen.Maci
         public Dictionary<uint, string> Certificates { get; set; } = new Dictionary<uint, string>();
 
         public string PendingCertificate { get; set; }
+        public uint PendingProfile { get; set; }
     }
 }
