@@ -64,17 +64,60 @@ namespace Ralsalio.ValsaRen.Maci
 
         public BiometricStatus AcquireRecord(Record record, BioDataFormat biometric_format, uint export_minutiae_size, EnrollmentType enrollment_type, uint timeout_in_seconds)
         {
-            return FillRecord(record, biometric_format, export_minutiae_size, enrollment_type, timeout_in_seconds);
+            return FillRecord(record, biometric_format, export_minutiae_size, enrollment_type, timeout_in_seconds, out List<string> fingers);
         }
 
+        /// <summary>
+        /// Captures the record's fingers and stores the record as a user of the database: a record
+        /// that asks for the duplicate check and holds a finger another user has ends with a hit.
+        /// </summary>
         public EnrollmentResult Enroll(Record record, DatabaseFormat db_format, BioDataFormat biometric_format, uint export_minutiae_size, uint biometric_data_count, uint database_id, uint timeout_in_seconds)
         {
-            throw new NotSupportedException();
+            Database(m_terminal.ReadState(), database_id);
+            BiometricStatus status = FillRecord(record, biometric_format, export_minutiae_size, EnrollmentType.CONSOLIDATED, timeout_in_seconds, out List<string> fingers);
+            if (status != BiometricStatus.OK)
+            {
+                return new EnrollmentResult(status, 0);
+            }
+            TerminalState state = m_terminal.ReadState();
+            DatabaseState database = Database(state, database_id);
+            if (record.ChecksDuplicates && database.Records.Any(r => fingers.Any(f => IsHit(Score(f, r), DEFAULT_MATCHING_THRESHOLD))))
+            {
+                return new EnrollmentResult(BiometricStatus.RALSALIO_HIT, 0);
+            }
+            if (database.Records.Count >= database.MaxUsers)
+            {
+                return new EnrollmentResult(BiometricStatus.RALSALIO_DB_FULL, 0);
+            }
+            database.Records.Add(record.Copy());
+            state.AppendUserModification(record.GetRecordId());
+            state.Save();
+            return new EnrollmentResult(BiometricStatus.OK, (uint)database.Records.Count - 1);
         }
 
+        /// <summary>
+        /// Captures a finger and searches the database's users; a hit is logged as a successful
+        /// control of that user.
+        /// </summary>
         public IdentificationResult Identify(uint database_id, DatabaseFormat db_format, uint matching_threshold, ReturnMatchingScore return_matching_score, uint timeout)
         {
-            throw new NotSupportedException();
+            if (Database(m_terminal.ReadState(), database_id).Records.Count == 0)
+            {
+                return new IdentificationResult(BiometricStatus.RALSALIO_DB_EMPTY, 0, null);
+            }
+            BiometricStatus status = Capture(0, EnrollmentType.NOT_CONSOLIDATED, timeout, out string finger, out uint quality);
+            if (status != BiometricStatus.OK)
+            {
+                return new IdentificationResult(status, 0, null);
+            }
+            Record best = Database(m_terminal.ReadState(), database_id).Records.OrderByDescending(r => Score(finger, r)).First();
+            uint score = Score(finger, best);
+            if (!IsHit(score, matching_threshold))
+            {
+                return new IdentificationResult(BiometricStatus.RALSALIO_NO_HIT, score, null);
+            }
+            LogControl(best.GetRecordId());
+            return new IdentificationResult(BiometricStatus.RALSALIO_HIT, score, best);
         }
 
         public VerificationResult Verify(Record record, uint matching_threshold, ReturnMatchingScore return_matching_score, uint timeout)
@@ -89,7 +132,12 @@ namespace Ralsalio.ValsaRen.Maci
                 return new VerificationResult(status, 0);
             }
             uint score = Score(finger, record);
-            return new VerificationResult(IsHit(score, matching_threshold) ? BiometricStatus.RALSALIO_HIT : BiometricStatus.RALSALIO_NO_HIT, score);
+            if (!IsHit(score, matching_threshold))
+            {
+                return new VerificationResult(BiometricStatus.RALSALIO_NO_HIT, score);
+            }
+            LogControl(record.GetRecordId());
+            return new VerificationResult(BiometricStatus.RALSALIO_HIT, score);
         }
 
         public BiometricCoder GetBiometricCoder() { throw new NotSupportedException(); }
@@ -178,8 +226,9 @@ namespace Ralsalio.ValsaRen.Maci
         /// Captures into each bio data the record holds (the requested fingers), keeping its type
         /// and identifier.
         /// </summary>
-        private BiometricStatus FillRecord(Record record, BioDataFormat format, uint size, EnrollmentType enrollment_type, uint timeout)
+        private BiometricStatus FillRecord(Record record, BioDataFormat format, uint size, EnrollmentType enrollment_type, uint timeout, out List<string> fingers)
         {
+            fingers = new List<string>();
             for (uint i = 0; i < record.GetBioDataListSize(); i++)
             {
                 BioData bioData = record.GetBioData(i);
@@ -188,6 +237,7 @@ namespace Ralsalio.ValsaRen.Maci
                 {
                     return status;
                 }
+                fingers.Add(finger);
                 BioData captured = Template(finger, quality, bioData.GetBioDataType(), format, bioData.GetIdentifier(), size);
                 bioData.SetBioData(captured.GetData(), bioData.GetBioDataType(), format, bioData.GetIdentifier(), captured.GetQuality());
             }
@@ -247,6 +297,22 @@ namespace Ralsalio.ValsaRen.Maci
             }
             m_fingerCallback?.Invoke(FingerEventStatus.BIO_EVENT_BIO_OK);
             return BiometricStatus.OK;
+        }
+
+        private static DatabaseState Database(TerminalState state, uint database_id)
+        {
+            if (!state.Databases.TryGetValue(database_id, out DatabaseState database))
+            {
+                throw new DatabaseException("Database " + database_id + " has not been created");
+            }
+            return database;
+        }
+
+        private void LogControl(string userId)
+        {
+            TerminalState state = m_terminal.ReadState();
+            state.AppendLog(LogAction.LOG_ACTION_USER_CONTROL_SUCCESSFUL, OperationLogStatus.ACTION_PASS, userId);
+            state.Save();
         }
 
         private IEnumerable<BioDataFormat> ExportedFormats(BioDataFormat format)
