@@ -60,6 +60,7 @@ namespace Ralsalio.ValsaRen
                 case AcquisitionTemplateFormat.TYPE_MSO_V3: return BioDataFormat.MSO_V3;
                 case AcquisitionTemplateFormat.TYPE_ISO_EXT: return BioDataFormat.ISO_EXT;
                 case AcquisitionTemplateFormat.TYPE_PK_FVP: return BioDataFormat.PK_FVP;
+                case AcquisitionTemplateFormat.ISO_19794_2_2005: return BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_19794_2_2005;
                 default: throw new AcquisitionInvalidParameterException(String.Format("Unresolved value {0}", from));
             }
         }
@@ -79,6 +80,7 @@ namespace Ralsalio.ValsaRen
                 case BioDataFormat.MSO_V3: return AcquisitionTemplateFormat.TYPE_MSO_V3;
                 case BioDataFormat.ISO_EXT: return AcquisitionTemplateFormat.TYPE_ISO_EXT;
                 case BioDataFormat.PK_FVP: return AcquisitionTemplateFormat.TYPE_PK_FVP;
+                case BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_19794_2_2005: return AcquisitionTemplateFormat.ISO_19794_2_2005;
                 default: throw new AcquisitionInvalidParameterException(String.Format("Unresolved value {0}", to));
             }
         }

@@ -125,14 +125,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void Enroll_KeepsEachTemplateFormatAndRejectsOneTheTerminalLacks()
+        public void Enroll_KeepsTheTemplateFormatThroughTheConverterTable()
         {
             IEnrollmentDevice4 device = Device(21105, "alice-thumb,alice-thumb");
 
             device.SetTemplateFormat(TemplateFormat.TYPE_PKL);
             Assert.Equal(TemplateFormat.TYPE_PKL, device.Enroll().TemplateFormat);
             device.SetTemplateFormat(TemplateFormat.ISO_19794_2_2005);
-            Assert.Throws<UnknownException>(() => device.Enroll());
+            Assert.Equal(TemplateFormat.ISO_19794_2_2005, device.Enroll().TemplateFormat);
             Assert.Throws<InvalidParameterException>(() => device.SetTemplateFormat(TemplateFormat.FORMAT_NONE));
         }
 
