@@ -324,13 +324,13 @@ namespace Ralsalio.ValsaRen.Maci
         {
             BioData bioData = new BioData();
             uint exportedQuality = m_exportFingerprintQuality == ExportFingerprintQuality.EXPORT_QUALITY ? quality : 0;
-            bioData.SetBioData(Derive(finger + "/" + format, size > 1 ? (int)size : TEMPLATE_SIZE), type, format, identifier, exportedQuality);
+            bioData.SetBioData(Derive(finger, size > 1 ? (int)size : TEMPLATE_SIZE), type, format, identifier, exportedQuality);
             return bioData;
         }
 
         /// <summary>
         /// The best score of the finger against the record's templates: the share of equal bytes
-        /// between the template the finger gives in that format and the stored one.
+        /// between the finger's template and the stored one.
         /// </summary>
         internal static uint Score(string finger, Record record)
         {
@@ -342,7 +342,7 @@ namespace Ralsalio.ValsaRen.Maci
                 {
                     continue;
                 }
-                byte[] live = Derive(finger + "/" + record.GetBioData(i).GetFormat(), reference.Length);
+                byte[] live = Derive(finger, reference.Length);
                 int equal = reference.Where((b, k) => b == live[k]).Count();
                 best = Math.Max(best, (uint)(equal * MAX_SCORE / reference.Length));
             }
