@@ -47,8 +47,8 @@ namespace Domain.DTOs
 
         public bool DuplicateDetectionEnabled
         {
-            get { return DuplicateDetection == DuplicateTemplateDetection.ENABLED; }
-            set { DuplicateDetection = value ? DuplicateTemplateDetection.ENABLED : DuplicateTemplateDetection.NOT_ENABLED; }
+            get { return DuplicateDetection == DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE; }
+            set { DuplicateDetection = value ? DuplicateTemplateDetection.CHECK_DUPLICATE_TEMPLATE : DuplicateTemplateDetection.IGNORE_DUPLICATE_TEMPLATE; }
         }
         public DuplicateTemplateDetection DuplicateDetection { get; set; }
         public IDictionary<string, string> UserData { get; set; }
@@ -117,13 +117,13 @@ namespace Domain.DTOs
                 {
                     switch ( bioData.GetBioDataType() )
                     {
-                        case BioDataType.BL_FINGERPRINT_AS_ISO_19794_2_2005:
-                        case BioDataType.BL_FINGERPRINT_AS_CBEFF:
+                        case BioDataType.FINGERPRINT_IMAGE:
+                        case BioDataType.BIO_FINGER_MINUTIAE:
                             var finger = new Finger(bioData.GetData())
                             {
                                 Identifier = bioData.GetIdentifier(),
                                 Format = bioData.GetFormat(),
-                                IsDuress = bioData.GetDuress() == BioDataDuress.DURESS
+                                IsDuress = bioData.GetDuress() == BioDataDuress.Duress
                             };
 
                             if ( finger.IsValid )
