@@ -7,6 +7,7 @@ using Newtonsoft.Json.Linq;
 using Ralsalio.ValsaRen.Maci;
 using Security.Tests;
 using Xunit;
+using TerminalType = DESFireEncoding.TerminalType;
 
 public class DESFireEncodingTests
 {
@@ -59,7 +60,7 @@ public class DESFireEncodingTests
         terminal.ReadCard();
 
         Assert.Equal("32 18 00 31 30 30 31 00 00 00 00 00 00 00 00 00", output[0]);
-        Assert.Equal(4, output.Count);
+        Assert.Equal(5, output.Count);
         Assert.Equal("Read 54 bytes.", output.Last());
     }
 
