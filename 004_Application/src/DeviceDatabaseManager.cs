@@ -5,14 +5,12 @@ using Ralsalio.ValsaRen.Maci;
 using System.Diagnostics;
 using Domain;
 using Domain.Helpers;
-using Application.Helpers;
 using Domain.DTOs;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Domain.DTOs.BiometricFormats;
 using Domain.Interfaces;
 using Domain.DatabaseModels;
-using Ralsalio.ValsaRen.Maci.Helpers;
 
 namespace Application
 {

@@ -1,5 +1,4 @@
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.Helpers;
 using System;
 using System.Diagnostics;
 

@@ -2,7 +2,6 @@ using Domain;
 using Domain.DTOs;
 using Domain.Interfaces;
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.Information;
 using System;
 using System.Diagnostics;
 

@@ -256,7 +256,7 @@ namespace Domain.DTOs
             }
         }
 
-        public Record ToMaciRecord(Boolean isWave, Boolean isVeinPrint, Boolean isVisionPass)
+        public Record ToMaciRecord(Boolean isWave = false, Boolean isVeinPrint = false, Boolean isVisionPass = true)
         {
             var record = new Record(Identifier);
             try

@@ -34,7 +34,7 @@ namespace Application.Database
 			// The sync itself runs synchronously on the caller's thread; only the reader updates
 			// after it are awaited.
 			Domain.Enums.SyncResultStatus result = StartDatabaseSync();
-			if (result == Domain.Enums.SyncResultStatus.Success)
+			if (result == Domain.Enums.SyncResultStatus.CompletedOnSuccess)
 			{
 				Domain.Constants.log.Info("PrepareForSync() -> About to update user IDs on device");
 				// User IDs on the reader are updated before existing templates are loaded, so
@@ -61,7 +61,7 @@ namespace Application.Database
 			{
 				System.Diagnostics.Debug.WriteLine("Exception thrown in StartDatabaseSync->" + e.Message);
 			}
-			return Domain.Enums.SyncResultStatus.Failed;
+			return Domain.Enums.SyncResultStatus.StopOnError;
 		}
 		/// <summary>
 		/// Initiate background sync of the database
@@ -80,7 +80,7 @@ namespace Application.Database
 			catch (Exception e)
             {
 				System.Diagnostics.Debug.WriteLine("Failed to sync->" + e.Message);
-				return Domain.Enums.SyncResultStatus.Failed;
+				return Domain.Enums.SyncResultStatus.StopOnError;
 			}
 		}
 		/// <summary>
@@ -142,13 +142,13 @@ namespace Application.Database
 				Domain.Constants.log.Info("Sync completed successfully");
 				//Once sync has been completed, device model object needs to be retrieved/updated before using it again. This is so that any updates will have been reflected hence ensuring the app doesn't crash
 				_ = Task.Run(() => _database.GetDeviceModel());
-				return Domain.Enums.SyncResultStatus.Success;
+				return Domain.Enums.SyncResultStatus.CompletedOnSuccess;
 			}
 			catch (Exception e)
             {
 				System.Diagnostics.Debug.WriteLine("Unable to sync->" + e.Message);
 				Domain.Constants.log.Error("Unable to sync ->" + e.Message);
-				return Domain.Enums.SyncResultStatus.Failed;
+				return Domain.Enums.SyncResultStatus.StopOnError;
 			}
 		}
 	}	

@@ -47,7 +47,7 @@ namespace Domain.DTOs.BiometricFormats
         /// <param name="uri">The file URI, in "file:///" format.</param>
         /// <param name="format">The ValsaRen BioDataFormat type</param>
         /// <param name="identifier">The ValsaRen BioDataIdentifier type</param>
-        public Face(string uri, BioDataFormat format, BioDataIdentifier identifier)
+        public Face(string uri, BioDataFormat format, BioDataIdentifier identifier = default(BioDataIdentifier))
         {
             URI = uri;
             Format = format;

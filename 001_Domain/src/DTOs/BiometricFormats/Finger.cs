@@ -130,7 +130,7 @@ namespace Domain.DTOs.BiometricFormats
         /// Converts the finger to a biodata object.
         /// </summary>
         /// <param name="defaultIdentifier">The default identifier if none is saved.</param>
-        public BioData ToBioData(BioDataIdentifier defaultIdentifier)
+        public BioData ToBioData(BioDataIdentifier defaultIdentifier = default(BioDataIdentifier))
         {
             if (!IsValid)
                 return null;         
