@@ -16,6 +16,15 @@ namespace Application.Database
 		private readonly Domain.Interfaces.IRegistrationService registrationService;
 		private string macAddress;
 		private DatabaseSyncHelper databaseSyncHelper = new DatabaseSyncHelper();
+		/// <summary>
+		/// sqlite-net-pcl loads plain SQLite, which ignores the key; SQLite3 Multiple Ciphers encrypts
+		/// the file with it.
+		/// </summary>
+		static DatabaseManager()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SQLite.SQLiteConnection).TypeHandle);
+			SQLitePCL.raw.SetProvider(new SQLitePCL.SQLite3Provider_sqlite3mc());
+		}
 		public DatabaseManager(Domain.Interfaces.IRegistrationService registrationServiceContext)
         {
 			registrationService = registrationServiceContext;
