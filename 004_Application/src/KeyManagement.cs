@@ -1,3 +1,4 @@
+using Domain;
 using Ralsalio.ValsaRen.Maci;
 using System;
 using System.Diagnostics;
@@ -5,15 +6,27 @@ using System.Diagnostics;
 namespace Application
 {
     /// <summary>
-    /// Wraps a static key-management handle that is shared by all instances. It must be assigned
-    /// elsewhere before use.
+    /// Wraps a static key-management handle that is shared by all instances; CreateKeyManagement
+    /// assigns it.
     /// </summary>
     public class KeyManagement
     {
         public static IKeyManagementSystem m_maciKeyManagement;
 
+        /// <summary>
+        /// Creates the handle from the terminal the connection published; false when there is none.
+        /// </summary>
         public bool CreateKeyManagement()
         {
+            try
+            {
+                m_maciKeyManagement = Constants.TerminalConnection.CreateKeyManagementSystem();
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("Exception thrown when creating the key management system->" + e.Message);
+                return false;
+            }
             return true;
         }
 
