@@ -18,7 +18,7 @@ namespace IntegrationTool
     {
         /// <summary>
         /// IntegrationTool [ID ADDRESS] [STEP ARGS...]: with ID and ADDRESS registers them, without
-        /// them uses the registration saved before. STEP is one of: users, config [KEY...],
+        /// them uses the registration saved before. STEP is one of: config [KEY...],
         /// set KEY=VALUE..., password ID OLD NEW, add-user FIRST LAST.
         /// </summary>
         public static async Task<int> Main(string[] args)
@@ -26,6 +26,8 @@ namespace IntegrationTool
             BasicConfigurator.Configure(log4net.LogManager.GetRepository(Assembly.GetEntryAssembly()));
             Constants.URL = Environment.GetEnvironmentVariable("SYNC_AUTH_URL") ?? Constants.URL;
 
+            // GetDatabasePath creates the folder that the identifier file is saved in.
+            Console.WriteLine("Local database: " + DatabaseHelper.GetDatabasePath());
             var registration = new RegistrationService();
             bool registered = args.Length >= 2 && !IsStep(args[0]) ? registration.RegisterDevice(args[0], args[1]) : registration.isPCRegistered();
             Console.WriteLine("Registered: " + registered);
@@ -37,7 +39,6 @@ namespace IntegrationTool
             string[] step = args.SkipWhile(a => !IsStep(a)).ToArray();
 
             var database = new DatabaseManager(registration);
-            Console.WriteLine("Local database: " + DatabaseHelper.GetDatabasePath());
             var connection = new TerminalConnection();
             Console.WriteLine("Connected to terminal " + Constants.DEFAULT_CONNECTION_PARAMS.NetworkAddress + ": " + connection.ConnectToTerminal(Constants.DEFAULT_CONNECTION_PARAMS));
 

@@ -1,8 +1,9 @@
 // Stand-in for the web service behind GetSyncAuth: answers a device's sync parameters, encrypted as
-// the client's AESCrypt expects, for the ids listed in devices.json of its folder.
+// the client's AESCrypt expects, for the ids (or sync_un) listed in devices.json of its folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -78,7 +79,9 @@ namespace SyncAuthServer
                 {
                     var model = JsonConvert.DeserializeObject<SyncDeviceModel>(new StreamReader(context.Request.InputStream).ReadToEnd());
                     string id = model.IsEncrypted ? AESCrypt.Decrypt(model.Unique_device_id) : model.Unique_device_id;
-                    if (id != null && Devices().TryGetValue(id, out SyncParamsResponse device))
+                    // A registered PC asks again with the sync_un it was given.
+                    SyncParamsResponse device = Devices().FirstOrDefault(d => d.Key == id || d.Value.sync_un == id).Value;
+                    if (device != null)
                     {
                         var syncParams = new SyncParamsDTO { sync_ws = folder, sync_dbfile = device.sync_dbfile, sync_un = device.sync_un, sync_pw = device.sync_pw, is_active = device.is_active };
                         response = new RestResponse { success = true, result = AESCrypt.Encrypt(JsonConvert.SerializeObject(syncParams)) };

@@ -24,8 +24,9 @@ namespace Zumero
         }
 
         /// <summary>
-        /// Uploads the local rows to the server's tables, then downloads the server's rows into the
-        /// local file (creating the tables it lacks); a row replaces the one with its primary key.
+        /// Uploads the local rows changed since the last sync to the server's tables, then downloads
+        /// the server's rows into the local file (creating the tables it lacks); a row replaces the
+        /// one with its primary key. The state of the last sync is kept beside the local file.
         /// Phases: 1 preparing, 2 uploading, 3 waiting for the response, 4 downloading, 5 applying.
         /// </summary>
         public static void Sync(string dbfile, string cipher_key, string server_url, string remote_dbfile, string auth_scheme, string user, string password, callback_progress_handler progress)
@@ -39,15 +40,17 @@ namespace Zumero
             using (var local = new SQLiteConnection(new SQLiteConnectionString(dbfile, true, key: cipher_key)))
             {
                 local.Execute("ATTACH DATABASE ? AS server KEY ''", serverFile);
+                local.Execute("ATTACH DATABASE ? AS synced KEY ?", dbfile + ".synced", cipher_key ?? "");
                 List<TableInfo> serverTables = Tables(local, "server");
                 List<string> localTables = Tables(local, "main").Select(t => t.name).ToList();
+                List<string> syncedTables = Tables(local, "synced").Select(t => t.name).ToList();
 
                 progress?.Invoke(0, 2, 0, 0);
                 local.RunInTransaction(() =>
                 {
                     foreach (TableInfo table in serverTables.Where(t => localTables.Contains(t.name)))
                     {
-                        Copy(local, table.name, "main", "server");
+                        Copy(local, table.name, "main", "server", syncedTables.Contains(table.name));
                     }
                 });
 
@@ -64,10 +67,13 @@ namespace Zumero
                         {
                             local.Execute(table.sql);
                         }
-                        Copy(local, table.name, "server", "main");
+                        Copy(local, table.name, "server", "main", false);
+                        local.Execute("DROP TABLE IF EXISTS synced.[" + table.name + "]");
+                        local.Execute("CREATE TABLE synced.[" + table.name + "] AS SELECT * FROM main.[" + table.name + "]");
                     }
                 });
                 local.Execute("DETACH DATABASE server");
+                local.Execute("DETACH DATABASE synced");
             }
         }
 
@@ -77,14 +83,16 @@ namespace Zumero
         }
 
         /// <summary>
-        /// Copies the columns both sides have; INSERT OR REPLACE keys the rows by primary key.
+        /// Copies the columns both sides have (only the rows that differ from the last sync when
+        /// changedOnly); INSERT OR REPLACE keys the rows by primary key.
         /// </summary>
-        private static void Copy(SQLiteConnection connection, string table, string from, string to)
+        private static void Copy(SQLiteConnection connection, string table, string from, string to, bool changedOnly)
         {
             var toColumns = connection.Query<ColumnInfo>("SELECT name FROM pragma_table_info(?, ?)", table, to).Select(c => c.name);
             var columns = string.Join(", ", connection.Query<ColumnInfo>("SELECT name FROM pragma_table_info(?, ?)", table, from)
                 .Select(c => c.name).Intersect(toColumns).Select(c => "[" + c + "]"));
-            connection.Execute("INSERT OR REPLACE INTO " + to + ".[" + table + "] (" + columns + ") SELECT " + columns + " FROM " + from + ".[" + table + "]");
+            connection.Execute("INSERT OR REPLACE INTO " + to + ".[" + table + "] (" + columns + ") SELECT " + columns + " FROM " + from + ".[" + table + "]"
+                + (changedOnly ? " EXCEPT SELECT " + columns + " FROM synced.[" + table + "]" : ""));
         }
     }
 }

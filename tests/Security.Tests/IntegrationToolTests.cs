@@ -31,7 +31,7 @@ namespace Security.Tests
         static IntegrationToolTests()
         {
             Directory.CreateDirectory(ServerFolder);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "pc"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Root, "pc")).FullName);
             File.WriteAllText(Path.Combine(ServerFolder, "devices.json"),
                 "{ \"SITE-T\": { \"sync_un\": \"site-t\", \"sync_pw\": \"pw\", \"sync_dbfile\": \"site-t.sqlite\" } }");
             File.WriteAllText(Path.Combine(ServerFolder, "seed.sql"),
@@ -44,6 +44,7 @@ namespace Security.Tests
 
         internal static RegistrationService Register()
         {
+            DatabaseHelper.GetDatabasePath();
             var registration = new RegistrationService();
             Assert.True(registration.RegisterDevice("SITE-T", "127.0.0.1"));
             return registration;
