@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ralsalio.ValsaRen.Maci;
-using Ralsalio.ValsaRen.Maci.Data;
-using Ralsalio.ValsaRen.Maci.ExternalLinks;
 
 namespace GarnoTra
 {
