@@ -211,10 +211,10 @@ namespace Application
                     RemoveRecord(deviceRecord.Identifier);
 
                     deviceRecord.Identifier = user.user_id.ToString();
-                    // The face payload is rebuilt from the first finger's URI in MA_FFD_IMAGE_V2
+                    // The face payload is rebuilt from the record's face URI in MA_FFD_IMAGE_V2
                     // format, which is the format used when creating face users elsewhere in this
                     // class.
-                    Face face = new Face(deviceRecord.FirstFinger.URI, BioDataFormat.MA_FFD_IMAGE_V2);
+                    Face face = new Face(deviceRecord.FaceURI, BioDataFormat.MA_FFD_IMAGE_V2);
                     deviceRecord.Face = face;
                     // The result of AddRecord is not checked. If the add fails after the removal
                     // succeeded, the user is absent from the terminal while the temp id is still
@@ -428,7 +428,7 @@ namespace Application
                 var userTokens = await _database.GetExistingUserTokens(Constants.DEVICE_DETAILS.location_id);
                 foreach (ExistingUserTokenDTO userToken in userTokens)
                 {
-                    DeviceRecordDTO userOnDevice = existingUsers.Find(x => x.Identifier == userToken.user_id.ToString() && x.FirstFingerURI == userToken.token_data);
+                    DeviceRecordDTO userOnDevice = existingUsers.Find(x => x.Identifier == userToken.user_id.ToString() && x.FaceURI == userToken.token_data);
                     if(userOnDevice == null)
                     {
                         DeviceRecordDTO deviceRecord = new DeviceRecordDTO(userToken.user_id.ToString())

@@ -331,7 +331,7 @@ namespace Application
 						user_id = Int32.Parse(record.Identifier),
 						is_active = 1,
 						enrolled_device_id = Constants.DEVICE_DETAILS.device_id,
-						token_data = Encoding.ASCII.GetBytes(record.FirstFingerURI),
+						token_data = Encoding.ASCII.GetBytes(record.FaceURI),
 						revision_no = 0,
 						token_type_id = 55,
 						valid_from = null,

@@ -4,13 +4,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading.Tasks;
 using Application;
 using Application.Database;
 using Domain;
 using Domain.DatabaseModels;
 using Domain.DTOs;
+using Domain.DTOs.BiometricFormats;
+using Domain.Helpers;
 using log4net.Config;
+using Ralsalio.ValsaRen.Maci;
 
 namespace IntegrationTool
 {
@@ -19,7 +23,8 @@ namespace IntegrationTool
         /// <summary>
         /// IntegrationTool [ID ADDRESS] [STEP ARGS...]: with ID and ADDRESS registers them, without
         /// them uses the registration saved before. STEP is one of: config [KEY...],
-        /// set KEY=VALUE..., password ID OLD NEW, add-user FIRST LAST.
+        /// set KEY=VALUE..., password ID OLD NEW, add-record ID FIRST LAST, remove-record ID,
+        /// record ID, add-user FIRST LAST.
         /// </summary>
         public static async Task<int> Main(string[] args)
         {
@@ -47,6 +52,7 @@ namespace IntegrationTool
             Console.WriteLine("Sync: " + await sync.PrepareForSync());
             DeviceModel device = await database.GetDeviceModel();
             Console.WriteLine("Device model: " + (device == null ? "none" : "device " + device.device_id + ", location " + device.location_id + ", config " + device.config_settings));
+            Console.WriteLine("User ids on terminal: " + string.Join(", ", devices.RetrieveAllUserIDs() ?? new string[0]));
             Console.WriteLine("Users on terminal: " + string.Join(", ", devices.GetAllUsersOnDevice().Select(r => r.Identifier + " " + r.FirstName + " " + r.LastName)));
 
             await new LogManager(devices, database, connection).SyncLogs();
@@ -57,16 +63,29 @@ namespace IntegrationTool
             {
                 case "config":
                     var config = new ConfigurationManager(connection);
-                    Print(step.Length > 1 ? config.GetConfiguration(step.Skip(1).ToList()) : config.GetAllConfiguration());
+                    Dictionary<string, string> values = step.Length > 1 ? config.GetConfiguration(step.Skip(1).ToList()) : config.GetAllConfiguration();
+                    Console.WriteLine("Configuration values: " + values.Count);
+                    Print(values);
                     break;
                 case "set":
-                    var values = step.Skip(1).Select(s => s.Split(new[] { '=' }, 2)).Select(kv => new ConfigurationValuesDTO { ConfigParameter = kv[0], Value = kv[1] }).ToList();
-                    Console.WriteLine("Configuration updated: " + new ConfigurationManager(connection).UpdateConfiguration(values));
+                    var updates = step.Skip(1).Select(s => s.Split(new[] { '=' }, 2)).Select(kv => new ConfigurationValuesDTO { ConfigParameter = kv[0], Value = kv[1] }).ToList();
+                    Console.WriteLine("Configuration updated: " + new ConfigurationManager(connection).UpdateConfiguration(updates));
                     break;
                 case "password":
                     var keys = new KeyManagement();
                     Console.WriteLine("Key management: " + keys.CreateKeyManagement());
                     Console.WriteLine("Password changed: " + keys.ChangePassword(uint.Parse(step[1]), step[2], step[3]));
+                    break;
+                case "add-record":
+                    var record = new DeviceRecordDTO(step[1], step[2], step[3]) { Face = new Face(Tools.URI_BASE64_STRING + Convert.ToBase64String(Encoding.UTF8.GetBytes(step[2] + "-face")), BioDataFormat.MA_FFD_IMAGE_V2) };
+                    Console.WriteLine("Record added: " + devices.AddRecord(record));
+                    break;
+                case "remove-record":
+                    Console.WriteLine("Record removed: " + devices.RemoveRecord(step[1]));
+                    break;
+                case "record":
+                    DeviceRecordDTO found = devices.GetRecord(step[1]);
+                    Console.WriteLine(found == null ? "No record " + step[1] : "Record " + found.Identifier + ": " + found.FirstName + " " + found.LastName + ", face " + found.FaceURI);
                     break;
                 case "add-user":
                     var user = new UserTable { first_name = step[1], last_name = step[2], is_active = true, supplier_id = Constants.supplier_id, user_type_id = Constants.user_type_id, visit_type_id = Constants.visit_type_id, trade_id = Constants.trade_id };
@@ -78,7 +97,7 @@ namespace IntegrationTool
 
         private static bool IsStep(string arg)
         {
-            return new[] { "config", "set", "password", "add-user" }.Contains(arg);
+            return new[] { "config", "set", "password", "add-record", "remove-record", "record", "add-user" }.Contains(arg);
         }
 
         private static void Print(Dictionary<string, string> values)
