@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using Application;
@@ -8,6 +10,7 @@ using Application.Database;
 using Domain;
 using Domain.DatabaseModels;
 using Domain.Enums;
+using Domain.Helpers;
 using SQLite;
 using SyncAuthServer;
 using Xunit;
@@ -22,7 +25,6 @@ namespace Security.Tests
     [Collection("IntegrationTool")]
     public class IntegrationToolTests
     {
-        private const int ServerPort = 25001;
         private static readonly string Root = Path.Combine(TerminalFile.Folder, "integration-tool");
         private static readonly string ServerFolder = Path.Combine(Root, "server");
         private static readonly string ServerFile = Path.Combine(ServerFolder, "site-t.sqlite");
@@ -37,9 +39,17 @@ namespace Security.Tests
             File.WriteAllText(Path.Combine(ServerFolder, "seed.sql"),
                 "INSERT INTO tblDevices (device_id, client_id, location_id, config_settings, device_model_id) VALUES (7, 1, 3075, 'cfg', 2);" +
                 "INSERT INTO tblDeviceConfig (client_id, device_model_id, global_config_settings) VALUES (1, 2, 'global-');" +
-                "INSERT INTO tblUsers (user_id, first_name, last_name) VALUES (1, 'Ann', 'Smith');");
-            Server = new AuthServer(ServerFolder, ServerPort);
-            Constants.URL = "http://127.0.0.1:" + ServerPort + "/";
+                "INSERT INTO tblUsers (user_id, first_name, last_name) VALUES (1, 'Ann', 'Smith'), (2, 'Bob', 'Jones');" +
+                "INSERT INTO tblUserLocations (user_location_id, user_id, location_id) VALUES (1, 1, 3075), (2, 2, 3075);" +
+                "INSERT INTO tblUserTokens (user_token_id, user_id, token_type_id, token_data) VALUES (1, 1, 55, '" + Tools.URI_BASE64_STRING + "QU5O'), (2, 2, 55, '" + Tools.URI_BASE64_STRING + "Qk9C');" +
+                "INSERT INTO tblSuppliers (supplier_id, supplier_name, is_active) VALUES (6222, 'Acme', 1);");
+            // A free port, as other test runs on this machine may serve at the same time.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new AuthServer(ServerFolder, port);
+            Constants.URL = "http://127.0.0.1:" + port + "/";
         }
 
         internal static RegistrationService Register()
