@@ -155,18 +155,13 @@ namespace GarnoTra
 					break;
 
 				case CheckState.Unchecked:
-					// Checked is true for Indeterminate as well as Checked, so STANDARD is only
-					// requested when the box was not already Unchecked.
-					if (checkBoxSecurityState.Checked)
+					if (m_maDevice.SetTerminalSecurityState(SecurityState.STANDARD))
 					{
-						if (m_maDevice.SetTerminalSecurityState(SecurityState.STANDARD))
-						{
-							checkBoxSecurityState.CheckState = CheckState.Unchecked;
-							break;
-						}
+						checkBoxSecurityState.CheckState = CheckState.Unchecked;
+						break;
 					}
-					// Reached when STANDARD failed or was never attempted; the terminal state is
-					// then treated as unknown and the box is locked.
+					// Reached when STANDARD failed; the terminal state is then treated as unknown
+					// and the box is locked.
 					checkBoxSecurityState.CheckState = CheckState.Indeterminate;
 					checkBoxSecurityState.Enabled = false;
 					break;

@@ -1,10 +1,14 @@
 // Stand-in for the terminal SDK's configuration types.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 
 namespace Ralsalio.ValsaRen.Maci
 {
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum IpVersion { IP_VERSION_NONE, IPv4, IP_VERSION_6 }
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum IpChannel { Undetermined, Ethernet, Wifi, Mobile }
 
     public enum TimeHourDisplayFormat { Twelve, TwentyFour }

@@ -1,6 +1,8 @@
 // Stand-in for the terminal SDK's terminal-level types: the ITerminal interface, terminal types,
 // peripherals, security state, file details and the callbacks of long operations.
 using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 
 namespace Ralsalio.ValsaRen.Maci
 {
@@ -21,6 +23,7 @@ namespace Ralsalio.ValsaRen.Maci
         USB
     }
 
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum TerminalType
     {
         Unknown = 0,
@@ -35,6 +38,7 @@ namespace Ralsalio.ValsaRen.Maci
         MA5G = 500
     }
 
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum TerminalPeripheral
     {
         Ethernet,
@@ -47,6 +51,7 @@ namespace Ralsalio.ValsaRen.Maci
         CAP_MORPHOSMART_CAMERA
     }
 
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum SecurityState
     {
         NonSecure,

@@ -1,9 +1,12 @@
 // Stand-in for the terminal SDK's external links: access decisions and data sent to the terminal's
 // outputs are kept in its state.
 using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 
 namespace Ralsalio.ValsaRen.Maci
 {
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum AccessAuthorization { AUTHORIZED, REFUSED, EMERGENCY }
 
     public interface IExternalLinks : IDisposable
