@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 
 using Ralsalio.ValsaRen.Maci;
@@ -246,6 +247,29 @@ namespace GarnoTra
             if (comboIPChannel.Items.Count > 0)
             {
                 comboIPChannel.SelectedIndex = 0;
+            }
+
+            // The network fields show the terminal's settings of the selected channel in the form
+            // RecomposeIPSettings reads: address/prefix length, gateway, DNS list.
+            IIpSettings ip = m_maDevice.RetrieveIpSettings().FirstOrDefault(settings => settings.GetIpChannel().Equals(comboIPChannel.SelectedItem));
+            if (ip != null)
+            {
+                string mask = ip.GetNetMaskOrPrefixLength();
+                string prefix = IPAddress.TryParse(mask, out IPAddress netmask)
+                    ? netmask.GetAddressBytes().Sum(b => Convert.ToString(b, 2).Count(bit => bit == '1')).ToString()
+                    : mask;
+                txtIPHost.Text = ip.GetIsDhcpMode() ? ip.GetHostName() : ip.GetIpAddress() + "/" + prefix;
+                txtIPGateway.Text = ip.GetGatewayAddress();
+                txtIPDNS.Text = string.Join(",", new[] { ip.GetPreferredDnsAddress(), ip.GetAlternateDnsAddress() }.Where(dns => !string.IsNullOrEmpty(dns)));
+            }
+
+            IMobileNetworkSettings mobile = m_maDevice.RetrieveMobileNetworkSettings();
+            if (mobile != null)
+            {
+                txtAccessPointName.Text = mobile.GetAccessPointName();
+                txtUsername.Text = mobile.GetUsername();
+                pwdPINCode.Text = mobile.GetPinCode();
+                txtAccessNumber.Text = mobile.GetAccessNumber();
             }
             UpdateDataGrid(dataGridViewRegKeys, m_deviceConfigTable);
             UpdateSecurizationActions();
