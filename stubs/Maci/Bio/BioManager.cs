@@ -68,8 +68,9 @@ namespace Ralsalio.ValsaRen.Maci
         }
 
         /// <summary>
-        /// Captures the record's fingers and stores the record as a user of the database: a record
-        /// that asks for the duplicate check and holds a finger another user has ends with a hit.
+        /// Captures the record's fingers (the last one is the duress finger when asked for) and stores
+        /// the record as a user of the database: a record that asks for the duplicate check and
+        /// holds a finger another user has ends with a hit.
         /// </summary>
         public EnrollmentResult Enroll(Record record, DatabaseFormat db_format, BioDataFormat biometric_format, uint export_minutiae_size, uint biometric_data_count, uint database_id, uint timeout_in_seconds)
         {
@@ -78,6 +79,10 @@ namespace Ralsalio.ValsaRen.Maci
             if (status != BiometricStatus.OK)
             {
                 return new EnrollmentResult(status, 0);
+            }
+            if (m_acquireDuressFinger && record.GetBioDataListSize() > 1)
+            {
+                record.GetBioData(record.GetBioDataListSize() - 1).SetDuress(BioDataDuress.Duress);
             }
             TerminalState state = m_terminal.ReadState();
             DatabaseState database = Database(state, database_id);
@@ -223,8 +228,8 @@ namespace Ralsalio.ValsaRen.Maci
         public void Dispose() { }
 
         /// <summary>
-        /// Captures into each bio data the record holds (the requested fingers), keeping its type
-        /// and identifier.
+        /// Captures into each bio data the record holds (the requested fingers) the finger's
+        /// template, keeping its identifier.
         /// </summary>
         private BiometricStatus FillRecord(Record record, BioDataFormat format, uint size, EnrollmentType enrollment_type, uint timeout, out List<string> fingers)
         {
@@ -238,8 +243,8 @@ namespace Ralsalio.ValsaRen.Maci
                     return status;
                 }
                 fingers.Add(finger);
-                BioData captured = Template(finger, quality, bioData.GetBioDataType(), format, bioData.GetIdentifier(), size);
-                bioData.SetBioData(captured.GetData(), bioData.GetBioDataType(), format, bioData.GetIdentifier(), captured.GetQuality());
+                BioData captured = Template(finger, quality, BioDataType.BIO_FINGER_MINUTIAE, format, bioData.GetIdentifier(), size);
+                bioData.SetBioData(captured.GetData(), captured.GetBioDataType(), format, bioData.GetIdentifier(), captured.GetQuality());
             }
             return BiometricStatus.OK;
         }
