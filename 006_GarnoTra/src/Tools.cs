@@ -27,15 +27,11 @@ namespace GarnoTra
         }
 
         /// <summary>
-        /// Two hexadecimal digits a byte; throws FormatException on an odd length or a non-hex digit.
+        /// Two hexadecimal digits a byte; the last digit of an odd length is dropped, a non-hex digit
+        /// throws FormatException.
         /// </summary>
         public static byte[] HexadecimalStringToByteArray(string hex)
         {
-            if (hex.Length % 2 != 0)
-            {
-                throw new FormatException("An hexadecimal string needs two digits a byte.");
-            }
-
             byte[] bytes = new byte[hex.Length / 2];
             for (int i = 0; i < bytes.Length; i++)
             {

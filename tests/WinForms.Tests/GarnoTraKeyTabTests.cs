@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using GarnoTra;
 using Newtonsoft.Json.Linq;
 using Security.Tests;
 using Xunit;
@@ -16,25 +14,20 @@ public class GarnoTraKeyTabTests
     private const string Host = "127.0.0.1";
     private static readonly DateTime Start = new DateTime(2026, 1, 1, 8, 0, 0);
 
-    private readonly FormMath m_form = new FormMath();
+    private FormMathDriver m_window;
 
-    private T Get<T>(string field) =>
-        (T)typeof(FormMath).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_form);
+    private T Get<T>(string field) => m_window.Get<T>(field);
 
-    private void Click(string handler) =>
-        typeof(FormMath).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, new object[] { null, EventArgs.Empty });
+    private void Click(string handler) => m_window.Click(handler);
 
-    private string Log => Get<RichTextBox>("richLogger").Text;
+    private string Log => m_window.Log;
 
     /// <summary>
     /// Connects to the terminal, opens the KeyManagement tab and sets the validity dates.
     /// </summary>
     private void Open(int port, bool endDate = true)
     {
-        TerminalFile.Read(Host, port);
-        Get<ComboBox>("comboHost").Text = Host;
-        Get<NumericUpDown>("numPort").Value = port;
-        Click("btnConnect_Click");
+        m_window = new FormMathDriver(Host, port);
         Click("btnKeyMgt_Click");
         Get<DateTimePicker>("dateKeyValidityStart").Value = Start;
         Get<CheckBox>("checkKeyEndDate").Checked = endDate;
