@@ -671,6 +671,7 @@ namespace GarnoTra
                 // the secure terminal must be assigned after this call, never before.
                 ResetConnection();
                 m_maciTerminal = tmp;
+                m_terminalIsConnected = true;
                 m_terminalIsSecure = true;
             }
             catch (ConnectionFailedException ex) { WriteLog(ex, "Failed to securely connect to the terminal."); if (isSecured) { m_maciTerminal.CancelFile(_lastUploadedCertificate); } return 0; }
