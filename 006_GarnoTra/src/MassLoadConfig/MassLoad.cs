@@ -87,10 +87,6 @@ namespace GarnoTra.MassLoadConfig
                         isFirst = true;
                     }
                 }
-                else
-                {
-                    u.FingerprintFirst = null;
-                }
 
                 if (!string.IsNullOrWhiteSpace(r.SecondFingerURI))
                 {
@@ -104,10 +100,6 @@ namespace GarnoTra.MassLoadConfig
                         isFirst = true;
                     }
                 }
-                else
-                {
-                    u.FingerprintSecond = null;
-                }
 
                 if (!string.IsNullOrWhiteSpace(r.DuressFingerURI))
                 {
@@ -120,10 +112,6 @@ namespace GarnoTra.MassLoadConfig
                         u.BioDataFormat = Convert(r.DuressFinger.Format);
                         isFirst = true;
                     }
-                }
-                else
-                {
-                    u.FingerprintDuress = null;
                 }
 
                 if (!isFirst)
@@ -147,10 +135,6 @@ namespace GarnoTra.MassLoadConfig
 
                         u.DataList.Add(data);
                     }
-                }
-                else
-                {
-                    u.DataList = null;
                 }
 
                 
@@ -206,10 +190,6 @@ namespace GarnoTra.MassLoadConfig
                             });
                         }
                     }
-                    else
-                    {
-                        u.RightHand = null;
-                    }
 
 
                     if (r.LeftHand?.HasAnyFingers == true)
@@ -263,10 +243,6 @@ namespace GarnoTra.MassLoadConfig
                             });
                         }
                     }
-                    else
-                    {
-                        u.LeftHand = null;
-                    }
 
                     if (!string.IsNullOrWhiteSpace(r.FaceURI))
                     {
@@ -275,19 +251,15 @@ namespace GarnoTra.MassLoadConfig
                         u.Face.BioDataFilePath = r.FaceURI;
                         u.BioDataFormat = Convert(r.Face.Format);
                     }
-                    else
-                    {
-                        u.Face = null;
-                    }
 
                     massConfig.UserList.Add(u);
                 }
             }
 
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFilePath }, ConfigurationUserLevel.None);
 
 
-            config.Sections.Clear();
+            config.Sections.Remove(MassLoadSectionName);
             
             config.Sections.Add(MassLoadSectionName, massConfig);
             config.SaveAs(configFilePath, ConfigurationSaveMode.Minimal, true);            
