@@ -13,9 +13,11 @@ using Xunit;
 /// GarnoTra's Record and DatabaseProxy tabs and mass load/save, driven as a user drives the window,
 /// against simulated terminals at 127.0.0.1:220xx.
 /// </summary>
-public class DatabaseProxyTabTests
+public class DatabaseProxyTabTests : IDisposable
 {
     private readonly FormMath m_form = new FormMath();
+
+    public void Dispose() => m_form.Dispose();
 
     private T Get<T>(string field) =>
         (T)typeof(FormMath).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_form);
