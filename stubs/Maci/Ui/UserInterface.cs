@@ -73,7 +73,7 @@ namespace Ralsalio.ValsaRen.Maci
             string keys = state.KeysTyped;
             if (string.IsNullOrEmpty(keys))
             {
-                throw new OperationTimeoutException("No key typed within " + timeout_in_sec + " s");
+                throw new CommunicationTimeoutException("No key typed within " + timeout_in_sec + " s");
             }
             state.KeysTyped = null;
             state.Save();
