@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using GarnoTra;
 using Newtonsoft.Json.Linq;
 using Security.Tests;
+using Xunit;
+
+// Windows Forms on Mono is not safe with windows built on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// Drives GarnoTra's window as a user does, connected to the simulated terminal host:port.
