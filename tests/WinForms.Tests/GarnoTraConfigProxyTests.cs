@@ -106,6 +106,10 @@ public class GarnoTraConfigProxyTests
         Assert.Equal(new[] { "192.168.1.20", "255.255.255.0", "192.168.1.1", "192.168.1.2", "192.168.1.3" },
             new[] { settings.GetIpAddress(), settings.GetNetMaskOrPrefixLength(), settings.GetGatewayAddress(), settings.GetPreferredDnsAddress(), settings.GetAlternateDnsAddress() });
         Assert.False(settings.GetIsDhcpMode());
+        window.Click("btnConfigProxy_Click");
+        window.Click("btnConfigProxy_Click");
+        Assert.Equal("192.168.1.20/24", window.Get<TextBox>("txtIPHost").Text);
+        Assert.Equal("192.168.1.2,192.168.1.3", window.Get<TextBox>("txtIPDNS").Text);
 
         window.Get<TextBox>("txtIPGateway").Text = "fe80::1";
         window.Click("btnSetIPSettings_Click");
@@ -119,8 +123,13 @@ public class GarnoTraConfigProxyTests
     [Fact]
     public void MobileNetworkSettingsAreSetAndReadBack()
     {
-        var window = new FormMathDriver("127.0.0.1", 23106, "SIGMA", state => state["Peripherals"] = new Newtonsoft.Json.Linq.JArray("Ethernet", "GprsClient"));
+        var window = new FormMathDriver("127.0.0.1", 23106, "SIGMA", state =>
+        {
+            state["Peripherals"] = new Newtonsoft.Json.Linq.JArray("Ethernet", "GprsClient");
+            state["MobileNetworkSettings"] = new Newtonsoft.Json.Linq.JObject { ["AccessPointName"] = "apn.old" };
+        });
         window.Click("btnConfigProxy_Click");
+        Assert.Equal("apn.old", window.Get<TextBox>("txtAccessPointName").Text);
         window.Get<TextBox>("txtAccessPointName").Text = "internet.example";
         window.Get<TextBox>("txtUsername").Text = "user";
         window.Click("btnSetMobileNetwork_Click");
