@@ -249,7 +249,12 @@ namespace Ralsalio.ValsaRen.Maci
                     case FactoryResetSettings.FACTORY_MOBILE_NETWORK_SETTINGS: state.MobileNetworkSettings = factory.MobileNetworkSettings; break;
                     case FactoryResetSettings.FACTORY_ACCESS_SCHEDULES: state.AccessSchedules = factory.AccessSchedules; break;
                     case FactoryResetSettings.FACTORY_SSL_COMPONENTS: state.Certificates = factory.Certificates; break;
-                    default: throw new MaciArgumentException(setting + " cannot be reset on this terminal");
+                    case FactoryResetSettings.FACTORY_USER_DB: state.Databases = factory.Databases; break;
+                    case FactoryResetSettings.FACTORY_LOGS: state.Logs = factory.Logs; break;
+                    case FactoryResetSettings.FACTORY_CRYPTO_KEYS: state.Keys = factory.Keys; break;
+                    case FactoryResetSettings.FACTORY_PASSPHRASES: state.Passphrases = factory.Passphrases; break;
+                    case FactoryResetSettings.FACTORY_PASSWORDS: state.Passwords = factory.Passwords; break;
+                    default: break; // a part the simulated terminal keeps nothing of
                 }
             }
             state.Save();
