@@ -82,7 +82,9 @@ public class GarnoTraTerminalTabTests
         {
             state["Licenses"] = new Newtonsoft.Json.Linq.JArray("FACE");
             state["IpSettings"] = Newtonsoft.Json.Linq.JArray.Parse("[{ 'Channel': 'Ethernet', 'Version': 'IPv4', 'IpAddress': '10.0.0.9' }]");
+            state["Descriptors"] = new Newtonsoft.Json.Linq.JObject { ["TX_PN"] = "293719304" };
         });
+        Assert.True(window.Get<Button>("btnHardReset").Enabled);
         window.Click("btnHardReset_Click");
         Assert.Empty(window.State["Licenses"]);
         Assert.Equal("10.0.0.9", (string)window.State["IpSettings"][0]["IpAddress"]);
@@ -107,7 +109,9 @@ public class GarnoTraTerminalTabTests
     [Fact]
     public void TheTerminalAnswersAnAuthenticationChallengeWithItsKey()
     {
-        var window = new FormMathDriver("127.0.0.1", 23007);
+        var window = new FormMathDriver("127.0.0.1", 23007, "SIGMA", state => state["Descriptors"] = new Newtonsoft.Json.Linq.JObject { ["TX_PN"] = "293777398" });
+        Assert.True(window.Get<GroupBox>("groupBoxAuthenticity").Enabled);
+        Assert.True(window.Get<Button>("btnUpdateSoft").Enabled);
         window.Get<TextBox>("txtAuthChallenge").Text = "0A0B0C";
         window.Click("btnAuthenticateTerminal_Click");
         string reply = window.Get<TextBox>("txtAuthResponse").Text;

@@ -8,9 +8,9 @@ namespace Ralsalio.ValsaRen.Maci
     public partial class TerminalState
     {
         /// <summary>
-        /// The terminal's descriptors (name and value); the information getters read them.
+        /// The terminal's descriptors (name and value); the information getters read them. Those
+        /// a file names replace the factory ones.
         /// </summary>
-        [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
         public Dictionary<string, string> Descriptors { get; set; } = new Dictionary<string, string>
         {
             { "TX_SN", "1A2B3C4D" },
