@@ -7,5 +7,9 @@ namespace Ralsalio.ValsaRen.Maci
     public partial interface ITerminal : IDisposable
     {
         void Connect(ConnectionParameters parameters, ApplicationProtocol protocol);
+
+        void SetTimeoutInMs(uint timeout);
+
+        uint GetTimeoutInMs();
     }
 }

@@ -2,6 +2,7 @@
 // reboot, firmware, files, resets, licences, authentication, security state, and the proxies of
 // the configuration family.
 using System;
+using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -173,13 +174,10 @@ namespace Ralsalio.ValsaRen.Maci
                 return status;
             }
             byte[] data = file.Data;
-            for (long sent = Math.Min(FIRMWARE_CHUNK, data.Length); ; sent = Math.Min(sent + FIRMWARE_CHUNK, data.Length))
+            for (long sent = 0; sent < data.Length; )
             {
+                sent = Math.Min(sent + FIRMWARE_CHUNK, data.Length);
                 m_progress?.Invoke(new ProgressMessage(sent, data.Length));
-                if (sent >= data.Length)
-                {
-                    break;
-                }
             }
             m_commit?.Invoke(new CommitMessage(100));
             state.FirmwareHash = Hex.Of(SHA256.Create().ComputeHash(data));
@@ -312,13 +310,13 @@ namespace Ralsalio.ValsaRen.Maci
         {
             foreach (string path in new[] { terminal_certificate_path, host_ca_path }.Where(p => !string.IsNullOrEmpty(p)))
             {
-                if (!System.IO.File.Exists(path))
+                if (!File.Exists(path))
                 {
                     throw new MaciArgumentException("No certificate file " + path);
                 }
             }
             TerminalState state = ReadState();
-            string name = System.IO.Path.GetFileName(terminal_certificate_path);
+            string name = Path.GetFileName(terminal_certificate_path);
             if (state.IsTlsEnabled)
             {
                 state.PendingCertificate = name;

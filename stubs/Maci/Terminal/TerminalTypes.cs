@@ -1,4 +1,4 @@
-// Stand-in for the terminal SDK's terminal-level types: the ITerminal interface, terminal types,
+// Stand-in for the terminal SDK's terminal-level types: terminal types,
 // peripherals, security state, file details and the callbacks of long operations.
 using System;
 using Newtonsoft.Json;
@@ -6,15 +6,6 @@ using Newtonsoft.Json.Converters;
 
 namespace Ralsalio.ValsaRen.Maci
 {
-    /// <summary>
-    /// Each part of the stand-in adds the Terminal members it declares.
-    /// </summary>
-    public partial interface ITerminal : IDisposable
-    {
-        void SetTimeoutInMs(uint timeout);
-        uint GetTimeoutInMs();
-    }
-
     public enum TransportProtocol
     {
         TCPIP,
