@@ -23,6 +23,7 @@ namespace Application
                 try
                 {
                     this.terminalConnection.ConnectToTerminal(Constants.DEFAULT_CONNECTION_PARAMS);
+                    this.terminal = this.terminalConnection.GetTerminalConnection();
                     Debug.WriteLine("Connected to terminal from device database");
                     Constants.log.Info("Connected to terminal from config manager");
                 }

@@ -34,14 +34,13 @@ namespace Application
 			_database = databaseManagerContext;
 			terminalConnection = terminalConnectionContext;
 
-            // This connects only when no shared connection exists yet. After a fresh connect,
-            // terminal stays null here, so CreateLogProxy below is passed null unless a shared
-            // proxy already exists.
+            // This connects only when no shared connection exists yet.
             if (!Constants.TERMINAL_CONNECTED)
             {
                 try
                 {
                     terminalConnection.ConnectToTerminal(Constants.DEFAULT_CONNECTION_PARAMS);
+                    terminal = terminalConnection.GetTerminalConnection();
                     Debug.WriteLine("Connected to terminal from log manager");
                 }
                 catch (Exception e)

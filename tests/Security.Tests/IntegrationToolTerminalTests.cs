@@ -204,6 +204,22 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void Managers_WorkOnTheTerminalTheyConnectThemselves()
+        {
+            var database = Database();
+            Connect(25019);
+            Constants.TERMINAL_CONNECTED = false;
+            Constants.LogProxy = null;
+            Constants.ConfigProxy = null;
+            Assert.Equal("11010", new ConfigurationManager(new TerminalConnection()).GetAllConfiguration()["in_channel.primary_port"]);
+
+            Constants.TERMINAL_CONNECTED = false;
+            Logs(25019, "20240131T083000 LOG_ACTION_USER_CONTROL_SUCCESSFUL 1");
+            var connection = new TerminalConnection();
+            Assert.Single(new LogManager(new DeviceDatabaseManager(connection, database), database, connection).RetrieveLogs(new LocalLogFilterCriteria()));
+        }
+
+        [Fact]
         public void KeyManagement_ChangesThePasswordOnlyWithTheOldOne()
         {
             Connect(25018);
