@@ -8,11 +8,13 @@ using Xunit;
 /// GarnoTra's Card Encoder tab, driven as a user drives the window, against simulated terminals at
 /// 127.0.0.1:242xx with a card on their reader.
 /// </summary>
-public class GarnoTraEncoderTabTests
+public class GarnoTraEncoderTabTests : IDisposable
 {
     private const string Host = "127.0.0.1";
 
     private FormMathDriver m_window;
+
+    public void Dispose() => m_window?.Form.Dispose();
 
     private T Get<T>(string field) => m_window.Get<T>(field);
 

@@ -9,12 +9,14 @@ using Xunit;
 /// GarnoTra's KeyManagement tab, driven as a user drives the window, against simulated terminals
 /// at 127.0.0.1:241xx.
 /// </summary>
-public class GarnoTraKeyTabTests
+public class GarnoTraKeyTabTests : IDisposable
 {
     private const string Host = "127.0.0.1";
     private static readonly DateTime Start = new DateTime(2026, 1, 1, 8, 0, 0);
 
     private FormMathDriver m_window;
+
+    public void Dispose() => m_window?.Form.Dispose();
 
     private T Get<T>(string field) => m_window.Get<T>(field);
 
