@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using GarnoTra;
@@ -15,23 +14,13 @@ using Xunit;
 /// </summary>
 public class DatabaseProxyTabTests : IDisposable
 {
-    private readonly FormMath m_form = new FormMath();
+    private FormMathDriver m_ui;
 
-    public void Dispose() => m_form.Dispose();
+    public void Dispose() => m_ui.Form.Dispose();
 
-    private T Get<T>(string field) =>
-        (T)typeof(FormMath).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_form);
+    private ListBox Local => m_ui.Get<ListBox>("listLocal");
 
-    private void Click(string handler) =>
-        typeof(FormMath).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, new object[] { null, EventArgs.Empty });
-
-    private string Log => Get<RichTextBox>("richLogger").Text;
-
-    private ValsaRenDevice Device => Get<ValsaRenDevice>("m_maDevice");
-
-    private ListBox Local => Get<ListBox>("listLocal");
-
-    private ListBox OnTerminal => Get<ListBox>("listTerminal");
+    private ListBox OnTerminal => m_ui.Get<ListBox>("listTerminal");
 
     private static string Template(string name)
     {
@@ -40,14 +29,10 @@ public class DatabaseProxyTabTests : IDisposable
         return path;
     }
 
-    private void Open(int port, string protocol = "SIGMA")
+    private void Open(int port, string protocol = "SIGMA", Action<JObject> terminal = null)
     {
-        TerminalFile.Read("127.0.0.1", port);
-        Get<ComboBox>("comboAppProtocol").SelectedItem = protocol;
-        Get<ComboBox>("comboHost").Text = "127.0.0.1";
-        Get<NumericUpDown>("numPort").Value = port;
-        Click("btnConnect_Click");
-        Click("btnDbProxy_Click");
+        m_ui = new FormMathDriver("127.0.0.1", port, protocol, terminal);
+        m_ui.Click("btnDbProxy_Click");
     }
 
     /// <summary>
@@ -55,19 +40,19 @@ public class DatabaseProxyTabTests : IDisposable
     /// </summary>
     private void Build(string id, string template, bool checkDuplicate = false, params string[] userData)
     {
-        Get<TextBox>("txtDbRecId").Text = id;
-        Get<TextBox>("txtDbFirstName").Text = "First" + id;
-        Get<TextBox>("txtDbLastName").Text = "Last" + id;
-        Get<TextBox>("txtDbFinger1Path").Text = template;
-        Get<ComboBox>("comboDbTemplateFormat1").SelectedItem = "PK_COMP_V2";
-        Get<CheckBox>("checkBoxDuplicate").Checked = checkDuplicate;
+        m_ui.Get<TextBox>("txtDbRecId").Text = id;
+        m_ui.Get<TextBox>("txtDbFirstName").Text = "First" + id;
+        m_ui.Get<TextBox>("txtDbLastName").Text = "Last" + id;
+        m_ui.Get<TextBox>("txtDbFinger1Path").Text = template;
+        m_ui.Get<ComboBox>("comboDbTemplateFormat1").SelectedItem = "PK_COMP_V2";
+        m_ui.Get<CheckBox>("checkBoxDuplicate").Checked = checkDuplicate;
         for (int i = 0; i < userData.Length; i += 2)
         {
-            Get<TextBox>("txtUserDataName").Text = userData[i];
-            Get<TextBox>("txtUserDataValue").Text = userData[i + 1];
-            Click("btnUserDataAdd_Click");
+            m_ui.Get<TextBox>("txtUserDataName").Text = userData[i];
+            m_ui.Get<TextBox>("txtUserDataValue").Text = userData[i + 1];
+            m_ui.Click("btnUserDataAdd_Click");
         }
-        Click("btnAddRecord_Click");
+        m_ui.Click("btnAddRecord_Click");
     }
 
     private void Select(ListBox list, params string[] ids)
@@ -79,12 +64,10 @@ public class DatabaseProxyTabTests : IDisposable
         }
     }
 
-    private static JToken State(int port) => TerminalFile.Read("127.0.0.1", port);
+    private string[] Users => m_ui.State["Databases"]["0"]["Records"].Select(r => (string)r["m_id"]).ToArray();
 
-    private static string[] Users(int port) => State(port)["Databases"]["0"]["Records"].Select(r => (string)r["m_id"]).ToArray();
-
-    private static string[] Modified(int port) =>
-        State(port)["Logs"].Where(l => (string)l["Action"] == "LOG_ACTION_USER_MODIFICATION_COMPLETED").Select(l => (string)l["UserId"]).ToArray();
+    private string[] Modified =>
+        m_ui.State["Logs"].Where(l => (string)l["Action"] == "LOG_ACTION_USER_MODIFICATION_COMPLETED").Select(l => (string)l["UserId"]).ToArray();
 
     [Fact]
     public void RecordTabAddsGetsAndRemovesLocalRecords()
@@ -92,21 +75,21 @@ public class DatabaseProxyTabTests : IDisposable
         Open(22001);
         Build("1", Template("r1"), false, "PIN_code", "1234");
         Assert.Equal(new[] { "1" }, Local.Items.Cast<string>());
-        Assert.Empty(Get<TextBox>("txtDbRecId").Text);
+        Assert.Empty(m_ui.Get<TextBox>("txtDbRecId").Text);
 
         Build("1", Template("r1"));
-        Assert.Contains("A MACI error occurred while adding a record to the record set.", Log);
-        Assert.Equal("1", Get<TextBox>("txtDbRecId").Text);
+        Assert.Contains("A MACI error occurred while adding a record to the record set.", m_ui.Log);
+        Assert.Equal("1", m_ui.Get<TextBox>("txtDbRecId").Text);
 
         Select(Local, "1");
-        Click("btnGetRecord_Click");
-        Assert.Equal("First1", Get<TextBox>("txtDbFirstName").Text);
-        Assert.StartsWith("data:", Get<TextBox>("txtDbFinger1Path").Text);
-        Assert.Equal("1234", Get<System.Collections.Generic.IDictionary<string, string>>("m_recordUserDataTable")["PIN_code"]);
+        m_ui.Click("btnGetRecord_Click");
+        Assert.Equal("First1", m_ui.Get<TextBox>("txtDbFirstName").Text);
+        Assert.StartsWith("data:", m_ui.Get<TextBox>("txtDbFinger1Path").Text);
+        Assert.Equal("1234", m_ui.Get<System.Collections.Generic.IDictionary<string, string>>("m_recordUserDataTable")["PIN_code"]);
 
-        Click("btnRemoveRecord_Click");
+        m_ui.Click("btnRemoveRecord_Click");
         Assert.Empty(Local.Items);
-        Assert.Empty(Device.GetRecordIdList());
+        Assert.Empty(m_ui.Device.GetRecordIdList());
     }
 
     [Fact]
@@ -116,15 +99,15 @@ public class DatabaseProxyTabTests : IDisposable
         string template = Template("a2");
         Build("1", template);
         Build("2", Template("b2"));
-        Click("btnAddUsers_Click");
-        Assert.Equal(new[] { "1", "2" }, Users(22002));
-        Assert.Equal(new[] { "1", "2" }, Modified(22002));
+        m_ui.Click("btnAddUsers_Click");
+        Assert.Equal(new[] { "1", "2" }, Users);
+        Assert.Equal(new[] { "1", "2" }, Modified);
         Assert.Equal(new[] { "1", "2" }, OnTerminal.Items.Cast<string>());
 
         Build("3", template, true);
-        Click("btnAddUsers_Click");
-        Assert.Equal(new[] { "1", "2" }, Users(22002));
-        Assert.Contains("3 = STATUS_ERROR", Log);
+        m_ui.Click("btnAddUsers_Click");
+        Assert.Equal(new[] { "1", "2" }, Users);
+        Assert.Contains("3 = STATUS_ERROR", m_ui.Log);
     }
 
     [Fact]
@@ -133,18 +116,18 @@ public class DatabaseProxyTabTests : IDisposable
         Open(22003);
         Build("1", Template("a3"), false, "PIN_code", "1234", "user_role", "2", "trigger_check.keyboard", "True", "door", "x");
         Build("2", Template("b3"));
-        Click("btnAddUsers_Click");
+        m_ui.Click("btnAddUsers_Click");
         Select(Local, "1", "2");
-        Click("btnRemoveRecord_Click");
+        m_ui.Click("btnRemoveRecord_Click");
 
-        Click("btnRetrieveAllUserIDs_Click");
+        m_ui.Click("btnRetrieveAllUserIDs_Click");
         Assert.Equal(new[] { "1", "2" }, OnTerminal.Items.Cast<string>());
-        Assert.True(Get<Button>("btnRetrieveUsers").Enabled);
+        Assert.True(m_ui.Get<Button>("btnRetrieveUsers").Enabled);
         OnTerminal.ClearSelected();
-        Click("btnRetrieveUsers_Click");
+        m_ui.Click("btnRetrieveUsers_Click");
         Assert.Equal(new[] { "1", "2" }, Local.Items.Cast<string>());
 
-        LocalRecord user = Device.GetRecord("1");
+        LocalRecord user = m_ui.Device.GetRecord("1");
         Assert.Equal("First1", user.FirstName);
         Assert.Equal("Last1", user.LastName);
         Assert.Equal("1234", user.UserData["PIN_code"]);
@@ -165,28 +148,28 @@ public class DatabaseProxyTabTests : IDisposable
         Open(22004);
         Build("1", Template("a4"));
         Build("2", Template("b4"));
-        Click("btnAddUsers_Click");
+        m_ui.Click("btnAddUsers_Click");
 
         Select(Local, "2");
-        Click("btnRemoveRecord_Click");
+        m_ui.Click("btnRemoveRecord_Click");
         Build("3", Template("c4"));
-        Click("btnUpdateTerminal_Click");
-        Assert.Equal(new[] { "1", "3" }, Users(22004));
-        Assert.Equal(new[] { "1", "2", "2", "3" }, Modified(22004));
+        m_ui.Click("btnUpdateTerminal_Click");
+        Assert.Equal(new[] { "1", "3" }, Users);
+        Assert.Equal(new[] { "1", "2", "2", "3" }, Modified);
         Assert.Equal(new[] { "1", "3" }, OnTerminal.Items.Cast<string>());
 
         Select(OnTerminal, "1");
-        Click("btnRemoveUsers_Click");
-        Assert.Equal(new[] { "3" }, Users(22004));
+        m_ui.Click("btnRemoveUsers_Click");
+        Assert.Equal(new[] { "3" }, Users);
         Assert.Equal(new[] { "3" }, OnTerminal.Items.Cast<string>());
 
         Select(Local, "3");
-        Click("btnRemoveRecord_Click");
-        Get<TextBox>("txtDbRecId").Text = "3";
-        Get<TextBox>("txtDbFirstName").Text = "Renamed";
-        Click("btnAddRecord_Click");
-        Click("btnUpdatePublic_Click");
-        var user = State(22004)["Databases"]["0"]["Records"].Single();
+        m_ui.Click("btnRemoveRecord_Click");
+        m_ui.Get<TextBox>("txtDbRecId").Text = "3";
+        m_ui.Get<TextBox>("txtDbFirstName").Text = "Renamed";
+        m_ui.Click("btnAddRecord_Click");
+        m_ui.Click("btnUpdatePublic_Click");
+        var user = m_ui.State["Databases"]["0"]["Records"].Single();
         Assert.Equal("Renamed", Encoding.UTF8.GetString((byte[])user["m_userData"]["first_name"]));
         Assert.Equal("template of c4", Encoding.ASCII.GetString((byte[])user["m_bioData"][0]["m_data"]));
     }
@@ -194,27 +177,26 @@ public class DatabaseProxyTabTests : IDisposable
     [Fact]
     public void UnderTheLegacyProtocolTheDatabaseIsCreatedErasedAndDestroyed()
     {
-        TerminalFile.Edit("127.0.0.1", 22005, state => state["Databases"] = new JObject());
-        Open(22005, "MA2G");
-        Assert.False(Get<Button>("btnAddUsers").Enabled);
-        Assert.False(Get<Button>("btnDestroyDb").Enabled);
+        Open(22005, "MA2G", state => state["Databases"] = new JObject());
+        Assert.False(m_ui.Get<Button>("btnAddUsers").Enabled);
+        Assert.False(m_ui.Get<Button>("btnDestroyDb").Enabled);
 
-        Click("btnCreateDb_Click");
-        var database = State(22005)["Databases"]["0"];
+        m_ui.Click("btnCreateDb_Click");
+        var database = m_ui.State["Databases"]["0"];
         Assert.Equal(new[] { "NAME", "FNAME" }, database["Fields"].Select(f => (string)f["Name"]));
-        Assert.Equal(Device.GetTerminalInfo().Single(i => i.Descriptor == "Number of users per base").Content, (string)database["MaxUsers"]);
-        Assert.True(Get<Button>("btnAddUsers").Enabled);
-        Assert.False(Get<Button>("btnCreateDb").Enabled);
+        Assert.Equal(m_ui.Device.GetTerminalInfo().Single(i => i.Descriptor == "Number of users per base").Content, (string)database["MaxUsers"]);
+        Assert.True(m_ui.Get<Button>("btnAddUsers").Enabled);
+        Assert.False(m_ui.Get<Button>("btnCreateDb").Enabled);
 
         Build("1", Template("a5"));
-        Click("btnAddUsers_Click");
-        Click("btnEraseDb_Click");
-        Assert.Empty(State(22005)["Databases"]["0"]["Records"]);
+        m_ui.Click("btnAddUsers_Click");
+        m_ui.Click("btnEraseDb_Click");
+        Assert.Empty(m_ui.State["Databases"]["0"]["Records"]);
         Assert.Empty(OnTerminal.Items);
 
-        Click("btnDestroyDb_Click");
-        Assert.Empty(State(22005)["Databases"]);
-        Assert.True(Get<Button>("btnCreateDb").Enabled);
+        m_ui.Click("btnDestroyDb_Click");
+        Assert.Empty(m_ui.State["Databases"]);
+        Assert.True(m_ui.Get<Button>("btnCreateDb").Enabled);
     }
 
     [Fact]
@@ -224,19 +206,19 @@ public class DatabaseProxyTabTests : IDisposable
         Build("1", Template("a6"), false, "PIN_code", "1234");
         Build("2", Template("b6"));
         string file = Path.Combine(TerminalFile.Folder, "users-22006.config");
-        Assert.True(Device.MassSave(file));
+        Assert.True(m_ui.Device.MassSave(file));
 
         Select(Local, "1", "2");
-        Click("btnRemoveRecord_Click");
-        Device.MassLoad(file);
-        Assert.Equal(new[] { "1", "2" }, Device.GetRecordIdList());
-        LocalRecord user = Device.GetRecord("1");
+        m_ui.Click("btnRemoveRecord_Click");
+        m_ui.Device.MassLoad(file);
+        Assert.Equal(new[] { "1", "2" }, m_ui.Device.GetRecordIdList());
+        LocalRecord user = m_ui.Device.GetRecord("1");
         Assert.Equal("Last1", user.LastName);
         Assert.Equal("1234", user.UserData["PIN_code"]);
         Assert.Equal("template of a6", Encoding.ASCII.GetString(Convert.FromBase64String(user.FirstFingerURI.Split(',')[1])));
 
         File.WriteAllText(file, "<configuration><MassLoad>");
-        Device.MassLoad(file);
-        Assert.Contains("Failed to open XML configuration file.", Log);
+        m_ui.Device.MassLoad(file);
+        Assert.Contains("Failed to open XML configuration file.", m_ui.Log);
     }
 }

@@ -181,19 +181,6 @@ namespace Ralsalio.ValsaRen.Maci
         string GetUserId();
     }
 
-    internal class Ma2gAuthenticationLogEntry : IMa2gAuthenticationLogEntry
-    {
-        private readonly LogState m_log;
-
-        public Ma2gAuthenticationLogEntry(LogState log) { m_log = log; }
-
-        public EntryType GetLogEntryType() { return m_log.Type; }
-        public string GetDate() { return m_log.Date; }
-        public OperationLogStatus GetResult() { return m_log.Status; }
-        public string GetUserId() { return m_log.UserId; }
-        public void Dispose() { }
-    }
-
     /// <summary>
     /// An MA2G identification entry; MA2G bio events come in this form too.
     /// </summary>
@@ -208,6 +195,14 @@ namespace Ralsalio.ValsaRen.Maci
         public OperationLogStatus GetResult() { return m_log.Status; }
         public string GetUserId() { return m_log.UserId; }
         public void Dispose() { }
+    }
+
+    /// <summary>
+    /// An MA2G authentication entry: the same fields as an identification entry.
+    /// </summary>
+    internal class Ma2gAuthenticationLogEntry : Ma2gIdentificationLogEntry, IMa2gAuthenticationLogEntry
+    {
+        public Ma2gAuthenticationLogEntry(LogState log) : base(log) { }
     }
 
     internal class Ma5gTransactionLogEntry : IMa5gTransactionLogEntry
