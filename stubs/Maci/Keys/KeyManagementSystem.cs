@@ -1,5 +1,4 @@
-// Stand-in for the terminal SDK's key management system: it works on the simulated terminal's key store,
-// passphrases and passwords.
+// Stand-in for the terminal SDK's key management system: it works on the terminal's keys, passphrases and passwords.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
