@@ -17,10 +17,10 @@ public class DESFireEncodingTests
     /// <summary>
     /// A DESFire card on the terminal's reader and the keys loaded, as MainForm does before each job.
     /// </summary>
-    private static MATerminal WithCard(int port, List<string> output)
+    private static MATerminal WithCard(int port, List<string> output, TerminalType type = TerminalType.MA2G)
     {
         TerminalFile.Edit(Host, port, s => s["Card"] = new JObject { ["Type"] = "CARD_TYPE_MIFARE_DESFIRE", ["Serial"] = "04A1B2C3D4E5F6" });
-        var terminal = new MATerminal(Host, (ushort)port, TerminalType.MA2G);
+        var terminal = new MATerminal(Host, (ushort)port, type);
         terminal.OutputMessage += (sender, e) => output.Add(e.Text);
         terminal.SetKeys(Key, Key, Key);
         return terminal;
@@ -48,6 +48,19 @@ public class DESFireEncodingTests
 
         Assert.Equal(new uint[] { 0x20102, 0x20104, 0x20106 }, TerminalFile.Read(Host, 24001)["Keys"].Select(k => (uint)k["Id"]).OrderBy(i => i));
         Assert.Equal(Layout(Encoding.ASCII.GetBytes("1001"), Encoding.ASCII.GetBytes("Ann")), (string)BioApplication(24001)["Files"]["0"]);
+    }
+
+    [Fact]
+    public void AnMA5GTerminalKeepsTheLoadedKeysUnderTheIdsTheProfileNames()
+    {
+        var output = new List<string>();
+        var terminal = WithCard(24007, output, TerminalType.MA5G);
+
+        terminal.EncodeCard("1001", "Ann");
+        terminal.ReadCard();
+
+        Assert.Equal(new uint[] { 2, 4, 6 }, TerminalFile.Read(Host, 24007)["Keys"].Select(k => (uint)k["Id"]).OrderBy(i => i));
+        Assert.Contains("Read 54 bytes.", output);
     }
 
     [Fact]

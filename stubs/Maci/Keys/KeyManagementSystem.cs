@@ -65,7 +65,18 @@ namespace Ralsalio.ValsaRen.Maci
             m_terminal = terminal;
         }
 
-        public void LoadDesfireKeys(IEnumerable<ContactlessDesfireKey> keys) => Load(keys.Select(k => k.Stored));
+        /// <summary>
+        /// A Thrift terminal keeps the DESFire keys loaded under the indexes 0, 1, 2 at its internal
+        /// ids 2, 4, 6, which card profiles refer to; other ids are kept as given.
+        /// </summary>
+        public void LoadDesfireKeys(IEnumerable<ContactlessDesfireKey> keys) => Load(keys.Select(k => k.Stored).Select(k =>
+        {
+            if (m_terminal.Protocol == ApplicationProtocol.ThriftProtocol && k.Id <= 2)
+            {
+                k.Id = 2 * (k.Id + 1);
+            }
+            return k;
+        }));
 
         public void LoadMifareKeys(IEnumerable<ContactlessMifareKey> keys) => Load(keys.Select(k => k.Stored));
 

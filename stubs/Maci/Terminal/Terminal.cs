@@ -10,6 +10,8 @@ namespace Ralsalio.ValsaRen.Maci
         private string m_stateName;
         private uint m_timeoutInMs = 10000;
 
+        internal ApplicationProtocol Protocol { get; private set; }
+
         public void Connect(ConnectionParameters parameters, ApplicationProtocol protocol)
         {
             string host = parameters.Host;
@@ -19,6 +21,7 @@ namespace Ralsalio.ValsaRen.Maci
             }
             parameters.Admit(TerminalState.Load(parameters.StateName));
             m_stateName = parameters.StateName;
+            Protocol = protocol;
             if (parameters is SslConnectionParameters)
             {
                 m_tlsKeylog?.Invoke("CLIENT_RANDOM " + RandomHex(32) + " " + RandomHex(48));
