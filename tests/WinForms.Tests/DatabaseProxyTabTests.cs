@@ -192,6 +192,7 @@ public class DatabaseProxyTabTests : IDisposable
         m_ui.Click("btnAddUsers_Click");
         m_ui.Click("btnEraseDb_Click");
         Assert.Empty(m_ui.State["Databases"]["0"]["Records"]);
+        Assert.Equal(new[] { "1", "1" }, Modified);
         Assert.Empty(OnTerminal.Items);
 
         m_ui.Click("btnDestroyDb_Click");

@@ -87,7 +87,7 @@ namespace Ralsalio.ValsaRen.Maci
         public void DestroyDatabase()
         {
             TerminalState state = m_terminal.ReadState();
-            Database(state);
+            RemoveAll(state, Database(state));
             state.Databases.Remove(m_id);
             state.Save();
         }
@@ -95,7 +95,7 @@ namespace Ralsalio.ValsaRen.Maci
         public void EraseDatabase()
         {
             TerminalState state = m_terminal.ReadState();
-            Database(state).Records.Clear();
+            RemoveAll(state, Database(state));
             state.Save();
         }
 
@@ -240,6 +240,15 @@ namespace Ralsalio.ValsaRen.Maci
                 return;
             }
             state.AppendUserModification(id);
+        }
+
+        private static void RemoveAll(TerminalState state, DatabaseState database)
+        {
+            foreach (Record gone in database.Records)
+            {
+                state.AppendUserModification(gone.GetRecordId());
+            }
+            database.Records.Clear();
         }
 
         private static IEnumerable<string> Templates(Record record)
