@@ -95,7 +95,9 @@ public class GarnoTraBioManagerTabTests
     public void VerifyMatchesThePanelsTemplateWithTheSameFingerOnly()
     {
         var window = Window(21204, "alice-thumb,alice-thumb,bob-index");
-        window.Get<TextBox>("txtRecFinger1Path").Text = Acquire(window).FirstFingerURI;
+        string template = System.IO.Path.Combine(TerminalFile.Folder, "alice-21204.iso-fmr");
+        System.IO.File.WriteAllBytes(template, Tools.ReadBinaryFile(Acquire(window).FirstFingerURI));
+        window.Get<TextBox>("txtRecFinger1Path").Text = template;
         window.Get<TextBox>("txtRecordId").Text = "5";
 
         Assert.True(Verify(window));
