@@ -67,8 +67,10 @@ namespace Security.Tests
         {
             IEnrollmentDevice4 device = Device(21103, "");
             device.SetTimeout(30);
+            ManualResetEventSlim started = new ManualResetEventSlim();
+            device.RegisterFingerEvent(status => started.Set());
             Task<EnrollmentResult> enroll = Task.Run(() => device.Enroll());
-            Thread.Sleep(500);
+            Assert.True(started.Wait(TimeSpan.FromSeconds(10)));
 
             device.CancelAcquisition();
 

@@ -129,8 +129,10 @@ public class GarnoTraBioManagerTabTests
     {
         var window = Window(21206, "");
         window.Get<NumericUpDown>("numTimeout").Value = 30;
+        var started = new ManualResetEventSlim();
+        window.Device.CaptureStatusEvent += (sender, e) => started.Set();
         Task<LocalRecord> acquire = Task.Run(() => Acquire(window));
-        Thread.Sleep(500);
+        Assert.True(started.Wait(TimeSpan.FromSeconds(10)));
 
         window.ClickOn(window.Get<Button>("btnBioCancel"));
 

@@ -52,7 +52,18 @@ namespace Ralsalio.ValsaRen.Maci
         internal void Save()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-            File.WriteAllText(FilePath, JsonConvert.SerializeObject(this, Formatting.Indented));
+            // Written beside and renamed over the file, so a program reading it meanwhile (a capture
+            // waiting for a cancel) never sees it half written.
+            string temp = FilePath + "." + Guid.NewGuid().ToString("N") + ".tmp";
+            File.WriteAllText(temp, JsonConvert.SerializeObject(this, Formatting.Indented));
+            if (File.Exists(FilePath))
+            {
+                File.Replace(temp, FilePath, null);
+            }
+            else
+            {
+                File.Move(temp, FilePath);
+            }
         }
     }
 }
