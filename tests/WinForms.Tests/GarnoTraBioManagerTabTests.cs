@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarnoTra;
-using Newtonsoft.Json.Linq;
 using Ralsalio.ValsaRen.Maci;
 using Security.Tests;
 using Xunit;
@@ -30,9 +29,6 @@ public class GarnoTraBioManagerTabTests
 
     private static LocalRecord Acquire(FormMathDriver window) => Call<Task<LocalRecord>>(window, "DoAcquire").Result;
 
-    private static bool? Verify(FormMathDriver window) =>
-        window.Device.Verify(Call<LocalRecord>(window, "GetBioManagerRecord"), 0, 2, Call<BioParameters>(window, "GetBioParameters"));
-
     private static bool? Identify(FormMathDriver window) => window.Device.Identify(0, 2, Call<BioParameters>(window, "GetBioParameters"));
 
     private static LocalRecord Enroll(FormMathDriver window, string id, bool checkDuplicates = false)
@@ -43,8 +39,19 @@ public class GarnoTraBioManagerTabTests
         return window.Device.Enroll(record, BioDataFormat.RALSALIO_BIO_DATA_FORMAT_MO, 1, 1, 2, Call<BioParameters>(window, "GetBioParameters"));
     }
 
-    private static void Present(FormMathDriver window, string fingers) =>
-        TerminalFile.Edit(window.Host, window.Port, state => state["Finger"] = fingers);
+    /// <summary>
+    /// Clicks as a user does and lets the window handle its messages until the job's result shows.
+    /// </summary>
+    private static void ClickAndWait(FormMathDriver window, string handler, Func<bool> shown)
+    {
+        IntPtr handle = window.Form.Handle;
+        window.Click(handler);
+        for (int i = 0; i < 100 && !shown(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(50);
+        }
+    }
 
     private static bool ControlLogged(FormMathDriver window, string userId) =>
         window.State["Logs"].Any(log => (string)log["Action"] == "LOG_ACTION_USER_CONTROL_SUCCESSFUL" && (string)log["Status"] == "ACTION_PASS" && (string)log["UserId"] == userId);
@@ -55,9 +62,10 @@ public class GarnoTraBioManagerTabTests
         var window = Window(21201, "alice-thumb");
         window.Get<ListBox>("listTemplateFormat").SelectedItems.Add("RALSALIO_BIO_DATA_FORMAT_ISO_19794_2_2011");
 
-        LocalRecord record = Acquire(window);
+        TextBox template = window.Get<TextBox>("txtRecFinger1Path");
+        ClickAndWait(window, "btnAcquire_Click", () => template.Text.Length > 0);
 
-        Assert.StartsWith("data:base64,", record.FirstFingerURI);
+        Assert.StartsWith("data:base64,", template.Text);
         Assert.Contains("Record contains 2 biometries:", window.Log);
         Assert.Contains("found with a RALSALIO_BIO_DATA_FORMAT_MO template of size 64", window.Log);
         Assert.Contains("found with a RALSALIO_BIO_DATA_FORMAT_ISO_19794_2_2011 template of size 64", window.Log);
@@ -70,7 +78,10 @@ public class GarnoTraBioManagerTabTests
         window.Get<ComboBox>("comboNumFingers").SelectedItem = "2";
         window.Get<CheckBox>("checkBoxConsolidation").Checked = true;
 
-        Assert.NotNull(Acquire(window).SecondFinger);
+        TextBox second = window.Get<TextBox>("txtRecFinger2Path");
+        ClickAndWait(window, "btnAcquire_Click", () => second.Text.Length > 0);
+
+        Assert.StartsWith("data:base64,", second.Text);
         Assert.Equal("BIO_OK", window.Get<TextBox>("textBioPositionMessage").Text);
         Assert.Equal("1", window.Get<TextBox>("txtBioFingerIndex").Text);
         Assert.Equal("3", window.Get<TextBox>("txtBioCaptureIndex").Text);
@@ -82,11 +93,12 @@ public class GarnoTraBioManagerTabTests
     public void EnrollStoresTheUserWithTheFingerOnTheTerminal()
     {
         var window = Window(21203, "alice-thumb");
+        window.Get<TextBox>("txtRecordId").Text = "1";
+        TextBox template = window.Get<TextBox>("txtRecFinger1Path");
 
-        LocalRecord enrolled = Enroll(window, "1");
+        ClickAndWait(window, "btnEnroll_Click", () => template.Text.Length > 0);
 
-        Assert.Equal(0u, enrolled.DatabaseIndex);
-        Assert.NotNull(enrolled.FirstFinger);
+        Assert.StartsWith("data:base64,", template.Text);
         Assert.Contains("User 1 successfully enrolled in database with index 0.", window.Log);
         Assert.Equal("1", (string)window.State["Databases"]["0"]["Records"][0]["m_id"]);
     }
@@ -95,14 +107,17 @@ public class GarnoTraBioManagerTabTests
     public void VerifyMatchesThePanelsTemplateWithTheSameFingerOnly()
     {
         var window = Window(21204, "alice-thumb,alice-thumb,bob-index");
+        TextBox reference = window.Get<TextBox>("txtRecFinger1Path");
+        ClickAndWait(window, "btnAcquire_Click", () => reference.Text.Length > 0);
         string template = System.IO.Path.Combine(TerminalFile.Folder, "alice-21204.iso-fmr");
-        System.IO.File.WriteAllBytes(template, Tools.ReadBinaryFile(Acquire(window).FirstFingerURI));
-        window.Get<TextBox>("txtRecFinger1Path").Text = template;
+        System.IO.File.WriteAllBytes(template, Tools.ReadBinaryFile(reference.Text));
+        reference.Text = template;
         window.Get<TextBox>("txtRecordId").Text = "5";
 
-        Assert.True(Verify(window));
-        Assert.False(Verify(window));
-        Assert.Contains("User biometry matched the provided reference record", window.Log);
+        ClickAndWait(window, "btnVerify_Click", () => window.Log.Contains("User biometry matched the provided reference record"));
+        ClickAndWait(window, "btnVerify_Click", () => window.Log.Contains("User biometry did not match the provided reference record."));
+
+        Assert.Contains("User biometry matched the provided reference record with a matching score of 10000.", window.Log);
         Assert.Contains("User biometry did not match the provided reference record.", window.Log);
         Assert.True(ControlLogged(window, "5"));
     }
@@ -114,9 +129,10 @@ public class GarnoTraBioManagerTabTests
         Enroll(window, "1");
         Enroll(window, "2");
 
-        Assert.True(Identify(window));
-        Assert.False(Identify(window));
-        Assert.Null(Identify(window));
+        ClickAndWait(window, "btnIdentify_Click", () => window.Log.Contains("User 2 matched with a matching score of 10000."));
+        ClickAndWait(window, "btnIdentify_Click", () => window.Log.Contains("User not found in database."));
+        ClickAndWait(window, "btnIdentify_Click", () => window.Log.Contains("The terminal did not capture any biometry within the allotted time."));
+
         Assert.Contains("User 2 matched with a matching score of 10000.", window.Log);
         Assert.Contains("User not found in database.", window.Log);
         Assert.Contains("The terminal did not capture any biometry within the allotted time.", window.Log);
