@@ -348,7 +348,7 @@ namespace GarnoTra
 			}
 			else
 			{
-				// The template size box only applies to EXTENDED and PK_For_Matcher formats.
+				// The template size box only applies to the ISO FMR and ISO FMC CS formats.
 				if (BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMR == format || BioDataFormat.RALSALIO_BIO_DATA_FORMAT_ISO_FMC_CS == format)
 				{
 					numPkSize.Enabled = true;

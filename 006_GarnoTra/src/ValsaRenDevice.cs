@@ -455,7 +455,7 @@ namespace GarnoTra
             {
                 SetBioParameters(bioParams);
 
-                // Consolidation selects MA_INDEX; otherwise MA_VERIF is used.
+                // Consolidation selects CONSOLIDATED; otherwise NOT_CONSOLIDATED is used.
                 EnrollmentType enrollmentType = enableConsolidation == true ? EnrollmentType.CONSOLIDATED : EnrollmentType.NOT_CONSOLIDATED;
                 
                 // The negative checks above guarantee these uint casts do not wrap. A -1 timeout
