@@ -168,8 +168,8 @@ namespace Ralsalio.ValsaRen
     }
 
     /// <summary>
-    /// Uses the same collapsing scheme as the FFD converter: LOW/DEFAULT_ENROLLMENT become FVP_LOW,
-    /// HIGH becomes FVP_HIGH, and the rest become no threshold, which reverses to VERYLOW. Keep the
+    /// Uses the same collapsing scheme as the FFD converter: LOW/DEFAULT_ENROLLMENT become FVP STANDARD,
+    /// HIGH becomes FVP HIGH, and the rest become the default level, which reverses to VERYLOW. Keep the
     /// two converters in step when levels change.
     /// </summary>
     class FVPSecurityLevelConverter : IConverter<AcquisitionExtendedSecurityLevel, FVPSecurityLevel>
