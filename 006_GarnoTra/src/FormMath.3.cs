@@ -202,9 +202,9 @@ namespace GarnoTra
 		private void btnHardReset_Click(object sender, EventArgs e)
 		{
 			// The list shows setting names without FACTORY_SETTINGS_PREFIX, so the prefix is cut
-			// off HARD's enum name to find the matching entry.
+			// off FACTORY_ETHERNET's enum name to find the matching entry.
 			var hardreset_entry_string = FactoryResetSettings.FACTORY_ETHERNET.ToString().Substring(FACTORY_SETTINGS_PREFIX.Length);
-			// Selecting the HARD entry in the factory settings list turns the secure flag off;
+			// Selecting the ETHERNET entry in the factory settings list turns the secure flag off;
 			// with it unselected the hard reset runs secure.
 			bool secure =
 				(listFactorySettings.SelectedItems.Cast<string>().Contains(hardreset_entry_string) == false);
