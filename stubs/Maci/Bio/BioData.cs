@@ -11,9 +11,7 @@ namespace Ralsalio.ValsaRen.Maci
         [JsonProperty] private BioDataFormat m_format;
         [JsonProperty] private BioDataIdentifier m_identifier;
         [JsonProperty] private uint m_quality;
-        [JsonProperty] private AdvancedSecurityLevelsCompatibility m_compatibility;
         [JsonProperty] private BioDataDuress m_duress;
-        [JsonProperty] private BioDataStatus m_status;
 
         public BioData() { }
 
@@ -53,8 +51,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public void SetBioData(byte[] data, BioDataType type, BioDataFormat format, BioDataIdentifier identifier, uint quality, AdvancedSecurityLevelsCompatibility securityLevelsCompatibility)
         {
-            SetBioData(data, type, format, identifier, quality);
-            m_compatibility = securityLevelsCompatibility;
+            throw new NotSupportedException();
         }
 
         public byte[] GetData() { return m_data; }
@@ -67,15 +64,15 @@ namespace Ralsalio.ValsaRen.Maci
 
         public uint GetQuality() { return m_quality; }
 
-        public AdvancedSecurityLevelsCompatibility GetSecurityLevelsCompatibility() { return m_compatibility; }
+        public AdvancedSecurityLevelsCompatibility GetSecurityLevelsCompatibility() { throw new NotSupportedException(); }
 
         public BioDataDuress GetDuress() { return m_duress; }
 
         public void SetDuress(BioDataDuress value) { m_duress = value; }
 
-        public BioDataStatus GetStatus() { return m_status; }
+        public BioDataStatus GetStatus() { throw new NotSupportedException(); }
 
-        public void SetStatus(BioDataStatus value) { m_status = value; }
+        public void SetStatus(BioDataStatus value) { throw new NotSupportedException(); }
 
         public void Dispose() { }
     }

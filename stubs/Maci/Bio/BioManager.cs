@@ -74,7 +74,7 @@ namespace Ralsalio.ValsaRen.Maci
         /// </summary>
         public EnrollmentResult Enroll(Record record, DatabaseFormat db_format, BioDataFormat biometric_format, uint export_minutiae_size, uint biometric_data_count, uint database_id, uint timeout_in_seconds)
         {
-            Database(m_terminal.ReadState(), database_id);
+            m_terminal.ReadState().Database(database_id);
             BiometricStatus status = FillRecord(record, biometric_format, export_minutiae_size, EnrollmentType.CONSOLIDATED, timeout_in_seconds, out List<string> fingers);
             if (status != BiometricStatus.OK)
             {
@@ -85,7 +85,7 @@ namespace Ralsalio.ValsaRen.Maci
                 record.GetBioData(record.GetBioDataListSize() - 1).SetDuress(BioDataDuress.Duress);
             }
             TerminalState state = m_terminal.ReadState();
-            DatabaseState database = Database(state, database_id);
+            DatabaseState database = state.Database(database_id);
             if (record.ChecksDuplicates && database.Records.Any(r => fingers.Any(f => IsHit(Score(f, r), DEFAULT_MATCHING_THRESHOLD))))
             {
                 return new EnrollmentResult(BiometricStatus.RALSALIO_HIT, 0);
@@ -106,7 +106,7 @@ namespace Ralsalio.ValsaRen.Maci
         /// </summary>
         public IdentificationResult Identify(uint database_id, DatabaseFormat db_format, uint matching_threshold, ReturnMatchingScore return_matching_score, uint timeout)
         {
-            if (Database(m_terminal.ReadState(), database_id).Records.Count == 0)
+            if (m_terminal.ReadState().Database(database_id).Records.Count == 0)
             {
                 return new IdentificationResult(BiometricStatus.RALSALIO_DB_EMPTY, 0, null);
             }
@@ -115,7 +115,7 @@ namespace Ralsalio.ValsaRen.Maci
             {
                 return new IdentificationResult(status, 0, null);
             }
-            Record best = Database(m_terminal.ReadState(), database_id).Records.OrderByDescending(r => Score(finger, r)).First();
+            Record best = m_terminal.ReadState().Database(database_id).Records.OrderByDescending(r => Score(finger, r)).First();
             uint score = Score(finger, best);
             if (!IsHit(score, matching_threshold))
             {
@@ -302,15 +302,6 @@ namespace Ralsalio.ValsaRen.Maci
             }
             m_fingerCallback?.Invoke(FingerEventStatus.BIO_EVENT_BIO_OK);
             return BiometricStatus.OK;
-        }
-
-        private static DatabaseState Database(TerminalState state, uint database_id)
-        {
-            if (!state.Databases.TryGetValue(database_id, out DatabaseState database))
-            {
-                throw new DatabaseException("Database " + database_id + " has not been created");
-            }
-            return database;
         }
 
         private void LogControl(string userId)

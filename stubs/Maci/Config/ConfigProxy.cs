@@ -65,11 +65,6 @@ namespace Ralsalio.ValsaRen.Maci
             return status;
         }
 
-        public DateTimeSettings RetrieveLocalDateTimeSettings()
-        {
-            return m_terminal.ReadState().DateTimeSettings;
-        }
-
         /// <summary>
         /// Sets the date and time; settings without a time zone keep the terminal's.
         /// </summary>
@@ -134,6 +129,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public void Dispose() { }
 
+        public DateTimeSettings RetrieveLocalDateTimeSettings() { throw new NotSupportedException(); }
         public void AddAuthorizedIp(string value) { throw new NotSupportedException(); }
         public void AddAuthorizedIpRanges(IpRange value) { throw new NotSupportedException(); }
         public void DeleteAuthorizedIp(string value) { throw new NotSupportedException(); }

@@ -11,9 +11,9 @@ namespace Ralsalio.ValsaRen.Maci
     [JsonConverter(typeof(StringEnumConverter))]
     public enum IpChannel { Undetermined, Ethernet, Wifi, Mobile }
 
-    public enum TimeHourDisplayFormat { Twelve, TwentyFour }
-    public enum TimeDisplayFormat { Time24hWithSeconds, Time24hWithoutSeconds, Time12hWithSeconds, Time12hWithoutSeconds }
-    public enum DateDisplayFormat { EuropeanDateFormat, AmericanDateFormat, YearFirst }
+    public enum TimeHourDisplayFormat { TwentyFour }
+    public enum TimeDisplayFormat { Time24hWithSeconds, Time24hWithoutSeconds }
+    public enum DateDisplayFormat { EuropeanDateFormat, YearFirst }
 
     public enum StatusValue
     {
@@ -260,12 +260,10 @@ namespace Ralsalio.ValsaRen.Maci
         public DateDisplayFormat DateDisplayFormat { get; set; }
         public TimeZoneSettings TimeZone { get; set; }
 
-        public string GetDateTime() { return DateTime; }
         public void SetDateTime(string value) { DateTime = value; }
         public void SetHourDisplayFormat(TimeHourDisplayFormat value) { HourDisplayFormat = value; }
         public void SetTimeDisplayFormat(TimeDisplayFormat value) { TimeDisplayFormat = value; }
         public void SetDateDisplayFormat(DateDisplayFormat value) { DateDisplayFormat = value; }
-        public TimeZoneSettings GetTimeZone() { return TimeZone; }
         public void SetTimeZone(TimeZoneSettings value) { TimeZone = value; }
         public void Dispose() { }
     }

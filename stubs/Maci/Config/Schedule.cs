@@ -41,7 +41,7 @@ namespace Ralsalio.ValsaRen.Maci
         public string Name { get; set; }
         public Dictionary<ScheduleDay, TimeRange[]> Days { get; set; } = new Dictionary<ScheduleDay, TimeRange[]>();
 
-        public uint GetScheduleIndex() { return Index; }
+        public uint GetScheduleIndex() { throw new NotSupportedException(); }
         public string GetScheduleName() { return Name; }
         public void SetScheduleIndex(uint schedule_index) { Index = schedule_index; }
         public void SetScheduleName(string schedule_name) { Name = schedule_name; }

@@ -46,15 +46,6 @@ namespace Ralsalio.ValsaRen.Maci
             m_id = databaseId;
         }
 
-        private DatabaseState Database(TerminalState state)
-        {
-            if (!state.Databases.TryGetValue(m_id, out DatabaseState database))
-            {
-                throw new DatabaseException("Database " + m_id + " has not been created");
-            }
-            return database;
-        }
-
         public bool IsValid()
         {
             return m_terminal.ReadState().Databases.ContainsKey(m_id);
@@ -62,13 +53,13 @@ namespace Ralsalio.ValsaRen.Maci
 
         public DatabaseFormat GetFormat()
         {
-            return new DatabaseFormat(Database(m_terminal.ReadState()));
+            return new DatabaseFormat(m_terminal.ReadState().Database(m_id));
         }
 
         public UsersDetailedStatus GetUsersDetailedStatus()
         {
             TerminalState state = m_terminal.ReadState();
-            return state.TerminalClass == TerminalClass.MA_5G ? new Ma5gUsersDetailedStatus(Database(state)) : new UsersDetailedStatus(Database(state));
+            return state.TerminalClass == TerminalClass.MA_5G ? new Ma5gUsersDetailedStatus(state.Database(m_id)) : new UsersDetailedStatus(state.Database(m_id));
         }
 
         public void CreateDatabase(DatabaseFormat format, uint maxUsers)
@@ -87,7 +78,7 @@ namespace Ralsalio.ValsaRen.Maci
         public void DestroyDatabase()
         {
             TerminalState state = m_terminal.ReadState();
-            RemoveAll(state, Database(state));
+            RemoveAll(state, state.Database(m_id));
             state.Databases.Remove(m_id);
             state.Save();
         }
@@ -95,7 +86,7 @@ namespace Ralsalio.ValsaRen.Maci
         public void EraseDatabase()
         {
             TerminalState state = m_terminal.ReadState();
-            RemoveAll(state, Database(state));
+            RemoveAll(state, state.Database(m_id));
             state.Save();
         }
 
@@ -103,7 +94,7 @@ namespace Ralsalio.ValsaRen.Maci
         {
             var status = new StatusSet();
             TerminalState state = m_terminal.ReadState();
-            DatabaseState database = Database(state);
+            DatabaseState database = state.Database(m_id);
             foreach (Record record in records.Records)
             {
                 Store(state, database, record, status);
@@ -115,7 +106,7 @@ namespace Ralsalio.ValsaRen.Maci
         public void RemoveUsers(string[] ids)
         {
             TerminalState state = m_terminal.ReadState();
-            DatabaseState database = Database(state);
+            DatabaseState database = state.Database(m_id);
             foreach (string id in ids)
             {
                 if (database.Records.RemoveAll(r => r.GetRecordId() == id) > 0)
@@ -133,7 +124,7 @@ namespace Ralsalio.ValsaRen.Maci
         {
             var status = new StatusSet();
             TerminalState state = m_terminal.ReadState();
-            DatabaseState database = Database(state);
+            DatabaseState database = state.Database(m_id);
             foreach (Record gone in database.Records.Where(r => !records.Contains(r.GetRecordId())).ToList())
             {
                 database.Records.Remove(gone);
@@ -154,7 +145,7 @@ namespace Ralsalio.ValsaRen.Maci
         {
             var status = new StatusSet();
             TerminalState state = m_terminal.ReadState();
-            DatabaseState database = Database(state);
+            DatabaseState database = state.Database(m_id);
             foreach (Record record in records.Records)
             {
                 Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());
@@ -176,7 +167,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public RecordSet RetrieveAllPublicFields(uint fieldIndex = 0)
         {
-            DatabaseState database = Database(m_terminal.ReadState());
+            DatabaseState database = m_terminal.ReadState().Database(m_id);
             if (fieldIndex >= database.Fields.Count(f => !f.Private))
             {
                 throw new MaciArgumentOutOfRangeException("No public field " + fieldIndex);
@@ -195,7 +186,7 @@ namespace Ralsalio.ValsaRen.Maci
         public StatusSet RetrieveUsers(RecordSet records)
         {
             var status = new StatusSet();
-            DatabaseState database = Database(m_terminal.ReadState());
+            DatabaseState database = m_terminal.ReadState().Database(m_id);
             foreach (Record record in records.Records)
             {
                 Record stored = database.Records.Find(r => r.GetRecordId() == record.GetRecordId());

@@ -15,6 +15,15 @@ namespace Ralsalio.ValsaRen.Maci
         {
             { 0, new DatabaseState { Fields = { new FieldState { Name = "first_name", Size = 15 }, new FieldState { Name = "name", Size = 15 } } } }
         };
+
+        internal DatabaseState Database(uint id)
+        {
+            if (!Databases.TryGetValue(id, out DatabaseState database))
+            {
+                throw new DatabaseException("Database " + id + " has not been created");
+            }
+            return database;
+        }
     }
 
     internal class DatabaseState

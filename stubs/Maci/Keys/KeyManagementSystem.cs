@@ -56,8 +56,6 @@ namespace Ralsalio.ValsaRen.Maci
 
     public class KeyManagementSystem : IKeyManagementSystem
     {
-        private const string DateFormat = "yyyyMMddTHHmmss";
-
         private readonly Terminal m_terminal;
 
         internal KeyManagementSystem(Terminal terminal)
@@ -117,7 +115,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         private static bool ParseDate(string text, out DateTime date)
         {
-            return DateTime.TryParseExact(text, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+            return DateTime.TryParseExact(text, DateTimeSettings.FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
         }
 
         public void ResetContactlessKeys(ContactlessKeysType[] types)

@@ -42,7 +42,7 @@ namespace Ralsalio.ValsaRen.Maci
         /// </summary>
         public string[] GetAvailableLogFields()
         {
-            return typeof(LogState).GetFields().Where(f => !f.IsLiteral).Select(f => f.Name).ToArray();
+            return typeof(LogState).GetFields().Select(f => f.Name).ToArray();
         }
 
         public ILogInterpreter RetrieveLogs(Criteria criteria, string[] fields)

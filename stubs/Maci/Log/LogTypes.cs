@@ -139,7 +139,7 @@ namespace Ralsalio.ValsaRen.Maci
             }
         }
 
-        private static readonly string[] DateFormats = { LogState.DateFormat, "yyyyMMdd HHmmss", "yyyyMMdd", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
+        private static readonly string[] DateFormats = { DateTimeSettings.FORMAT, "yyyyMMdd HHmmss", "yyyyMMdd", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
 
         internal static DateTime ParseDate(string date)
         {

@@ -31,7 +31,7 @@ namespace Ralsalio.ValsaRen.Maci
             Logs.Add(new LogState
             {
                 Id = Logs.Count == 0 ? 1 : Logs.Max(l => l.Id) + 1,
-                Date = DateTime.Now.ToString(LogState.DateFormat, CultureInfo.InvariantCulture),
+                Date = DateTime.Now.ToString(DateTimeSettings.FORMAT, CultureInfo.InvariantCulture),
                 Action = action,
                 Status = status,
                 UserId = userId
@@ -46,8 +46,6 @@ namespace Ralsalio.ValsaRen.Maci
 
     internal class LogState
     {
-        public const string DateFormat = "yyyyMMdd'T'HHmmss";
-
         public ulong Id;
         public string Date;
         [JsonConverter(typeof(StringEnumConverter))]

@@ -130,7 +130,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public ReaderType GetReaderType()
         {
-            return GetContactlessVersion() == "0.0.0.0" ? ReaderType.NONE : ReaderType.CONTACTLESS;
+            return GetContactlessVersion().Length == 0 ? ReaderType.NONE : ReaderType.CONTACTLESS;
         }
 
         public ScreenType GetScreenType()

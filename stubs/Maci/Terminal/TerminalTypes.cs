@@ -69,7 +69,7 @@ namespace Ralsalio.ValsaRen.Maci
 
     public class AuthenticityParameters : IAuthenticityParameters
     {
-        private byte[] m_data;
+        private readonly byte[] m_data;
 
         public AuthenticityParameters(ByteVector data)
         {
@@ -83,7 +83,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public void SetData(byte[] data)
         {
-            m_data = data;
+            throw new NotSupportedException();
         }
 
         public void Dispose() { }
@@ -100,7 +100,6 @@ namespace Ralsalio.ValsaRen.Maci
         private string m_name;
         private FileType m_type;
         private FileSubType m_subType;
-        private FileAction m_action;
         private byte[] m_data = new byte[0];
 
         public FileDetails() { }
@@ -110,7 +109,6 @@ namespace Ralsalio.ValsaRen.Maci
             m_name = name;
             m_type = type;
             m_subType = sub_type;
-            m_action = action;
         }
 
         public string GetName() { return m_name; }
@@ -119,7 +117,6 @@ namespace Ralsalio.ValsaRen.Maci
         public void SetFileType(FileType type) { m_type = type; }
         public FileSubType GetSubType() { return m_subType; }
         public void SetSubType(FileSubType sub_type) { m_subType = sub_type; }
-        public FileAction GetAction() { return m_action; }
         public byte[] GetData() { return m_data; }
         internal void SetData(byte[] data) { m_data = data; }
 
