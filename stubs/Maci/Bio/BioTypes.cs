@@ -90,7 +90,7 @@ namespace Ralsalio.ValsaRen.Maci
         DEFAULT_VISIONPASS = 14
     }
 
-    public enum BioDataStatus { OK }
+    public enum BioDataStatus { }
 
     public enum BioDataDuress { NotDuress, Duress }
 

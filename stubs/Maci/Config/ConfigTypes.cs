@@ -193,14 +193,10 @@ namespace Ralsalio.ValsaRen.Maci
 
     public interface IWifiSettings
     {
-        string GetSsid();
     }
 
     public class WifiSettings : IWifiSettings
     {
-        public string Ssid { get; set; } = "";
-
-        public string GetSsid() { return Ssid; }
     }
 
     public interface IMobileNetworkSettings

@@ -83,8 +83,6 @@ namespace Ralsalio.ValsaRen.Maci
     public class BiometricException : MaciException
     {
         public BiometricException(string message) : base(message) { }
-
-        public BiometricException(string message, StatusValue error_code) : base(message, error_code) { }
     }
 
     public class EncoderException : MaciException
