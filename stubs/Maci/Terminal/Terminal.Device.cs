@@ -125,7 +125,7 @@ namespace Ralsalio.ValsaRen.Maci
 
         public PlatformType GetPlatformType()
         {
-            return ReadState().TerminalType == TerminalType.MA5G ? PlatformType.MA5G : PlatformType.MA2G;
+            return ReadState().TerminalClass == TerminalClass.MA_5G ? PlatformType.MA5G : PlatformType.MA2G;
         }
 
         public ReaderType GetReaderType()
