@@ -125,12 +125,12 @@ namespace Ralsalio.ValsaRen.Maci
 
         public PlatformType GetPlatformType()
         {
-            return ReadState().TerminalType == TerminalType.MA5G ? PlatformType.MA5G : PlatformType.MA2G;
+            return ReadState().TerminalClass == TerminalClass.MA_5G ? PlatformType.MA5G : PlatformType.MA2G;
         }
 
         public ReaderType GetReaderType()
         {
-            return GetContactlessVersion() == "0.0.0.0" ? ReaderType.NONE : ReaderType.CONTACTLESS;
+            return GetContactlessVersion().Length == 0 ? ReaderType.NONE : ReaderType.CONTACTLESS;
         }
 
         public ScreenType GetScreenType()
