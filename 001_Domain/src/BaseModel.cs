@@ -1,28 +1,13 @@
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
-
 namespace Domain
 {
     /// <summary>
-    /// Base of the models whose properties tell when they change.
+    /// Base of the models whose properties are set through SetProperty.
     /// </summary>
-    public class BaseModel : INotifyPropertyChanged
+    public class BaseModel
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        /// <summary>
-        /// Stores the value and raises PropertyChanged; false when the value was already there.
-        /// </summary>
-        protected bool SetProperty<T>(ref T storage, T value, [CallerMemberName] string propertyName = null)
+        protected void SetProperty<T>(ref T storage, T value)
         {
-            if (EqualityComparer<T>.Default.Equals(storage, value))
-            {
-                return false;
-            }
             storage = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            return true;
         }
     }
 }
