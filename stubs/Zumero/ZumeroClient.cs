@@ -1,6 +1,5 @@
 // Stand-in for the sync client Zumero.ZumeroClient: syncs the local SQLite file with the server's
 // database file, which lies on this machine in the folder server_url names.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
