@@ -232,14 +232,14 @@ namespace GarnoTra
 			{
 				if (ofd.ShowDialog() == DialogResult.OK)
 				{
-					// SIGMA Wide WR needs its own firmware file format; every other product uses
-					// the plain encrypted format.
+					// Both branches send the SDK's 5th-generation firmware file format, which SIGMA
+					// terminals, SIGMA Wide WR included, take.
 					if (ProductNumbers.SIGMA_Wide_WR == m_maDevice.ProductNumber)
 					{
 						// The update runs off the UI thread so the form stays responsive; the file
 						// name is read from the dialog inside the task, after the using block has
 						// disposed it.
-						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA2G_FIRMWARE_FILE_FORMAT, false));
+						Task.Factory.StartNew(() => m_maDevice.UpdateSoftware(ofd.FileName, FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, false));
 					}
 					else
 					{

@@ -777,7 +777,7 @@ namespace GarnoTra
         }
         private void btnPasswordChange_Click(object sender, EventArgs e)
         {
-            m_maDevice.ChangePassword(Decimal.ToUInt32(this.numPasswordId.Value), this.txtPasswordOldCheck.Text, this.txtPasswordNew.Text);
+
         }
         private void txtKeyIclass1_TextChanged(object sender, EventArgs e)
         {

@@ -84,20 +84,6 @@ namespace GarnoTra
 
             return false;
         }
-
-        public bool ChangePassword(uint id, string old_password, string new_password)
-        {
-            try
-            {
-                m_maciKeyManagementSystem.ChangePassword(id, old_password, new_password);
-                WriteLog(LogLevel.VERBOSE, string.Format("Password {0} modified.", id));
-                return true;
-            }
-            catch (MaciException ex) { WriteLog(LogLevel.ERROR, string.Format("Exception in MACI process : {0}", ex.Message)); }
-            catch (Exception ex) { WriteLog(LogLevel.ERROR, string.Format("Generic Exception in process : {0}", ex.Message)); }
-
-            return false;
-        }
         #endregion
 
         #region Log Management

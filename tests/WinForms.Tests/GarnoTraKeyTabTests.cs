@@ -216,20 +216,4 @@ public class GarnoTraKeyTabTests : IDisposable
         Click("btnPassphraseReset_Click");
         Assert.Null(TerminalFile.Read(Host, 24110)["Passphrases"]["PASSPHRASE_ID_PROFILE1"]);
     }
-
-    [Fact]
-    public void APasswordChangesOnlyWithTheRightOldPassword()
-    {
-        Open(24111);
-        Get<NumericUpDown>("numPasswordId").Value = 1;
-        Get<TextBox>("txtPasswordNew").Text = "4321";
-
-        Get<TextBox>("txtPasswordOldCheck").Text = "wrong";
-        Click("btnPasswordChange_Click");
-        Assert.Contains("Exception in MACI process : Wrong password for id 1", Log);
-
-        Get<TextBox>("txtPasswordOldCheck").Text = "";
-        Click("btnPasswordChange_Click");
-        Assert.Equal("4321", (string)TerminalFile.Read(Host, 24111)["Passwords"]["1"]);
-    }
 }

@@ -36,7 +36,12 @@ public class GarnoTraTerminalTabTests
     [Fact]
     public void TheFirmwareIsLoadedWithItsProgressAndAFileOfTheOtherGenerationIsRefused()
     {
-        var window = new FormMathDriver("127.0.0.1", 23002);
+        var window = new FormMathDriver("127.0.0.1", 23002, "SIGMA", state =>
+        {
+            state["Descriptors"] = new Newtonsoft.Json.Linq.JObject { ["TX_PN"] = "293638843" };
+            state["Peripherals"] = new Newtonsoft.Json.Linq.JArray("Ethernet", "CAP_MULTIFINGER");
+        });
+        Assert.True(window.Get<Button>("btnUpdateSoft").Enabled);
         byte[] firmware = Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray();
         string file = TempFile("firmware-23002.bin", firmware);
 
@@ -88,6 +93,7 @@ public class GarnoTraTerminalTabTests
         window.Click("btnHardReset_Click");
         Assert.Empty(window.State["Licenses"]);
         Assert.Equal("10.0.0.9", (string)window.State["IpSettings"][0]["IpAddress"]);
+        Assert.Equal("293719304", (string)window.State["Descriptors"]["TX_PN"]);
 
         window.Get<ListBox>("listFactorySettings").SelectedItems.Add("ETHERNET");
         window.Click("btnHardReset_Click");

@@ -167,7 +167,7 @@ namespace Ralsalio.ValsaRen.Maci
         {
             TerminalState state = ReadState();
             StatusSet status = new StatusSet();
-            bool ma5g = state.TerminalType == TerminalType.MA5G;
+            bool ma5g = state.TerminalClass == TerminalClass.MA_5G;
             if (format == (ma5g ? FirmwareFileFormat.MA2G_FIRMWARE_FILE_FORMAT : FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT))
             {
                 status.AddError(format.ToString(), StatusValue.STATUS_ERROR);
@@ -259,13 +259,16 @@ namespace Ralsalio.ValsaRen.Maci
         }
 
         /// <summary>
-        /// Brings the whole terminal back to its factory state, keeping its IP settings if asked,
-        /// and reboots it.
+        /// Brings the whole terminal back to its factory state, keeping what the device is (its
+        /// descriptors, type and peripherals) and its IP settings if asked, and reboots it.
         /// </summary>
         public void HardReset(bool keep_ethernet)
         {
             TerminalState state = ReadState();
             TerminalState factory = new TerminalState { FilePath = state.FilePath, RebootCount = state.RebootCount + 1 };
+            factory.Descriptors = state.Descriptors;
+            factory.TerminalType = state.TerminalType;
+            factory.Peripherals = state.Peripherals;
             if (keep_ethernet)
             {
                 factory.IpSettings = state.IpSettings;
