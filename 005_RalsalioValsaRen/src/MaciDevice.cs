@@ -198,11 +198,11 @@ namespace Ralsalio.ValsaRen
 
         /// <summary>
         /// Returns the same key/value form that SetActiveDevice parses. The transport is written as
-        /// the fixed text "TCP".
+        /// the fixed text "TCPIP".
         /// </summary>
         public string GetActiveDevice()
         {
-            return string.Format("TCP;IP_Address={0};Port={1};Application={2}", this.m_host, this.m_port, this.m_application);
+            return string.Format("TCPIP;IP_Address={0};Port={1};Application={2}", this.m_host, this.m_port, this.m_application);
         }
 
 

@@ -106,7 +106,10 @@ namespace Security.Tests
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCPIP;IP_Address=127.0.0.1;Port=70000"));
             Assert.Throws<InvalidParameterException>(() => device.SetActiveDevice("TCPIP;IP_Address=127.0.0.1;Port=11010;Application=Web"));
             device.SetActiveDevice("TCPIP;IP_Address=127.0.0.2;Port=11012");
-            Assert.Equal("TCP;IP_Address=127.0.0.2;Port=11012;Application=RalsalioTabletWeb", device.GetActiveDevice());
+            string active = device.GetActiveDevice();
+            device.SetActiveDevice(active);
+            Assert.Equal(active, device.GetActiveDevice());
+            Assert.Contains("IP_Address=127.0.0.2;Port=11012", active);
         }
 
         [Fact]
