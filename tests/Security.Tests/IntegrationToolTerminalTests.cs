@@ -130,8 +130,8 @@ namespace Security.Tests
             new LogManager(devices, database, connection).SyncLogs().Wait();
 
             var local = Constants.LocalDatabase;
-            Assert.Equal(User("83", "Eve").FaceURI, local.ExecuteScalarAsync<string>("SELECT token_data FROM tblUserTokens WHERE user_id = 83 AND token_type_id = 55").Result);
-            Assert.Equal("2026-03-01 08:00:00", local.ExecuteScalarAsync<string>("SELECT login_date FROM tblTimeLogs WHERE user_id = 84 AND logoff_date IS NULL").Result);
+            Assert.Equal(User("83", "Eve").FaceURI, local.ExecuteScalarAsync<string>("SELECT token_data FROM tblUserTokens WHERE user_id = ? AND token_type_id = ?", 83, 55).Result);
+            Assert.Equal("2026-03-01 08:00:00", local.ExecuteScalarAsync<string>("SELECT login_date FROM tblTimeLogs WHERE user_id = ? AND logoff_date IS NULL", 84).Result);
             Assert.Empty((JArray)TerminalFile.Read("127.0.0.1", 25014)["Logs"]);
         }
 
@@ -147,7 +147,7 @@ namespace Security.Tests
 
             new LogManager(new DeviceDatabaseManager(connection, database), database, connection).SyncLogs().Wait();
 
-            List<TimeLogsModel> logs = Constants.LocalDatabase.QueryAsync<TimeLogsModel>("SELECT * FROM tblTimeLogs WHERE user_id IN (91, 92, 93) ORDER BY user_id, login_date").Result;
+            List<TimeLogsModel> logs = Constants.LocalDatabase.QueryAsync<TimeLogsModel>("SELECT * FROM tblTimeLogs WHERE user_id IN (?, ?, ?) ORDER BY user_id, login_date", 91, 92, 93).Result;
             Assert.Equal(new[] { "91 2026-02-01 08:00:00 2026-02-01 12:00:00", "91 2026-02-01 13:00:00 ", "92 2026-02-01 06:00:00 2026-02-01 17:00:00" },
                 logs.Select(l => l.user_id + " " + l.login_date + " " + l.logoff_date));
         }
@@ -239,7 +239,7 @@ namespace Security.Tests
 
             Assert.True(id > 0);
             Assert.Equal(id, Constants.LocalDatabase.ExecuteScalarAsync<int>("SELECT temp_user_id FROM tblUsers WHERE user_id = ?", id).Result);
-            Assert.Equal(1, Constants.LocalDatabase.ExecuteScalarAsync<int>("SELECT count(*) FROM tblUserLocations WHERE user_id = ? AND location_id = 3075", id).Result);
+            Assert.Equal(1, Constants.LocalDatabase.ExecuteScalarAsync<int>("SELECT count(*) FROM tblUserLocations WHERE user_id = ? AND location_id = ?", id, 3075).Result);
 
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             database.InsertTimeLog(new TimeLogsModel { user_id = id, supplier_id = Constants.supplier_id, location_id = 3075, login_date = now }).Wait();

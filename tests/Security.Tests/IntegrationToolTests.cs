@@ -36,19 +36,24 @@ namespace Security.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Root, "pc")).FullName);
             File.WriteAllText(Path.Combine(ServerFolder, "devices.json"),
                 "{ \"SITE-T\": { \"sync_un\": \"site-t\", \"sync_pw\": \"pw\", \"sync_dbfile\": \"site-t.sqlite\" } }");
-            File.WriteAllText(Path.Combine(ServerFolder, "seed.sql"),
-                "INSERT INTO tblDevices (device_id, client_id, location_id, config_settings, device_model_id) VALUES (7, 1, 3075, 'cfg', 2);" +
-                "INSERT INTO tblDeviceConfig (client_id, device_model_id, global_config_settings) VALUES (1, 2, 'global-');" +
-                "INSERT INTO tblUsers (user_id, first_name, last_name) VALUES (1, 'Ann', 'Smith'), (2, 'Bob', 'Jones');" +
-                "INSERT INTO tblUserLocations (user_location_id, user_id, location_id) VALUES (1, 1, 3075), (2, 2, 3075);" +
-                "INSERT INTO tblUserTokens (user_token_id, user_id, token_type_id, token_data) VALUES (1, 1, 55, '" + Tools.URI_BASE64_STRING + "QU5O'), (2, 2, 55, '" + Tools.URI_BASE64_STRING + "Qk9C');" +
-                "INSERT INTO tblSuppliers (supplier_id, supplier_name, is_active) VALUES (6222, 'Acme', 1);");
             // A free port, as other test runs on this machine may serve at the same time.
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             Server = new AuthServer(ServerFolder, port);
+            using (var server = new SQLiteConnection(ServerFile))
+            {
+                server.Execute("INSERT INTO tblDevices (device_id, client_id, location_id, config_settings, device_model_id) VALUES (?, ?, ?, ?, ?)", 7, 1, 3075, "cfg", 2);
+                server.Execute("INSERT INTO tblDeviceConfig (client_id, device_model_id, global_config_settings) VALUES (?, ?, ?)", 1, 2, "global-");
+                server.Execute("INSERT INTO tblSuppliers (supplier_id, supplier_name, is_active) VALUES (?, ?, ?)", 6222, "Acme", 1);
+                foreach (var (id, first, last, token) in new[] { (1, "Ann", "Smith", "QU5O"), (2, "Bob", "Jones", "Qk9C") })
+                {
+                    server.Execute("INSERT INTO tblUsers (user_id, first_name, last_name) VALUES (?, ?, ?)", id, first, last);
+                    server.Execute("INSERT INTO tblUserLocations (user_location_id, user_id, location_id) VALUES (?, ?, ?)", id, id, 3075);
+                    server.Execute("INSERT INTO tblUserTokens (user_token_id, user_id, token_type_id, token_data) VALUES (?, ?, ?, ?)", id, id, 55, Tools.URI_BASE64_STRING + token);
+                }
+            }
             Constants.URL = "http://127.0.0.1:" + port + "/";
         }
 
@@ -153,23 +158,23 @@ namespace Security.Tests
             var database = OpenDatabase();
             var sync = new DatabaseSyncHelper(null, database);
             Assert.Equal(SyncResultStatus.CompletedOnSuccess, sync.StartBackgroundSync());
-            Constants.LocalDatabase.ExecuteAsync("INSERT OR REPLACE INTO tblUsers (user_id, first_name) VALUES (50, 'Local')").Wait();
+            Constants.LocalDatabase.ExecuteAsync("INSERT OR REPLACE INTO tblUsers (user_id, first_name) VALUES (?, ?)", 50, "Local").Wait();
             using (var server = new SQLiteConnection(ServerFile))
             {
-                server.Execute("INSERT OR REPLACE INTO tblUsers (user_id, first_name) VALUES (60, 'Server')");
-                server.Execute("UPDATE tblUsers SET last_name = 'Smith-Jones' WHERE user_id = 1");
+                server.Execute("INSERT OR REPLACE INTO tblUsers (user_id, first_name) VALUES (?, ?)", 60, "Server");
+                server.Execute("UPDATE tblUsers SET last_name = ? WHERE user_id = ?", "Smith-Jones", 1);
             }
 
             Assert.Equal(SyncResultStatus.CompletedOnSuccess, sync.StartBackgroundSync());
 
             using (var server = new SQLiteConnection(ServerFile))
             {
-                Assert.Equal("Local", server.ExecuteScalar<string>("SELECT first_name FROM tblUsers WHERE user_id = 50"));
+                Assert.Equal("Local", server.ExecuteScalar<string>("SELECT first_name FROM tblUsers WHERE user_id = ?", 50));
             }
             var local = Constants.LocalDatabase;
-            Assert.Equal("Server", local.ExecuteScalarAsync<string>("SELECT first_name FROM tblUsers WHERE user_id = 60").Result);
-            Assert.Equal("Smith-Jones", local.ExecuteScalarAsync<string>("SELECT last_name FROM tblUsers WHERE user_id = 1").Result);
-            Assert.Equal(1, local.ExecuteScalarAsync<int>("SELECT count(*) FROM tblUsers WHERE user_id = 1").Result);
+            Assert.Equal("Server", local.ExecuteScalarAsync<string>("SELECT first_name FROM tblUsers WHERE user_id = ?", 60).Result);
+            Assert.Equal("Smith-Jones", local.ExecuteScalarAsync<string>("SELECT last_name FROM tblUsers WHERE user_id = ?", 1).Result);
+            Assert.Equal(1, local.ExecuteScalarAsync<int>("SELECT count(*) FROM tblUsers WHERE user_id = ?", 1).Result);
         }
 
         [Fact]

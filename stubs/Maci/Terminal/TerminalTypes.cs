@@ -115,7 +115,6 @@ namespace Ralsalio.ValsaRen.Maci
         public void SetName(string name) { m_name = name; }
         public FileType GetFileType() { return m_type; }
         public void SetFileType(FileType type) { m_type = type; }
-        public FileSubType GetSubType() { return m_subType; }
         public void SetSubType(FileSubType sub_type) { m_subType = sub_type; }
         public byte[] GetData() { return m_data; }
         internal void SetData(byte[] data) { m_data = data; }
