@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using DESFireEncoding;
 using Newtonsoft.Json.Linq;
 using Ralsalio.ValsaRen.Maci;
@@ -13,17 +14,67 @@ public class DESFireEncodingTests
 {
     private const string Host = "127.0.0.1";
     private const string Key = "000102030405060708090A0B0C0D0E0F";
+    private const string AppKey = "101112131415161718191A1B1C1D1E1F";
+    private const string ReadKey = "202122232425262728292A2B2C2D2E2F";
+
+    private static void PutCard(int port)
+    {
+        TerminalFile.Edit(Host, port, s => s["Card"] = new JObject { ["Type"] = "CARD_TYPE_MIFARE_DESFIRE", ["Serial"] = "04A1B2C3D4E5F6" });
+    }
 
     /// <summary>
     /// A DESFire card on the terminal's reader and the keys loaded, as MainForm does before each job.
     /// </summary>
     private static MATerminal WithCard(int port, List<string> output, TerminalType type = TerminalType.MA2G)
     {
-        TerminalFile.Edit(Host, port, s => s["Card"] = new JObject { ["Type"] = "CARD_TYPE_MIFARE_DESFIRE", ["Serial"] = "04A1B2C3D4E5F6" });
+        PutCard(port);
         var terminal = new MATerminal(Host, (ushort)port, type);
         terminal.OutputMessage += (sender, e) => output.Add(e.Text);
         terminal.SetKeys(Key, Key, Key);
         return terminal;
+    }
+
+    /// <summary>
+    /// MainForm with its encoder at the terminal of port, a DESFire card on it, its reader at the
+    /// terminal of port + 900, the keys and the user typed in.
+    /// </summary>
+    private static FormDriver<MainForm> Window(int port)
+    {
+        PutCard(port);
+        var window = new FormDriver<MainForm>();
+        IntPtr handle = window.Form.Handle;
+        window.Get<TextBox>("EncoderAddress").Text = Host;
+        window.Get<TextBox>("ReaderAddress").Text = Host;
+        window.Get<NumericUpDown>("EncoderPort").Value = port;
+        window.Get<NumericUpDown>("ReaderPort").Value = port + 900;
+        window.Get<RadioButton>("EncoderIsMA2G").Checked = true;
+        window.Get<RadioButton>("ReaderIsMA2G").Checked = true;
+        window.Get<TextBox>("CardKey").Text = Key;
+        window.Get<TextBox>("AppKey").Text = AppKey;
+        window.Get<TextBox>("ReadKey").Text = ReadKey;
+        window.Get<TextBox>("UserId").Text = "1001";
+        window.Get<TextBox>("UserName").Text = "Ann";
+        return window;
+    }
+
+    /// <summary>
+    /// A person takes the card from the encoder to the reader.
+    /// </summary>
+    private static void MoveCard(int port)
+    {
+        JToken card = TerminalFile.Read(Host, port)["Card"];
+        TerminalFile.Edit(Host, port, s => s["Card"] = null);
+        TerminalFile.Edit(Host, port + 900, s => s["Card"] = card);
+    }
+
+    /// <summary>
+    /// Clicks the button and waits for the job to end; returns what the output box shows.
+    /// </summary>
+    private static string Click(FormDriver<MainForm> window, string button)
+    {
+        window.ClickOn(window.Get<Button>(button));
+        window.WaitUntil(() => window.Get<Button>(button).Enabled);
+        return window.Get<RichTextBox>("OutputBox").Text;
     }
 
     private static JToken BioApplication(int port)
@@ -42,11 +93,12 @@ public class DESFireEncodingTests
     [Fact]
     public void EncodeCardLoadsTheKeysAndWritesTheUserIntoTheBioFile()
     {
-        var terminal = WithCard(24001, new List<string>());
+        var window = Window(24001);
 
-        terminal.EncodeCard("1001", "Ann");
-
-        Assert.Equal(new uint[] { 0x20102, 0x20104, 0x20106 }, TerminalFile.Read(Host, 24001)["Keys"].Select(k => (uint)k["Id"]).OrderBy(i => i));
+        Assert.Contains("The card has been successfully encoded.", Click(window, "EncodeCardButton"));
+        JToken[] keys = TerminalFile.Read(Host, 24001)["Keys"].OrderBy(k => (uint)k["Id"]).ToArray();
+        Assert.Equal(new uint[] { 0x20102, 0x20104, 0x20106 }, keys.Select(k => (uint)k["Id"]));
+        Assert.Equal(new[] { Key, AppKey, ReadKey }, keys.Select(k => (string)k["Values"][0]));
         Assert.Equal(Layout(Encoding.ASCII.GetBytes("1001"), Encoding.ASCII.GetBytes("Ann")), (string)BioApplication(24001)["Files"]["0"]);
     }
 
@@ -66,27 +118,27 @@ public class DESFireEncodingTests
     [Fact]
     public void ReadCardPrintsTheBytesWritten()
     {
-        var output = new List<string>();
-        var terminal = WithCard(24002, output);
-        terminal.EncodeCard("1001", "Ann");
+        var window = Window(24002);
+        Click(window, "EncodeCardButton");
+        window.ClickOn(window.Get<Button>("ClearOutputButton"));
+        MoveCard(24002);
 
-        terminal.ReadCard();
+        string output = Click(window, "ReadCardButton");
 
-        Assert.Equal("32 18 00 31 30 30 31 00 00 00 00 00 00 00 00 00", output[0]);
-        Assert.Equal(5, output.Count);
-        Assert.Equal("Read 54 bytes.", output.Last());
+        Assert.StartsWith("Updating terminal keys.\nReading card.\n32 18 00 31 30 30 31 00 00 00 00 00 00 00 00 00\n", output);
+        Assert.EndsWith("Read 54 bytes.\nThe card has been successfully read.\n", output);
     }
 
     [Fact]
     public void DeleteCardErasesTheBioApplicationSoReadingFails()
     {
-        var terminal = WithCard(24003, new List<string>());
-        terminal.EncodeCard("1001", "Ann");
+        var window = Window(24003);
+        Click(window, "EncodeCardButton");
 
-        terminal.DeleteCard();
-
+        Assert.Contains("The card has been successfully deleted.", Click(window, "DeleteCardButton"));
         Assert.Null(BioApplication(24003));
-        Assert.Throws<EncoderException>(() => terminal.ReadCard());
+        MoveCard(24003);
+        Assert.EndsWith("The card has not been read.\n", Click(window, "ReadCardButton"));
     }
 
     [Fact]

@@ -12,9 +12,8 @@ using Xunit;
 /// <summary>
 /// Drives GarnoTra's window as a user does, connected to the simulated terminal host:port.
 /// </summary>
-internal class FormMathDriver
+internal class FormMathDriver : FormDriver<FormMath>
 {
-    public readonly FormMath Form = new FormMath();
     public readonly string Host;
     public readonly int Port;
 
@@ -35,15 +34,6 @@ internal class FormMathDriver
 
     public JObject State => TerminalFile.Read(Host, Port);
 
-    public T Get<T>(string field) =>
-        (T)typeof(FormMath).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
-
     public void Click(string handler) =>
         typeof(FormMath).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { null, EventArgs.Empty });
-
-    /// <summary>
-    /// A click on a control, with what the control does itself (a check box changes its state).
-    /// </summary>
-    public void ClickOn(Control control) =>
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 }

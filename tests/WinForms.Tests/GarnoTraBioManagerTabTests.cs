@@ -46,11 +46,7 @@ public class GarnoTraBioManagerTabTests
     {
         IntPtr handle = window.Form.Handle;
         window.Click(handler);
-        for (int i = 0; i < 100 && !shown(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(50);
-        }
+        window.WaitUntil(shown);
     }
 
     private static bool ControlLogged(FormMathDriver window, string userId) =>
