@@ -16,6 +16,7 @@ public class DESFireEncodingTests
     private const string Key = "000102030405060708090A0B0C0D0E0F";
     private const string AppKey = "101112131415161718191A1B1C1D1E1F";
     private const string ReadKey = "202122232425262728292A2B2C2D2E2F";
+    private const int ReaderOffset = 900;
 
     private static void PutCard(int port)
     {
@@ -36,7 +37,7 @@ public class DESFireEncodingTests
 
     /// <summary>
     /// MainForm with its encoder at the terminal of port, a DESFire card on it, its reader at the
-    /// terminal of port + 900, the keys and the user typed in.
+    /// terminal of port + ReaderOffset, the keys and the user typed in.
     /// </summary>
     private static FormDriver<MainForm> Window(int port)
     {
@@ -46,7 +47,7 @@ public class DESFireEncodingTests
         window.Get<TextBox>("EncoderAddress").Text = Host;
         window.Get<TextBox>("ReaderAddress").Text = Host;
         window.Get<NumericUpDown>("EncoderPort").Value = port;
-        window.Get<NumericUpDown>("ReaderPort").Value = port + 900;
+        window.Get<NumericUpDown>("ReaderPort").Value = port + ReaderOffset;
         window.Get<RadioButton>("EncoderIsMA2G").Checked = true;
         window.Get<RadioButton>("ReaderIsMA2G").Checked = true;
         window.Get<TextBox>("CardKey").Text = Key;
@@ -64,7 +65,7 @@ public class DESFireEncodingTests
     {
         JToken card = TerminalFile.Read(Host, port)["Card"];
         TerminalFile.Edit(Host, port, s => s["Card"] = null);
-        TerminalFile.Edit(Host, port + 900, s => s["Card"] = card);
+        TerminalFile.Edit(Host, port + ReaderOffset, s => s["Card"] = card);
     }
 
     /// <summary>
