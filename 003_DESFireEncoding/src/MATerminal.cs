@@ -88,19 +88,24 @@ namespace DESFireEncoding
                 var prevDate = DateTime.Today.AddDays(-1);
                 SetDateTime(terminal, prevDate);
 
-                using (var kms = terminal.CreateKeyManagementSystem())
+                try
                 {
-                    // The validity window starts today and ends one month later, so keys must be
-                    // reloaded before they expire.
-                    var startDate = DateTime.Today;
-                    var endDate = DateTime.Today.AddMonths(1);
-                    SetDesfireKey(kms, CardKeyId, cardKey, startDate, endDate);
-                    SetDesfireKey(kms, AppKeyId, appKey, startDate, endDate);
-                    SetDesfireKey(kms, ReadKeyId, readKey, startDate, endDate);
+                    using (var kms = terminal.CreateKeyManagementSystem())
+                    {
+                        // The validity window starts today and ends one month later, so keys must be
+                        // reloaded before they expire.
+                        var startDate = DateTime.Today;
+                        var endDate = DateTime.Today.AddMonths(1);
+                        SetDesfireKey(kms, CardKeyId, cardKey, startDate, endDate);
+                        SetDesfireKey(kms, AppKeyId, appKey, startDate, endDate);
+                        SetDesfireKey(kms, ReadKeyId, readKey, startDate, endDate);
+                    }
                 }
-
-                // The clock is set back to the current local time once the keys are loaded.
-                SetDateTime(terminal, DateTime.Now);
+                finally
+                {
+                    // The clock is set back to the current local time once the keys are loaded or a load fails.
+                    SetDateTime(terminal, DateTime.Now);
+                }
             }
         }
 
