@@ -72,6 +72,10 @@ namespace Application
             Dictionary<string, string> keyValuePairs = new Dictionary<string, string>();
             Parameter[] p_parameterSet;
             IStatusSet status;
+            if (this.m_maciConfigProxy == null)
+            {
+                return keyValuePairs;
+            }
             status = this.m_maciConfigProxy.RetrieveAllRegistryKeys(out p_parameterSet);
 
             if (status.GetGlobalStatus() != StatusValue.STATUS_OK)
@@ -103,6 +107,10 @@ namespace Application
                parameterSet.Add(new Parameter(configStr));
             }
 
+            if (this.m_maciConfigProxy == null)
+            {
+                return keyValuePairs;
+            }
             var status = m_maciConfigProxy.RetrieveParameterSet(parameterSet);
             if (status.GetGlobalStatus() != StatusValue.STATUS_OK)
             {
