@@ -204,9 +204,11 @@ namespace Application
                     }
                     string id = user.temp_user_id.ToString();
 
-                    // GetRecord returns null when the id is missing, so the next line then throws
-                    // and the whole loop is abandoned.
+                    // GetRecord returns null when the id is missing, in which case this user is
+                    // skipped.
                     DeviceRecordDTO deviceRecord = this.GetRecord(id);
+                    if (deviceRecord == null)
+                        continue;
 
                     RemoveRecord(deviceRecord.Identifier);
 
@@ -216,10 +218,14 @@ namespace Application
                     // class.
                     Face face = new Face(deviceRecord.FaceURI, BioDataFormat.MA_FFD_IMAGE_V2);
                     deviceRecord.Face = face;
-                    // The result of AddRecord is not checked. If the add fails after the removal
-                    // succeeded, the user is absent from the terminal while the temp id is still
-                    // cleared below.
-                    this.AddRecord(deviceRecord);
+                    // If the add fails after the removal succeeded, the record is put back under
+                    // its temp id and the temp id is kept.
+                    if (!this.AddRecord(deviceRecord))
+                    {
+                        deviceRecord.Identifier = id;
+                        this.AddRecord(deviceRecord);
+                        continue;
+                    }
 
                     await _database.RemoveTempUserId(user.user_id.ToString());
 
@@ -302,9 +308,12 @@ namespace Application
                 
 
                 // Update terminal database
-                UpdateTerminal();
-                // Logged as added even if UpdateTerminal returned false, because that result is
-                // not checked.
+                if (!UpdateTerminal())
+                {
+                    m_databaseRecordSet.Remove(record.GetRecordId());
+                    return false;
+                }
+                // Logged as added only once UpdateTerminal has succeeded.
                 Constants.log.Info("Added user to terminal with user ID->" + deviceRecord.Identifier);
                 return true;
             }
@@ -349,7 +358,8 @@ namespace Application
                     m_databaseRecordSet.Add(record);
                     ids = ids + deviceRecord.Identifier + ", ";
                 }
-                UpdateTerminal();
+                if (!UpdateTerminal())
+                    return false;
                 Constants.log.Info("Added multiple records to the VisionPass terminal with ids of->" + ids);
                 return true;
             }
@@ -386,7 +396,8 @@ namespace Application
 
                 this.m_databaseRecordSet.Remove(id);
 
-                UpdateTerminal();
+                if (!UpdateTerminal())
+                    return false;
                 Constants.log.Info("Removed user from VisionPass Devices->" + id);
 
                 return true;
@@ -431,6 +442,8 @@ namespace Application
                     DeviceRecordDTO userOnDevice = existingUsers.Find(x => x.Identifier == userToken.user_id.ToString() && x.FaceURI == userToken.token_data);
                     if(userOnDevice == null)
                     {
+                        if (existingUsers.Exists(x => x.Identifier == userToken.user_id.ToString()))
+                            RemoveRecord(userToken.user_id.ToString());
                         DeviceRecordDTO deviceRecord = new DeviceRecordDTO(userToken.user_id.ToString())
                         {
                             FirstName = userToken.first_name,
@@ -469,6 +482,12 @@ namespace Application
             {
                 // Update terminal
                 StatusSet resultStatus = m_maciDatabaseProxy.UpdateTerminal(m_databaseRecordSet as RecordSet);
+                // A warning still counts as success; any other status but OK is a failure.
+                if (resultStatus.GetGlobalStatus() != StatusValue.STATUS_OK && resultStatus.GetGlobalStatus() != StatusValue.STATUS_WARNING)
+                {
+                    Constants.log.Error("UpdateTerminal() -> Global Status is " + resultStatus.GetGlobalStatus());
+                    return false;
+                }
                 
                 Debug.WriteLine("Updated the VissionPass terminal");
                 
