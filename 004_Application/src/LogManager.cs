@@ -20,6 +20,7 @@ namespace Application
         #region Private Properties
 
         private ILogProxy m_maciLogProxy = null;
+        private bool m_logsNotSaved = false;
         public Terminal terminal;
         protected IDatabaseManager _database = null;
 		private IDeviceDatabaseManager deviceDatabaseManager { get; set; }
@@ -92,8 +93,8 @@ namespace Application
         }
 
 		/// <summary>
-		/// Errors are logged and swallowed, so callers get a possibly partial or empty list and
-		/// cannot tell that a failure happened.
+		/// Errors are logged and swallowed, so callers get a possibly partial or empty list; the
+		/// failure is noted so that SyncLogs keeps the terminal log.
 		/// </summary>
 		public List<LocalLogEntry> RetrieveLogs(LocalLogFilterCriteria filter)
 		{
@@ -171,11 +172,13 @@ namespace Application
 			}
 			catch (MaciException e)
 			{
+				m_logsNotSaved = true;
 				Debug.WriteLine("Exception in MACI process: "+ e.Message);
 				Constants.log.Error("Exception in MACI process: " + e.Message);
 			}
 			catch (Exception e)
 			{
+				m_logsNotSaved = true;
 				Debug.WriteLine("Generic exception when retrieving logs: " + e.Message);
 				Constants.log.Error("Generic exception when retrieving logs->" + e.Message);
 			}
@@ -207,9 +210,8 @@ namespace Application
 
         /// <summary>
         /// The order matters: enrolment tokens are saved first, then sign-in and sign-out records,
-        /// and only after that is the terminal log erased. DeleteAllLogs runs even when
-        /// CreateNewTimelogs returns false, so entries that were not stored are still erased from
-        /// the terminal.
+        /// and only after that is the terminal log erased. DeleteAllLogs is skipped when any step
+        /// fails, so entries that were not stored stay on the terminal.
         /// </summary>
         public async Task SyncLogs()
 		{
@@ -233,6 +235,7 @@ namespace Application
                 EndLogId = ulong.MaxValue,
                 EndDate = ""
             };
+            m_logsNotSaved = false;
             List<LocalLogEntry> logs = RetrieveLogs(filter);
 
 			List<TimeLogsModel> timeLogs = new List<TimeLogsModel>();
@@ -261,7 +264,10 @@ namespace Application
                     // An open record already in the database is closed by this entry. The list is
                     // reloaded afterwards so a later entry for the same user does not find the
                     // record it just closed.
-                    await UpdateExistingRecord(existingTimeLogs, userId, logEntry);
+                    if (!await UpdateExistingRecord(existingTimeLogs, userId, logEntry))
+                    {
+                        m_logsNotSaved = true;
+                    }
 					existingTimeLogs = await RetrievePreviousSignIn(Constants.DEVICE_DETAILS.location_id);
                 }
                 else
@@ -302,8 +308,14 @@ namespace Application
                 }
 			}
 
-            await CreateNewTimelogs(timeLogs);
-            DeleteAllLogs();
+            if (!await CreateNewTimelogs(timeLogs))
+            {
+                m_logsNotSaved = true;
+            }
+            if (!m_logsNotSaved)
+            {
+                DeleteAllLogs();
+            }
             Debug.WriteLine("Completed processing");
             Constants.log.Info("Completed processing logs");
         }
@@ -341,6 +353,7 @@ namespace Application
 			}
             catch(Exception e)
             {
+                m_logsNotSaved = true;
                 Debug.WriteLine("Exception thrown when saving user tokens->" + e.Message);
                 Constants.log.Error("Exception thrown when saving user tokens->" + e.Message);
             }
