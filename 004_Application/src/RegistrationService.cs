@@ -99,9 +99,9 @@ namespace Application
 				Unique_device_id = AESCrypt.Encrypt(id),
 				IsEncrypted = true
 			};
-            using (HttpClient client = new HttpClient())
-            { 
-				client.BaseAddress = new Uri(Constants.URL);
+            {
+				if (client.BaseAddress == null)
+					client.BaseAddress = new Uri(Constants.URL);
 				client.DefaultRequestHeaders.Accept.Clear();
 				client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 				var jsonContent = JsonConvert.SerializeObject(model);
