@@ -81,12 +81,17 @@ namespace Application
 
 		/// <summary>
 		/// Disposes the old Terminal and replaces it. Constants.TERMINAL_CONNECTED and
-		/// Constants.TerminalConnection are not cleared, so they still refer to the disposed
-		/// object.
+		/// Constants.TerminalConnection are cleared when they refer to this connection.
 		/// </summary>
 		public void ResetConnection()
         {
             m_terminalIsConnected = false;
+
+            if (Constants.TerminalConnection == m_maciTerminal)
+            {
+                Constants.TERMINAL_CONNECTED = false;
+                Constants.TerminalConnection = null;
+            }
 
             // We need to clean-up the terminal object
             if (m_maciTerminal != null)
