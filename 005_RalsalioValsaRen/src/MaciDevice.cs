@@ -487,15 +487,13 @@ namespace Ralsalio.ValsaRen
             //  Only new ImageEvent is supported
             if ((horizontal_resolution == vertical_resolution) && (Maci.ImageCompressionAlgorithm.UNCOMPRESSED == compression_algorithm) && (GRAYSCALE_DEPTH_IN_BITS_PER_PIXEL == bits_per_pixel))
             {
-                // Invoke on an event with no subscribers throws NullReferenceException inside the
-                // library callback. A handler must be registered before a capture starts.
-                this.ImageEvent.Invoke(vecbuffer, width, height, horizontal_resolution);
+                this.ImageEvent?.Invoke(vecbuffer, width, height, horizontal_resolution);
             }
         }
 
         public void OnFingerEventHandler(Maci.FingerEventStatus FingerPosition)
         {
-            this.FingerEvent.Invoke((int)System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(FingerPosition)));
+            this.FingerEvent?.Invoke((int)System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(FingerPosition)));
         }
 
         /// <summary>
@@ -506,11 +504,11 @@ namespace Ralsalio.ValsaRen
         {
             if (byte.MaxValue < value)
             {
-                this.QualityEvent.Invoke((byte)byte.MaxValue);
+                this.QualityEvent?.Invoke((byte)byte.MaxValue);
             }
             else if (0 <= value)
             {
-                this.QualityEvent.Invoke((byte)value);
+                this.QualityEvent?.Invoke((byte)value);
             }
         }
 
@@ -519,7 +517,7 @@ namespace Ralsalio.ValsaRen
         /// </summary>
         public void OnEnrollEventHandler(int finger_index, int capture_index)
         {
-            this.EnrollmentEvent.Invoke(capture_index);
+            this.EnrollmentEvent?.Invoke(capture_index);
         }
 
         public void FireFingerEvent(Maci.FingerEventStatus status)
