@@ -319,9 +319,11 @@ namespace GarnoTra
 
             if (!String.IsNullOrWhiteSpace(txtIPHost.Text))
             {
-                // The result of ValidateHost is not used here; an invalid host still leaves retval
-                // true unless the check below applies.
-                ValidateHost(ref ipv, ref host, out prefix_length, out bool is_ip);
+                // An invalid host makes the result false.
+                if (!ValidateHost(ref ipv, ref host, out prefix_length, out bool is_ip))
+                {
+                    retval = false;
+                }
                 dhcp = prefix_length == 0;
 
                 if (IpVersion.IP_VERSION_NONE != ipv && prefix_length == 0 && String.IsNullOrWhiteSpace(host))
