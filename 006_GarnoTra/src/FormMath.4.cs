@@ -640,6 +640,16 @@ namespace GarnoTra
         private void btnDesfireAddFile_Click(object sender, EventArgs e)
         {
             uint fileId = (uint)this.numDesfireFileId.Value;
+            byte[] fileData;
+            try
+            {
+                fileData = Tools.HexadecimalStringToByteArray(this.txtCardData.Text);
+            }
+            catch (FormatException )
+            {
+                m_logger.WriteLine(LogLevel.ERROR, "Only hexadecimal characters are allowed : 0123456789abcdef.");
+                return;
+            }
             if (m_maDevice.AddFileToApplication(
                 fileId,
                 GetFileSecurity(),
@@ -647,7 +657,7 @@ namespace GarnoTra
                 GetAppKeyNumber(this.comboDesfireFileWriteKey),
                 GetAppKeyNumber(this.comboDesfireFileReadWriteKey),
                 GetAppKeyNumber(this.comboDesfireFileAccessKey),
-                Tools.HexadecimalStringToByteArray(this.txtCardData.Text)))
+                fileData))
             {
                 this.listDesfireFile.Items.Add(fileId.ToString());
             }
