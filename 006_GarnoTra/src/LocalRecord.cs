@@ -157,9 +157,8 @@ namespace GarnoTra
             result.SecondFinger = fingerlist.Where(f => !f.IsDuress).Skip(1).FirstOrDefault();
             result.DuressFinger = fingerlist.Find(f => f.IsDuress);
             // When exactly three biodata entries came in and none was flagged duress, the third is
-            // taken as the duress finger. fingerlist[2] throws if an invalid finger was dropped
-            // and fewer than three remain.
-            if (hasFinger && (bioDataCount == 3) && result.DuressFinger == null)
+            // taken as the duress finger, provided three fingers were kept.
+            if (hasFinger && (bioDataCount == 3) && fingerlist.Count >= 3 && result.DuressFinger == null)
             {
                 result.DuressFinger = fingerlist[2];
                 result.DuressFinger.IsDuress = true;
