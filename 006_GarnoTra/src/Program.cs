@@ -30,7 +30,7 @@ namespace GarnoTra
             // architecture is found in its subfolder. kernel32 is only there on Windows.
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                SetDllDirectory(Architecture);
+                SetDllDirectory(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Architecture));
             }
 
             AppDomain.CurrentDomain.SetupInformation.PrivateBinPath = Architecture;
