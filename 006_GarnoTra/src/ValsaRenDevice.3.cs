@@ -487,9 +487,11 @@ namespace GarnoTra
                 dicoConf.Add(MA5G_TCP_COMM, "1");
                 dicoConf.Add(MA5G_SECURE_MODE, "1");
             }
-            // The result of SetConfiguration is not checked, so this method returns true and logs
-            // success even when the terminal rejected the settings.
-            SetConfiguration(dicoConf);
+            // A failure reported by SetConfiguration is returned as false and success is not logged.
+            if (!SetConfiguration(dicoConf))
+            {
+                return false;
+            }
 
             WriteLog(LogLevel.INFO, String.Format("{0} connection configured on port {1}.", termVersion, sTcpPortStringValueFromTerminal));
             return true;
@@ -838,6 +840,7 @@ namespace GarnoTra
             try
             {
                 this.m_maciConfigProxy.UpdateMobileNetworkSettings(settings);
+                return true;
             }
             catch (CommunicationTimeoutException ex)
             {
@@ -852,9 +855,8 @@ namespace GarnoTra
                 WriteLog(ex, "An error occurred during configuration of the terminal.");
             }
 
-            // The result is true even when the update threw, so callers cannot detect a failure
-            // here.
-            return true;
+            // The result is false when the update threw, so callers can detect a failure here.
+            return false;
         }
         #endregion // Mobile Settings
 
