@@ -301,6 +301,7 @@ namespace GarnoTra
                 {
                     WriteLog(LogLevel.ERROR, $"Timeout occurred before receiving the response : {e.Message}");
                 }
+                return false;
             }
             catch (Exception e)
             {
@@ -392,9 +393,6 @@ namespace GarnoTra
                 // Loads the firmware file from disk into the SDK byte vector before the transfer.
                 var file = new ByteVector(filename);
                 uploadStatus = m_maciTerminal.UpdateSoftware(file, fw_format, reboot);
-                // Restored only on success; when an exception is thrown, the longer or unlimited
-                // timeout stays in effect.
-                m_maciTerminal.SetTimeoutInMs(ConnectionTimeoutInMs);
             }
             catch (MaciException e)
             {
@@ -408,6 +406,8 @@ namespace GarnoTra
             }
             finally
             {
+                // The connection timeout is restored whether or not the update succeeded.
+                m_maciTerminal.SetTimeoutInMs(ConnectionTimeoutInMs);
                 m_maciTerminal.SetCommitCallback(null);
             }
 
