@@ -84,6 +84,11 @@ namespace Security.Tests
             Assert.Equal("Ann", onTerminal["1"].FirstName);
             Assert.Equal(Tools.URI_BASE64_STRING + "Qk9C", onTerminal["2"].FaceURI);
             Assert.Empty(devices.UpdateTerminalWithExistingUsers().Result);
+
+            Assert.True(devices.RemoveRecord("1"));
+            Assert.True(devices.AddRecord(User("1", "Ann")));
+            Assert.Equal(new[] { "1" }, devices.UpdateTerminalWithExistingUsers().Result.Select(r => r.Identifier));
+            Assert.Equal(onTerminal["1"].FaceURI, devices.GetRecord("1").FaceURI);
         }
 
         [Fact]
@@ -133,6 +138,18 @@ namespace Security.Tests
             Assert.Equal(User("83", "Eve").FaceURI, local.ExecuteScalarAsync<string>("SELECT token_data FROM tblUserTokens WHERE user_id = ? AND token_type_id = ?", 83, 55).Result);
             Assert.Equal("2026-03-01 08:00:00", local.ExecuteScalarAsync<string>("SELECT login_date FROM tblTimeLogs WHERE user_id = ? AND logoff_date IS NULL", 84).Result);
             Assert.Empty((JArray)TerminalFile.Read("127.0.0.1", 25014)["Logs"]);
+        }
+
+        [Fact]
+        public void SyncLogs_KeepsTheLogsWhenAModifiedUsersTokenCannotBeSaved()
+        {
+            var database = Database();
+            var connection = Connect(25020);
+            Logs(25020, "20260302T080000 LOG_ACTION_USER_MODIFICATION_COMPLETED 85", "20260302T081000 LOG_ACTION_USER_CONTROL_SUCCESSFUL 86");
+
+            new LogManager(new DeviceDatabaseManager(connection, database), database, connection).SyncLogs().Wait();
+
+            Assert.Equal(2, ((JArray)TerminalFile.Read("127.0.0.1", 25020)["Logs"]).Count);
         }
 
         [Fact]
