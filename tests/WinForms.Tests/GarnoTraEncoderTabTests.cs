@@ -221,6 +221,16 @@ public class GarnoTraEncoderTabTests : IDisposable
     }
 
     [Fact]
+    public void CardDataThatIsNotHexIsRefusedWhenAddingAFile()
+    {
+        OpenDesfire(24212);
+        AddFile(0, "01G2");
+
+        Assert.Contains("Only hexadecimal characters are allowed : 0123456789abcdef.", m_window.Log);
+        Assert.Empty(Get<ListBox>("listDesfireFile").Items);
+    }
+
+    [Fact]
     public void OddCardDataLosesItsLastDigitWithAWarning()
     {
         Open(24211, "CARD_TYPE_MIFARE_CLASSIC");
