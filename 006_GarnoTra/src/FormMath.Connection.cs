@@ -232,7 +232,7 @@ namespace GarnoTra
             {
                 // Byte.TryParse also rejects a negative or non-numeric suffix and anything above
                 // 255.
-                if (!Byte.TryParse(strs[1], out prefix_length) || prefix_length > RSA1024_KEY_SIZE)
+                if (!Byte.TryParse(strs[1], out prefix_length) || prefix_length > IPV6_MAX_MASK)
                 {
                     return false;
                 }
@@ -256,7 +256,7 @@ namespace GarnoTra
                 {
                     // An IPv4 prefix longer than 32 bits is rejected here; an IPv6 address has no
                     // extra bound in this method.
-                    if (prefix_length > 32)
+                    if (prefix_length > IPV4_MAX_MASK)
                     {
                         return false;
                     }

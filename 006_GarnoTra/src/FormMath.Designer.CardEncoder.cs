@@ -220,7 +220,7 @@ public partial class FormMath : Form
 		// lblKeyNbMifare
 		// 
 		this.lblKeyNbMifare.AutoSize = true;
-		this.lblKeyNbMifare.Location = new System.Drawing.Point(87, RSA1024_KEY_SIZE);
+		this.lblKeyNbMifare.Location = new System.Drawing.Point(87, 128);
 		this.lblKeyNbMifare.Name = "lblKeyNbMifare";
 		this.lblKeyNbMifare.Size = new System.Drawing.Size(13, 13);
 		this.lblKeyNbMifare.TabIndex = 14;
@@ -360,7 +360,7 @@ public partial class FormMath : Form
 		this.groupBoxKeyiCLASS.Controls.Add(this.label87);
 		this.groupBoxKeyiCLASS.Location = new System.Drawing.Point(3, 54);
 		this.groupBoxKeyiCLASS.Name = "groupBoxKeyiCLASS";
-		this.groupBoxKeyiCLASS.Size = new System.Drawing.Size(185, RSA1024_KEY_SIZE);
+		this.groupBoxKeyiCLASS.Size = new System.Drawing.Size(185, 128);
 		this.groupBoxKeyiCLASS.TabIndex = 0;
 		this.groupBoxKeyiCLASS.TabStop = false;
 		this.groupBoxKeyiCLASS.Text = "HID iCLASS";
@@ -514,7 +514,7 @@ public partial class FormMath : Form
 		// lblKeyNbRSA
 		// 
 		this.lblKeyNbRSA.AutoSize = true;
-		this.lblKeyNbRSA.Location = new System.Drawing.Point(87, RSA1024_KEY_SIZE);
+		this.lblKeyNbRSA.Location = new System.Drawing.Point(87, 128);
 		this.lblKeyNbRSA.Name = "lblKeyNbRSA";
 		this.lblKeyNbRSA.Size = new System.Drawing.Size(13, 13);
 		this.lblKeyNbRSA.TabIndex = 14;

@@ -1320,7 +1320,7 @@ namespace GarnoTra
             groupBoxKeyDesfire.Controls.Add(txtKeyDesfireKey);
             groupBoxKeyDesfire.Location = new System.Drawing.Point(194, 54);
             groupBoxKeyDesfire.Name = "groupBoxKeyDesfire";
-            groupBoxKeyDesfire.Size = new System.Drawing.Size(185, RSA1024_KEY_SIZE);
+            groupBoxKeyDesfire.Size = new System.Drawing.Size(185, 128);
             groupBoxKeyDesfire.TabIndex = 0;
             groupBoxKeyDesfire.TabStop = false;
             groupBoxKeyDesfire.Text = "Mifare DESFire";

@@ -1035,7 +1035,7 @@ namespace GarnoTra
             this.groupBoxTLS.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxTLS.Location = new System.Drawing.Point(0, 0);
             this.groupBoxTLS.Name = "groupBoxTLS";
-            this.groupBoxTLS.Size = new System.Drawing.Size(336, RSA1024_KEY_SIZE);
+            this.groupBoxTLS.Size = new System.Drawing.Size(336, 128);
             this.groupBoxTLS.TabIndex = 0;
             this.groupBoxTLS.TabStop = false;
             this.groupBoxTLS.Text = "Certificate Renewal";

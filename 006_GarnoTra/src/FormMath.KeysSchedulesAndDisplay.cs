@@ -14,7 +14,7 @@ namespace GarnoTra
         private void btnKeyAddMifare_Click(object sender, EventArgs e)
         {
             // Check input
-            int size = radioKeyPlus.Checked ? 16 : 6;
+            int size = radioKeyPlus.Checked ? AES128_KEY_SIZE : CRYPTO1_KEY_SIZE;
             // Both keys must be exactly size hex units: 16 for the Plus/AES variant and 6 for
             // classic MIFARE, and the same radio button also picks the cipher below.
             if ((!HexadecimalCheck(txtKeyMifareA.Text, size, size) ||
@@ -187,7 +187,7 @@ namespace GarnoTra
 
         private void txtAesValue_TextChanged(object sender, EventArgs e)
         {
-            if (!HexadecimalCheck(txtAesValue.Text, 16, 16))
+            if (!HexadecimalCheck(txtAesValue.Text, AES128_KEY_SIZE, AES128_KEY_SIZE))
             {
                 txtAesValue.ForeColor = Color.Red;
             }
@@ -220,7 +220,7 @@ namespace GarnoTra
             }
 
             // Check input
-            if (!HexadecimalCheck(txtAesValue.Text, 16, 16))
+            if (!HexadecimalCheck(txtAesValue.Text, AES128_KEY_SIZE, AES128_KEY_SIZE))
             {
                 m_logger.WriteLine(LogLevel.ERROR, "Invalid AES key entered.");
 

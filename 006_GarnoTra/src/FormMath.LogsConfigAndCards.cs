@@ -792,7 +792,7 @@ namespace GarnoTra
         private void txtKeyIclass1_TextChanged(object sender, EventArgs e)
         {
             // iClass keys must be exactly 8 in length as measured by HexadecimalCheck.
-            if (HexadecimalCheck(this.txtKeyIclass1.Text, 8, 8))
+            if (HexadecimalCheck(this.txtKeyIclass1.Text, ICLASS_KEY_SIZE, ICLASS_KEY_SIZE))
             {
                 this.txtKeyIclass1.ForeColor = SystemColors.WindowText;
             }
@@ -803,7 +803,7 @@ namespace GarnoTra
         }
         private void txtKeyIclass2_TextChanged(object sender, EventArgs e)
         {
-            if (HexadecimalCheck(this.txtKeyIclass2.Text, 8, 8))
+            if (HexadecimalCheck(this.txtKeyIclass2.Text, ICLASS_KEY_SIZE, ICLASS_KEY_SIZE))
             {
                 this.txtKeyIclass2.ForeColor = SystemColors.WindowText;
             }
@@ -815,7 +815,7 @@ namespace GarnoTra
         private void btnKeyAddIclass_Click(object sender, EventArgs e)
         {
             // The same length check as the text-changed handlers, so a red field blocks the add.
-            if (!HexadecimalCheck(this.txtKeyIclass1.Text, 8, 8) || !HexadecimalCheck(this.txtKeyIclass2.Text, 8, 8))
+            if (!HexadecimalCheck(this.txtKeyIclass1.Text, ICLASS_KEY_SIZE, ICLASS_KEY_SIZE) || !HexadecimalCheck(this.txtKeyIclass2.Text, ICLASS_KEY_SIZE, ICLASS_KEY_SIZE))
             {
                 m_logger.WriteLine(LogLevel.ERROR, "Invalid IClass keys entered.");
             }
@@ -839,7 +839,7 @@ namespace GarnoTra
         private void txtKeyMifareA_TextChanged(object sender, EventArgs e)
         {
             // The expected key length depends on the key type: 16 for Plus and 6 for Classic.
-            int length = this.radioKeyPlus.Checked ? 16 : 6;
+            int length = this.radioKeyPlus.Checked ? AES128_KEY_SIZE : CRYPTO1_KEY_SIZE;
             if (HexadecimalCheck(this.txtKeyMifareA.Text, length, length))
             {
                 this.txtKeyMifareA.ForeColor = SystemColors.WindowText;
@@ -851,7 +851,7 @@ namespace GarnoTra
         }
         private void txtKeyMifareB_TextChanged(object sender, EventArgs e)
         {
-            int length = this.radioKeyPlus.Checked ? 16 : 6;
+            int length = this.radioKeyPlus.Checked ? AES128_KEY_SIZE : CRYPTO1_KEY_SIZE;
             if (HexadecimalCheck(this.txtKeyMifareB.Text, length, length))
             {
                 this.txtKeyMifareB.ForeColor = SystemColors.WindowText;

@@ -447,7 +447,7 @@ namespace GarnoTra
 			}
 
 			// Face sensors skip parsing the combo and keep one biometry.
-			int numBiometry = 1;
+			int numBiometry = NB_BIO_ON_VISIONPASS;
 			if (!m_maDevice.HasVisionPassSensor &&
 			    !int.TryParse(comboNumFingers.SelectedItem as string, out numBiometry))
 			{
@@ -485,7 +485,7 @@ namespace GarnoTra
 			if (m_maDevice.HasMultiFingerSensor)
 			{
 				// Multi-finger sensors always enroll four fingers from the selected hand.
-				numBiometry = 4;
+				numBiometry = NB_BIO_PER_HAND_ON_WAVE;
 
 
 				Hand hand;
@@ -500,7 +500,7 @@ namespace GarnoTra
 			}
 			else if(m_maDevice.HasVisionPassSensor)
 			{
-				numBiometry = 1;
+				numBiometry = NB_BIO_ON_VISIONPASS;
 			}
 			else if(!int.TryParse(comboNumFingers.SelectedItem as string, out numBiometry))
 			{
