@@ -268,26 +268,26 @@ namespace GarnoTra
             // Each text change re-validates the whole IP set, not just this field, so one field
             // can turn red because another field is inconsistent. The parsed outputs are discarded
             // here.
-            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool bleach, out string host, out byte mask, out string gw, out string[] dns);
+            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool dhcp, out string host, out byte mask, out string gw, out string[] dns);
             this.txtIPHost.ForeColor = (ok ? SystemColors.WindowText : Color.Red);
         }
         private void txtIPGateway_TextChanged(object sender, EventArgs e)
         {
-            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool bleach, out string host, out byte mask, out string gw, out string[] dns);
+            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool dhcp, out string host, out byte mask, out string gw, out string[] dns);
             this.txtIPGateway.ForeColor = (ok ? SystemColors.WindowText : Color.Red);
         }
         private void txtIPDNS_TextChanged(object sender, EventArgs e)
         {
-            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool bleach, out string host, out byte mask, out string gw, out string[] dns);
+            bool ok = RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool dhcp, out string host, out byte mask, out string gw, out string[] dns);
             this.txtIPDNS.ForeColor = (ok ? SystemColors.WindowText : Color.Red);
         }
         private void btnSetIPSettings_Click(object sender, EventArgs e)
         {
             // The same validation runs before sending, so red fields in the UI and a refused send
             // come from the same rule.
-            if (RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool bleach, out string host, out byte mask, out string gw, out string[] dns))
+            if (RecomposeIPSettings(out IpChannel channel, out IpVersion version, out bool dhcp, out string host, out byte mask, out string gw, out string[] dns))
             {
-                m_maDevice.UpdateIpSettings(channel, version, bleach, host, mask, gw, dns);
+                m_maDevice.UpdateIpSettings(channel, version, dhcp, host, mask, gw, dns);
             }
             else
             {
