@@ -493,7 +493,7 @@ namespace Ralsalio.ValsaRen
 
         public void OnFingerEventHandler(Maci.FingerEventStatus FingerPosition)
         {
-            this.FingerEvent?.Invoke((int)System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(FingerPosition)));
+            this.FingerEvent?.Invoke(System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(FingerPosition)));
         }
 
         /// <summary>
@@ -504,7 +504,7 @@ namespace Ralsalio.ValsaRen
         {
             if (byte.MaxValue < value)
             {
-                this.QualityEvent?.Invoke((byte)byte.MaxValue);
+                this.QualityEvent?.Invoke(byte.MaxValue);
             }
             else if (0 <= value)
             {
@@ -522,7 +522,7 @@ namespace Ralsalio.ValsaRen
 
         public void FireFingerEvent(Maci.FingerEventStatus status)
         {
-            FingerEvent.Invoke((int)System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(status)));
+            FingerEvent.Invoke(System.Convert.ToInt16(Converter.ToRalsalioAcquisitionFingerEventStatus(status)));
         }
 
         public void FireEnrollmentEvent(int a, int capture_index)
@@ -535,7 +535,7 @@ namespace Ralsalio.ValsaRen
             // Quality must be between 0 and 255
             if (byte.MaxValue < quality)
             {
-                QualityEvent.Invoke((byte)byte.MaxValue);
+                QualityEvent.Invoke(byte.MaxValue);
             }
             else if (0 <= quality)
             {
