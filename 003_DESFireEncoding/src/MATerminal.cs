@@ -229,20 +229,20 @@ namespace DESFireEncoding
             var list = new List<byte>();
 
             // Attribute section: user ID
-            var bytes1 = ASCIIEncoding.ASCII.GetBytes(userId).Concat(Enumerable.Repeat((byte)0, 24)).Take(24);
+            var userIdBytes = ASCIIEncoding.ASCII.GetBytes(userId).Concat(Enumerable.Repeat((byte)0, 24)).Take(24);
             // The length byte written after each tag must match the number of value bytes added
             // after it.
             list.Add(0x32);
             list.Add(24);
             list.Add(0x00);
-            list.AddRange(bytes1);
+            list.AddRange(userIdBytes);
 
             // Attribute section: user name
-            var bytes2 = UTF8Encoding.UTF8.GetBytes(userName).Concat(Enumerable.Repeat((byte)0, 24)).Take(20);
+            var userNameBytes = UTF8Encoding.UTF8.GetBytes(userName).Concat(Enumerable.Repeat((byte)0, 24)).Take(20);
             list.Add(0x20);
             list.Add(20);
             list.Add(0x00);
-            list.AddRange(bytes2);
+            list.AddRange(userNameBytes);
 
             // Attribute section: enrollment source
             list.Add(0x35);
