@@ -183,8 +183,7 @@ namespace DESFireEncoding
             {
                 // Uses the compact form, for example 20240105T093000, which is the same format
                 // used for key validity dates.
-                var dateString = String.Format("{0:yyyyMMddTHHmmss}", date);
-                settings.SetDateTime(dateString);
+                settings.SetDateTime(String.Format("{0:yyyyMMddTHHmmss}", date));
                 configProxy.UpdateLocalDateTimeSettings(settings);
             }
         }

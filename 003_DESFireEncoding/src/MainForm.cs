@@ -265,8 +265,7 @@ namespace DESFireEncoding
             if (exc.InnerException != null)
             {
                 sb.Append("Inner ");
-                var innerMsg = FormatException(exc.InnerException);
-                sb.Append(innerMsg);
+                sb.Append(FormatException(exc.InnerException));
             }
 
             return sb.ToString();
