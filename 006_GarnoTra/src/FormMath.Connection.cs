@@ -487,7 +487,7 @@ namespace GarnoTra
                     // Each connection type sets its default port: 11010 for plain TCP, 11011 for
                     // both TLS types. Any port the user typed is overwritten when the type
                     // changes.
-                    numPort.Value = 11010;
+                    numPort.Value = ValsaRenDevice.DEFAULT_UNSECURE_PORT;
                     numPort.Enabled = true;
                     txtTerminalCA.Enabled = false;
                     btnTerminalCA.Enabled = false;
@@ -509,7 +509,7 @@ namespace GarnoTra
                     comboHost.AutoCompleteSource = AutoCompleteSource.ListItems;
 
                     lblHost.Text = LABEL_TCP_TLS_HOST;
-                    numPort.Value = 11011;
+                    numPort.Value = ValsaRenDevice.DEFAULT_SECURE_PORT;
                     numPort.Enabled = true;
                     txtTerminalCA.Enabled = true;
                     btnTerminalCA.Enabled = true;
@@ -531,7 +531,7 @@ namespace GarnoTra
                     comboHost.AutoCompleteSource = AutoCompleteSource.ListItems;
 
                     lblHost.Text = LABEL_TCP_TLS_HOST;
-                    numPort.Value = 11011;
+                    numPort.Value = ValsaRenDevice.DEFAULT_SECURE_PORT;
                     numPort.Enabled = true;
                     txtTerminalCA.Enabled = false;
                     btnTerminalCA.Enabled = false;
