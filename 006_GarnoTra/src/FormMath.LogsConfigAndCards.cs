@@ -72,11 +72,11 @@ namespace GarnoTra
                 // above 8000 is clamped to 8000. SIGMA series terminals keep whatever the control
                 // allows.
                 if (this.numLinesOfLog.Value == 0)
-                    this.numLinesOfLog.Value = 8000;
+                    this.numLinesOfLog.Value = ValsaRenDevice.MA2G_MAX_LOG_LINES;
                 else if (8001 == this.numLinesOfLog.Value)
                     this.numLinesOfLog.Value = 1;
-                else if (this.numLinesOfLog.Value > 8000)
-                    this.numLinesOfLog.Value = 8000;
+                else if (this.numLinesOfLog.Value > ValsaRenDevice.MA2G_MAX_LOG_LINES)
+                    this.numLinesOfLog.Value = ValsaRenDevice.MA2G_MAX_LOG_LINES;
             }
         }
         /// <summary>
