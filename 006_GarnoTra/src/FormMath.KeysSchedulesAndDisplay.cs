@@ -136,7 +136,7 @@ namespace GarnoTra
 
         private void txtKeySEOSKey_TextChanged(object sender, EventArgs e)
         {
-            if (!HexadecimalCheck(txtKeySEOSKey.Text, 16, 16))
+            if (!HexadecimalCheck(txtKeySEOSKey.Text, AES128_KEY_SIZE, AES128_KEY_SIZE))
             {
                 txtKeySEOSKey.ForeColor = Color.Red;
             }
@@ -158,7 +158,7 @@ namespace GarnoTra
             }
 
             // Check input
-            if (!HexadecimalCheck(txtKeySEOSKey.Text, 16, 16))
+            if (!HexadecimalCheck(txtKeySEOSKey.Text, AES128_KEY_SIZE, AES128_KEY_SIZE))
             {
                 m_logger.WriteLine(LogLevel.ERROR, "Invalid SEOS key entered.");
 
