@@ -460,7 +460,7 @@ namespace GarnoTra
                 fontSize = Convert.ToUInt32(numFontSize.Value);
             }
 
-            m_maDevice.DisplayText((uint)posX, (uint)posY, time, message, bgColor, txtColor, fontSize);
+            m_maDevice.DisplayText(posX, posY, time, message, bgColor, txtColor, fontSize);
         }
 
         private void numBgColor_ValueChanged(object sender, EventArgs e)
@@ -471,11 +471,9 @@ namespace GarnoTra
             {
                 numBgColor.Hexadecimal = true;
                 numBgColor.ForeColor = SystemColors.WindowText;
-                System.Drawing.Color myColor;
                 // Convert.ToInt32 throws if the control's maximum allows values above
                 // int.MaxValue.
-                myColor = Tools.FromRGB(Convert.ToInt32(numBgColor.Value));
-                colorBoxBackground.BackColor = myColor;
+                colorBoxBackground.BackColor = Tools.FromRGB(Convert.ToInt32(numBgColor.Value));
             }
             else
             {
@@ -491,9 +489,7 @@ namespace GarnoTra
             {
                 numTextColor.Hexadecimal = true;
                 numTextColor.ForeColor = SystemColors.WindowText;
-                System.Drawing.Color myColor;
-                myColor = Tools.FromRGB(Convert.ToInt32(numTextColor.Value));
-                colorBoxText.BackColor = myColor;
+                colorBoxText.BackColor = Tools.FromRGB(Convert.ToInt32(numTextColor.Value));
             }
             else
             {
