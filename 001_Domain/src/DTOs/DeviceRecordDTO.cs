@@ -388,13 +388,13 @@ namespace Domain.DTOs
                                 break;
                             case "TMSK":
                             case "legacy_timemask":
-                                var timeMask = new byte[84];
-                                for ( var i = 0; i < 84; i++ )
+                                var timeMask = new byte[ValsaRenDevice.MA2G_TIMEMASK_LENGTH];
+                                for ( var i = 0; i < ValsaRenDevice.MA2G_TIMEMASK_LENGTH; i++ )
                                 {
                                     timeMask[i] = (byte)0xff;
                                 }
                                 var tempTimeMask = kvp.Value.HexadecimalStringToByteArray();
-                                Array.Copy(tempTimeMask, timeMask, tempTimeMask.Length < 84 ? tempTimeMask.Length : 84);
+                                Array.Copy(tempTimeMask, timeMask, tempTimeMask.Length < ValsaRenDevice.MA2G_TIMEMASK_LENGTH ? tempTimeMask.Length : ValsaRenDevice.MA2G_TIMEMASK_LENGTH);
                                 maciRecord.SetUserDataField(kvp.Key, timeMask);
                                 break;
                             case "legacy_extended_id":
