@@ -89,24 +89,24 @@ namespace Application.Database
 		{
             try
 			{
-				int x = 0;
+				int rowsAffected = 0;
 				string query;
                 // location_wbs_id is only written when it is positive; with zero or less the
                 // column is left out of the insert and keeps its default.
                 if (model.location_wbs_id > 0)
                 {
 					query = "INSERT INTO tblTimeLogs (location_id, supplier_id, user_id, user_type_id, trade_id, visit_type_id, login_device_id, login_date, logoff_date, is_login_manual_entry, is_failed_identification, location_wbs_id) VALUES (?,?,?,?,?, ?, ?, ?, ?, ?, ?, ?)";
-					x = await databaseAsync.ExecuteAsync(query, model.location_id, model.supplier_id, model.user_id, model.user_type_id, model.trade_id, model.visit_type_id, model.login_device_id, model.login_date, model.logoff_date, model.is_login_manual_entry, model.is_failed_identification, model.location_wbs_id);
+					rowsAffected = await databaseAsync.ExecuteAsync(query, model.location_id, model.supplier_id, model.user_id, model.user_type_id, model.trade_id, model.visit_type_id, model.login_device_id, model.login_date, model.logoff_date, model.is_login_manual_entry, model.is_failed_identification, model.location_wbs_id);
 				}
                 else
                 {
 					query = "INSERT INTO tblTimeLogs (location_id, supplier_id, user_id, user_type_id, trade_id, visit_type_id, login_device_id, login_date, logoff_date, is_login_manual_entry, is_failed_identification) VALUES (?,?,?,?,?, ?, ?, ?, ?, ?, ?)";
-					x = await databaseAsync.ExecuteAsync(query, model.location_id, model.supplier_id, model.user_id, model.user_type_id, model.trade_id, model.visit_type_id, model.login_device_id, model.login_date, model.logoff_date, model.is_login_manual_entry, model.is_failed_identification);
+					rowsAffected = await databaseAsync.ExecuteAsync(query, model.location_id, model.supplier_id, model.user_id, model.user_type_id, model.trade_id, model.visit_type_id, model.login_device_id, model.login_date, model.logoff_date, model.is_login_manual_entry, model.is_failed_identification);
 				}
 				
 				// Any non-positive row count is reported as false; only SQLite exceptions are
 				// caught here, so other exceptions reach the caller.
-				return x > 0;
+				return rowsAffected > 0;
 			}
             catch (SQLite.SQLiteException e)
 			{
@@ -133,22 +133,22 @@ namespace Application.Database
 			try
 			{
 				string query;
-				int x;
+				int rowsAffected;
 				// Only a WBS sign-off overwrites location_wbs_id; otherwise the value set at
 				// sign-in is kept.
 				if (isWBS)
 				{
 					query = "UPDATE tblTimeLogs SET logoff_date=?, logoff_device_id=?, is_logoff_manual_entry=?, location_wbs_id=? WHERE time_id = ?";
-					x = await databaseAsync.ExecuteAsync(query, model.logoff_date, model.logoff_device_id, model.is_logoff_manual_entry, model.location_wbs_id, model.time_id);
+					rowsAffected = await databaseAsync.ExecuteAsync(query, model.logoff_date, model.logoff_device_id, model.is_logoff_manual_entry, model.location_wbs_id, model.time_id);
 				}
                 else
                 {
 					query = "UPDATE tblTimeLogs SET logoff_date=?, logoff_device_id=?, is_logoff_manual_entry=? WHERE time_id = ?";
-					x = await databaseAsync.ExecuteAsync(query, model.logoff_date, model.logoff_device_id, model.is_logoff_manual_entry, model.time_id);
+					rowsAffected = await databaseAsync.ExecuteAsync(query, model.logoff_date, model.logoff_device_id, model.is_logoff_manual_entry, model.time_id);
 				}
 				
 				// False when no row has the given time_id, as well as on error.
-				return x > 0;
+				return rowsAffected > 0;
 			}
 			catch (SQLite.SQLiteException sqlError)
             {
@@ -287,7 +287,7 @@ namespace Application.Database
 			System.Collections.Generic.List<Domain.DatabaseModels.OperativeDetailModel> signedInUsers = new System.Collections.Generic.List<Domain.DatabaseModels.OperativeDetailModel>();
 			// A sign-in older than 14 hours before now is marked is_over_time. Example: at 20:00
 			// the cutoff is 06:00 that day. The format matches text dates compared as strings.
-			string logOffTimeOff = DateTime.Now.AddHours(-14).ToString("yyyy-MM-dd HH:mm:ss");
+			string overTimeCutoff = DateTime.Now.AddHours(-14).ToString("yyyy-MM-dd HH:mm:ss");
 			// The DISTINCT row still differs per open time log, so a user with two open logs
 			// appears twice. The inner JOIN on tblSuppliers through T drops users with no time log
 			// at all.
@@ -314,7 +314,7 @@ namespace Application.Database
             {
 				// The second parameter is today's date. A qualification ending before today counts
 				// as expired; one ending today does not.
-				signedInUsers = await databaseAsync.QueryAsync<Domain.DatabaseModels.OperativeDetailModel>(query, logOffTimeOff, DateTime.Now.ToString("yyyy-MM-dd"));
+				signedInUsers = await databaseAsync.QueryAsync<Domain.DatabaseModels.OperativeDetailModel>(query, overTimeCutoff, DateTime.Now.ToString("yyyy-MM-dd"));
 			}
             catch (SQLite.SQLiteException e)
             {
