@@ -43,9 +43,9 @@ namespace Application
                     Key = GetGenerateKey(Constants.EncyrptionKey),
                     IV = GetGenerateIV(Constants.EncyrptionKey)
                 };
-                Byte[] deryptedBytes = Convert.FromBase64String(textToDecrypt);
+                Byte[] encryptedBytes = Convert.FromBase64String(textToDecrypt);
                 ICryptoTransform CryptoTransform = aes.CreateDecryptor();
-                byte[] textByteArr = CryptoTransform.TransformFinalBlock(deryptedBytes, 0, deryptedBytes.Length);
+                byte[] textByteArr = CryptoTransform.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length);
                 txtToReturn = UTF8Encoding.UTF8.GetString(textByteArr);
             }
             catch (Exception ex)

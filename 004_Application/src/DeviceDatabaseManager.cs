@@ -687,15 +687,15 @@ namespace Application
                     first = true;
                     while (warningIterator.HasNext())
                     {
-                        IStatus warning = warningIterator.Next();
+                        IStatus error = warningIterator.Next();
                         if (first)
                         {
                             first = false;
-                            sb.AppendFormat("{0} = {1}", warning.GetIdentifier(), warning.GetValue());
+                            sb.AppendFormat("{0} = {1}", error.GetIdentifier(), error.GetValue());
                         }
                         else
                         {
-                            sb.AppendFormat(", {0} = {1}", warning.GetIdentifier(), warning.GetValue());
+                            sb.AppendFormat(", {0} = {1}", error.GetIdentifier(), error.GetValue());
                         }
                     }
                     if (!first)

@@ -175,10 +175,10 @@ namespace Application
 				string[] result = null;
 				string identifier = "";
 
-				using (StreamReader sw = File.OpenText(path))
+				using (StreamReader reader = File.OpenText(path))
 				{
 					var s = "";
-					if ((s = sw.ReadLine()) != null)
+					if ((s = reader.ReadLine()) != null)
 					{
 						result = AESCrypt.Decrypt(s).ToString().Split(',');
 						identifier = result[0];
