@@ -369,8 +369,7 @@ namespace Application
             {
 				foreach (TimeLogsModel timelog in timeLogs)
 				{
-					bool result = await _database.InsertTimeLog(timelog);
-					if (!result)
+					if (!await _database.InsertTimeLog(timelog))
 					{
 						return false;
 					}
@@ -403,12 +402,7 @@ namespace Application
 
             try 
             {
-				bool result = await _database.UpdateTimeLog(timelog, false);
-				if (!result)
-				{
-					return false;
-				}
-				return true;
+				return await _database.UpdateTimeLog(timelog, false);
 			}
             catch(Exception e)
             {
@@ -425,8 +419,7 @@ namespace Application
         {
             try
             {
-				List<TimeLogsModel> result = await _database.GetExistingTimeLogEntries(location_id);
-				return result;
+				return await _database.GetExistingTimeLogEntries(location_id);
 			}
             catch(Exception e)
             {

@@ -31,8 +31,7 @@ namespace Application
 		{
             try
             {
-				List<OperativeDetailModel> result = await _database.GetSignedInUsers();
-				return result;
+				return await _database.GetSignedInUsers();
 			}
             catch(Exception e)
             {
@@ -51,7 +50,7 @@ namespace Application
             try
             {
 				int userId = await _database.AddUserAndGetId(userModel);
-				bool addUserLocation = await _database.AddUserProject(userId, location_id);
+				await _database.AddUserProject(userId, location_id);
 				return userId;
 			}
             catch(Exception e)

@@ -177,8 +177,7 @@ namespace Application.Database
 				// config_settings, or an empty string when no config row matches. If
 				// D.config_settings is NULL, the whole concatenation is NULL.
 				string query = "SELECT IFNULL(DC.global_config_settings,'') || D.config_settings AS config_settings, D.device_id, D.client_id, D.device_unique_id, D.is_active, D.location_id, D.zone_id, D.mobile_number, D.pin, D.os, D.software_version, D.sync_freq, D.software_version_url, D.is_update_available, D.device_model_id  FROM tblDevices AS D LEFT JOIN tblDeviceConfig AS DC ON D.client_id = DC.client_id AND D.device_model_id = DC.device_model_id";
-				System.Collections.Generic.List<Domain.DatabaseModels.DeviceModel> deviceDetails = await databaseAsync.QueryAsync<Domain.DatabaseModels.DeviceModel>(query);
-				return deviceDetails;
+				return await databaseAsync.QueryAsync<Domain.DatabaseModels.DeviceModel>(query);
 			}
 			catch (SQLite.SQLiteException e)
             {
@@ -238,8 +237,7 @@ namespace Application.Database
 				// Open time logs are rows with no logoff_date yet, meaning users still signed in
 				// at this location.
 				string query = "SELECT * FROM tblTimeLogs WHERE location_id = ? AND logoff_date IS NULL";
-				System.Collections.Generic.List<Domain.DatabaseModels.TimeLogsModel> timelogs = await databaseAsync.QueryAsync<Domain.DatabaseModels.TimeLogsModel>(query, location_id.ToString());
-				return timelogs;
+				return await databaseAsync.QueryAsync<Domain.DatabaseModels.TimeLogsModel>(query, location_id.ToString());
 			}
             catch (SQLite.SQLiteException sqlError)
             {
@@ -267,8 +265,7 @@ namespace Application.Database
             {
 				string query = "SELECT [tblUsers].[user_id], [token_data], [first_name], [last_name] FROM [tblUserTokens] LEFT JOIN [tblUsers] ON [tblUsers].[user_id]=[tblUserTokens].[user_id] LEFT JOIN [tblUserLocations] ON [tblUsers].[user_id] = [tblUserLocations].[user_id]" +
 					"WHERE [token_type_id] = 55 AND [token_data] IS NOT NULL AND [location_id] = ?";
-				System.Collections.Generic.List<Domain.DTOs.ExistingUserTokenDTO> existingUserTokens = await databaseAsync.QueryAsync<Domain.DTOs.ExistingUserTokenDTO>(query, location_id.ToString());
-				return existingUserTokens;
+				return await databaseAsync.QueryAsync<Domain.DTOs.ExistingUserTokenDTO>(query, location_id.ToString());
 			}
             catch (SQLite.SQLiteException sqlError)
             {
