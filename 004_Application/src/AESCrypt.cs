@@ -57,8 +57,7 @@ namespace Application
         public static string GetEncryptionKey(string id)
         {
             var salt = "SALT_PLACEHOLDER";
-            var sIdTxt = id;
-            var str = salt + sIdTxt;
+            var str = salt + id;
             MD5 md5Hasher = MD5.Create();
             var data = md5Hasher.ComputeHash(Encoding.UTF8.GetBytes(str));
             var sBuilder = new StringBuilder();

@@ -216,8 +216,7 @@ namespace Application
                     // The face payload is rebuilt from the record's face URI in MA_FFD_IMAGE_V2
                     // format, which is the format used when creating face users elsewhere in this
                     // class.
-                    Face face = new Face(deviceRecord.FaceURI, BioDataFormat.MA_FFD_IMAGE_V2);
-                    deviceRecord.Face = face;
+                    deviceRecord.Face = new Face(deviceRecord.FaceURI, BioDataFormat.MA_FFD_IMAGE_V2);
                     // If the add fails after the removal succeeded, the record is put back under
                     // its temp id and the temp id is kept.
                     if (!this.AddRecord(deviceRecord))

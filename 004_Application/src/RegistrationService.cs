@@ -120,8 +120,7 @@ namespace Application
 							string decryptedSyncParams = AESCrypt.Decrypt(result.result);
 							if (decryptedSyncParams != null)
 							{
-								SyncParamsDTO syncParams = JsonConvert.DeserializeObject<SyncParamsDTO>(decryptedSyncParams);
-								return syncParams;
+								return JsonConvert.DeserializeObject<SyncParamsDTO>(decryptedSyncParams);
 							} 
 						}
 					}

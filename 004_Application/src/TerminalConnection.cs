@@ -22,8 +22,7 @@ namespace Application
         }
 		public TerminalConnection() { 
             
-            Terminal terminal = new Terminal();
-            m_maciTerminal = terminal;
+            m_maciTerminal = new Terminal();
         
         }
 

@@ -74,8 +74,7 @@ namespace Application.Database
 			string syncShortErrorMessage = "";
             try
             {
-				Domain.Enums.SyncResultStatus result = Sync(syncErrorString, syncShortErrorMessage);
-				return result;
+				return Sync(syncErrorString, syncShortErrorMessage);
 			}
 			catch (Exception e)
             {
