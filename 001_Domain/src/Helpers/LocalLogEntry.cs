@@ -48,8 +48,7 @@ namespace Domain.Helpers
                     // MA2G actions get fixed labels, while MA5G uses the device's action enum
                     // name, so code comparing Action must expect both forms.
                     Action = "AUTHENTICATION";
-                    var authResult = authLogEntry.GetResult();
-                    Status = authResult.ToString();
+                    Status = authLogEntry.GetResult().ToString();
                     UserId = authLogEntry.GetUserId();
                     break;
 
@@ -58,8 +57,7 @@ namespace Domain.Helpers
                     Id = string.Empty;
                     Date = identLogEntry.GetDate();
                     Action = "IDENTIFICATION";
-                    var identResult = identLogEntry.GetResult();
-                    Status = identResult.ToString();
+                    Status = identLogEntry.GetResult().ToString();
                     UserId = identLogEntry.GetUserId();
                     break;
 
@@ -68,8 +66,7 @@ namespace Domain.Helpers
                     Id = string.Empty;
                     Date = bioLogEntry.GetDate();
                     Action = "BIO_EVENT";
-                    var bioResult = bioLogEntry.GetResult();
-                    Status = bioResult.ToString();
+                    Status = bioLogEntry.GetResult().ToString();
                     UserId = bioLogEntry.GetUserId();
                     break;
 
@@ -77,10 +74,8 @@ namespace Domain.Helpers
                     var ma5GLogEntry = logEntry as IMa5gTransactionLogEntry;
                     Id = ma5GLogEntry.GetUniqueId();
                     Date = ma5GLogEntry.GetDate();
-                    var action = ma5GLogEntry.GetAction();
-                    Action = action.ToString();
-                    var actionStatus = ma5GLogEntry.GetActionStatus();
-                    Status = actionStatus.ToString();
+                    Action = ma5GLogEntry.GetAction().ToString();
+                    Status = ma5GLogEntry.GetActionStatus().ToString();
                     UserId = ma5GLogEntry.GetUserId();
                     break;
 
