@@ -142,11 +142,11 @@ namespace Domain.DatabaseModels
             get
             {
                 // Plural only above one, so zero reads "0 qualification expired".
-                var quafiText = ExpiredQualificationsCount > 1 ? " qualifications" : " qualification";
+                var qualificationText = ExpiredQualificationsCount > 1 ? " qualifications" : " qualification";
 
                 // For example, a count of 3 gives "3 qualifications expired" and 1 gives "1
                 // qualification expired".
-                return ExpiredQualificationsCount.ToString() + quafiText + " expired";
+                return ExpiredQualificationsCount.ToString() + qualificationText + " expired";
             }
         }
 
