@@ -297,8 +297,8 @@ namespace GarnoTra
             {
                 if (finger != null)
                 {
-                    var bioDataIdentifier = finger.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
-                    AddBioData(ref maciRecord, bioDataIdentifier);
+                    var bioData = finger.ToBioData(BioDataIdentifier.BIOITEM_TYPE_UNDEFINED);
+                    AddBioData(ref maciRecord, bioData);
                 }
             }
         }
