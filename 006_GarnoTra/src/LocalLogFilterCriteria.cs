@@ -86,7 +86,7 @@ namespace GarnoTra
             if (LineCount != 0)
                 criteria.SetLogNbLine(LineCount);
             else
-                criteria.SetLogNbLine(8000);
+                criteria.SetLogNbLine(ValsaRenDevice.MA2G_MAX_LOG_LINES);
 
             // from which log line
             criteria.SetLogLineOffset(LineOffset);

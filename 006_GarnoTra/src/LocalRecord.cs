@@ -402,14 +402,14 @@ namespace GarnoTra
                 case "legacy_timemask": // legacy tag, of incorrect size and incorrect content, but needs to be accepted
                     // The mask is always 84 bytes: it starts as all 0xFF, the hex bytes overwrite
                     // it from the start, and anything past 84 bytes is cut off.
-                    var timeMask = new byte[84];
-                    for (int byteIndex = 0; byteIndex < 84; byteIndex++)
+                    var timeMask = new byte[ValsaRenDevice.MA2G_TIMEMASK_LENGTH];
+                    for (int byteIndex = 0; byteIndex < ValsaRenDevice.MA2G_TIMEMASK_LENGTH; byteIndex++)
                     {
                         timeMask[byteIndex] = 255;
                     }
 
                     byte[] hexaTmsk = Tools.HexadecimalStringToByteArray(pair.Value);
-                    Array.Copy(hexaTmsk, timeMask, (hexaTmsk.Length < 84) ? hexaTmsk.Length : 84);
+                    Array.Copy(hexaTmsk, timeMask, (hexaTmsk.Length < ValsaRenDevice.MA2G_TIMEMASK_LENGTH) ? hexaTmsk.Length : ValsaRenDevice.MA2G_TIMEMASK_LENGTH);
                     maciRecord.SetUserDataField(pair.Key, timeMask);
                     break;
                 case "legacy_extended_id":

@@ -52,19 +52,19 @@ namespace GarnoTra
             m_databaseFormatDefault100.SetBioDataMinCount(1);
             m_databaseFormatDefault100.SetBioDataMaxCount(2);
             m_databaseFormatDefault100.SetBioDataType(0);
-            m_databaseFormatDefault100.SetRecordIdMaxSize(24);
-            m_databaseFormatDefault100.AddField(new DatabaseField(MA2G_LAST_NAME_IDENTIFIER, 20));
-            m_databaseFormatDefault100.AddField(new DatabaseField(MA2G_FIRST_NAME_IDENTIFIER, 20));
+            m_databaseFormatDefault100.SetRecordIdMaxSize(MA2G_IDENTIFIER_MAX_LENGTH);
+            m_databaseFormatDefault100.AddField(new DatabaseField(MA2G_LAST_NAME_IDENTIFIER, MA2G_NAMES_MAX_LENGTH));
+            m_databaseFormatDefault100.AddField(new DatabaseField(MA2G_FIRST_NAME_IDENTIFIER, MA2G_NAMES_MAX_LENGTH));
 
             m_databaseFormatDefault500 = new DatabaseFormat();
             m_databaseFormatDefault500.SetBioDataMinCount(1);
             m_databaseFormatDefault500.SetBioDataMaxCount(2);
             m_databaseFormatDefault500.SetBioDataType(0);
-            m_databaseFormatDefault500.SetRecordIdMaxSize(24);
-            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_LAST_NAME_IDENTIFIER, 20));
-            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_FIRST_NAME_IDENTIFIER, 20));
-            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_ADMINISTRATOR_IDENTIFIER, 3));
-            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_TIMEMASK_IDENTIFIER, 84));
+            m_databaseFormatDefault500.SetRecordIdMaxSize(MA2G_IDENTIFIER_MAX_LENGTH);
+            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_LAST_NAME_IDENTIFIER, MA2G_NAMES_MAX_LENGTH));
+            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_FIRST_NAME_IDENTIFIER, MA2G_NAMES_MAX_LENGTH));
+            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_ADMINISTRATOR_IDENTIFIER, MA2G_ADMINISTRATOR_LENGTH));
+            m_databaseFormatDefault500.AddField(new DatabaseField(MA2G_TIMEMASK_IDENTIFIER, MA2G_TIMEMASK_LENGTH));
         }
         /// <summary>
         /// Add a new record to the local record set.
