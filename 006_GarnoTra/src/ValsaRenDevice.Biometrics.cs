@@ -89,7 +89,7 @@ namespace GarnoTra
                 using (maciRecord)
                 {
                     // Use the database
-                    using (DatabaseProxy maciDatabase = m_maciTerminal.CreateDatabaseProxy(0))        // We only support database instance 0.
+                    using (DatabaseProxy maciDatabase = m_maciTerminal.CreateDatabaseProxy(DEFAULT_DATABASE_ID))        // We only support database instance 0.
                     {
                         // Use the database format
                         using (DatabaseFormat maciDatabaseFormat = maciDatabase.GetFormat())
@@ -104,7 +104,7 @@ namespace GarnoTra
                                 biometricFormat,
                                 (uint)templateSize,
                                 (uint)templateCount,
-                                0,
+                                DEFAULT_DATABASE_ID,
                                 (uint)timeoutSeconds
                                 ))
                             {
@@ -345,11 +345,11 @@ namespace GarnoTra
                 // Identify the user
                 SetBioParameters(bioParams);
 
-                using (DatabaseProxy maciDatabase = m_maciTerminal.CreateDatabaseProxy(0))        // We only support database instance 0.
+                using (DatabaseProxy maciDatabase = m_maciTerminal.CreateDatabaseProxy(DEFAULT_DATABASE_ID))        // We only support database instance 0.
                 {
                     using (DatabaseFormat maciDatabaseFormat = maciDatabase.GetFormat())
                     {
-                        using (IdentificationResult identificationResult = m_maciBioManager.Identify(0, maciDatabaseFormat, (uint)matchingThreshold, ReturnMatchingScore.RALSALIO_RETURN_MATCHING_SCORE_NDVALUE, (uint)timeoutSeconds))
+                        using (IdentificationResult identificationResult = m_maciBioManager.Identify(DEFAULT_DATABASE_ID, maciDatabaseFormat, (uint)matchingThreshold, ReturnMatchingScore.RALSALIO_RETURN_MATCHING_SCORE_NDVALUE, (uint)timeoutSeconds))
                         {
                             IIdentificationResult maciIdentificationResult = identificationResult;
                             BiometricStatus identificationStatus = maciIdentificationResult.GetStatus();

@@ -896,7 +896,7 @@ namespace GarnoTra
                 {
                     // The proxy is created once and reused on later calls; only the record set and
                     // the format are rebuilt each time.
-                    m_maciDatabaseProxy = m_maciTerminal.CreateDatabaseProxy(0);
+                    m_maciDatabaseProxy = m_maciTerminal.CreateDatabaseProxy(DEFAULT_DATABASE_ID);
                     WriteLog(LogLevel.VERBOSE, "DatabaseProxy created.");
                 }
 
