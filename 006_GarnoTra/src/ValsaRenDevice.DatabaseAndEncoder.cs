@@ -989,7 +989,7 @@ namespace GarnoTra
                 // The identifier, key settings, cipher and diversification are applied to the
                 // pending application just before it is added, overwriting any earlier values.
                 m_encoderDesfireApp.SetApplicationId(id);
-                m_encoderDesfireApp.SetApplicationKeySettings(15);
+                m_encoderDesfireApp.SetApplicationKeySettings(APPLICATION_MASTER_KEY_SETTINGS);
                 m_encoderDesfireApp.SetCipherAlgo(algo);
                 // The application is diversified with the NXP MAC algorithm only when requested.
                 m_encoderDesfireApp.SetDiversifyAlgo(diversify ? ContactlessDiversifyAlgo.CONTACTLESS_DIVERSIFY_ALGO_NXP_MAC : ContactlessDiversifyAlgo.CONTACTLESS_DIVERSIFY_ALGO_NONE);
@@ -1047,7 +1047,7 @@ namespace GarnoTra
             // The master key identifier depends on the terminal protocol and the algorithm. It can
             // be uint.MaxValue when GetKeyId finds no match.
             m_encoderDesfireProfile.SetCardMasterKeyId(GetKeyId(id, algo));
-            m_encoderDesfireProfile.SetCardKeySettings(15);
+            m_encoderDesfireProfile.SetCardKeySettings(CARD_KEY_SETTINGS);
             m_encoderDesfireProfile.SetCipherAlgo(algo);
             // The diversify_master flag both chooses the algorithm here and sets the PICC flag
             // below. The two stay consistent.
@@ -1061,9 +1061,9 @@ namespace GarnoTra
             if (diversify_app == false)
                 card_parameters |= SPECIAL_PARAMETERS_NO_APP_DIVERSIFICATION;
             if (format_on_write == false)
-                card_parameters |= 1;
+                card_parameters |= SPECIAL_PARAMETERS_NO_CARD_FORMAT_ON_WRITE;
             if (rotate_on_read == false)
-                card_parameters |= 2;
+                card_parameters |= SPECIAL_PARAMETERS_NO_KEY_ROTATION_ON_READ;
             m_encoderDesfireProfile.SetSpecialParameters(card_parameters);
         }
         #endregion
