@@ -631,7 +631,7 @@ namespace GarnoTra
                 return;
             }
 
-            if (bitDepth != 8)
+            if (bitDepth != GRAYSCALE_DEPTH_IN_BITS_PER_PIXEL)
             {
                 return;
             }

@@ -445,9 +445,9 @@ namespace GarnoTra
                 IFileDetails diagnosticFile = new Ma5gFileDetails(string.Empty, FileType.DIAGNOSTIC_INFO, FileSubType.UNKNOWN_SUB_TYPE, FileAction.NOTHING);
 
                 // Increase throughput timeout
-                if (ConnectionTimeoutInMs < TimeSpan.FromSeconds(120).TotalMilliseconds)
+                if (ConnectionTimeoutInMs < DIAGNOSTIC_TIMEOUT_MILLISECONDS)
                 {
-                    m_maciTerminal.SetTimeoutInMs((uint)TimeSpan.FromSeconds(120).TotalMilliseconds);
+                    m_maciTerminal.SetTimeoutInMs(DIAGNOSTIC_TIMEOUT_MILLISECONDS);
                 }
 
                 // Transfer the diagnostic file
