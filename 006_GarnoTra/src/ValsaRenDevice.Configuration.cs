@@ -276,7 +276,7 @@ namespace GarnoTra
                     // Profile version "3" is the value this class writes when it enables TLS, so
                     // only that value counts as TLS being on; any other version leaves
                     // is_tls_enabled false.
-                    is_tls_enabled = (sValueFromTerminal == "3");
+                    is_tls_enabled = (sValueFromTerminal == MA2G_ENABLE_TLSV1);
                 }
             }
             #endregion // is_tls_enabled
@@ -451,9 +451,9 @@ namespace GarnoTra
 
             if (isMa2G)
             {
-                dicoConf.Add(MA2G_REMOTE_TCP_ENABLED, "1");
+                dicoConf.Add(MA2G_REMOTE_TCP_ENABLED, ENABLED);
                 dicoConf.Add(MA2G_REMOTE_SSL_PORT, sTcpPortStringValueFromTerminal);
-                dicoConf.Add(MA2G_REMOTE_SSL_ENABLED, "1");
+                dicoConf.Add(MA2G_REMOTE_SSL_ENABLED, ENABLED);
 
                 // we don't set peer authentication if we are in legacy mode
                 if (!IsSigmaInLegacyRalsalioMode)
@@ -467,25 +467,25 @@ namespace GarnoTra
                             dicoConf.Add(MA2G_PROFILE0_NAME, MA2G_SERVER_PROFILE_NAME);
                             dicoConf.Add(MA2G_PROFILE0_CERT, MA2G_OWN_CERTIFICATE);
                             dicoConf.Add(MA2G_PROFILE0_CA, MA2G_PEER_CA);
-                            dicoConf.Add(MA2G_PROFILE0_VERSION, "3");
+                            dicoConf.Add(MA2G_PROFILE0_VERSION, MA2G_ENABLE_TLSV1);
                             break;
                         case 1:
                             dicoConf.Add(MA2G_PROFILE1_NAME, MA2G_SERVER_PROFILE_NAME);
                             dicoConf.Add(MA2G_PROFILE1_CERT, MA2G_OWN_CERTIFICATE);
                             dicoConf.Add(MA2G_PROFILE1_CA, MA2G_PEER_CA);
-                            dicoConf.Add(MA2G_PROFILE1_VERSION, "3");
+                            dicoConf.Add(MA2G_PROFILE1_VERSION, MA2G_ENABLE_TLSV1);
                             break;
                         default:
                             return false;
                     }
-                    dicoConf.Add(MA2G_REMOTE_PEER_AUTH, "1");
-                    dicoConf.Add(MA2G_REMOTE_SESSION_CACHE, "1");
+                    dicoConf.Add(MA2G_REMOTE_PEER_AUTH, ENABLED);
+                    dicoConf.Add(MA2G_REMOTE_SESSION_CACHE, ENABLED);
                 }
             }
             else
             {
-                dicoConf.Add(MA5G_TCP_COMM, "1");
-                dicoConf.Add(MA5G_SECURE_MODE, "1");
+                dicoConf.Add(MA5G_TCP_COMM, ENABLED);
+                dicoConf.Add(MA5G_SECURE_MODE, ENABLED);
             }
             // A failure reported by SetConfiguration is returned as false and success is not logged.
             if (!SetConfiguration(dicoConf))
@@ -515,11 +515,11 @@ namespace GarnoTra
             IDictionary<string, string> dicoConf = new Dictionary<string, string>();
             if (m_terminalAppProtocol == ApplicationProtocol.LegacyRalsalioProtocol)
             {
-                dicoConf.Add(MA2G_REMOTE_TCP_ENABLED, "0");
+                dicoConf.Add(MA2G_REMOTE_TCP_ENABLED, DISABLED);
             }
             else
             {
-                dicoConf.Add(MA5G_TCP_COMM, "0");
+                dicoConf.Add(MA5G_TCP_COMM, DISABLED);
             }
 
             return SetConfiguration(dicoConf);
