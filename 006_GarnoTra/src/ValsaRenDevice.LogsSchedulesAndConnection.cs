@@ -540,7 +540,7 @@ namespace GarnoTra
             m_terminalIsUpgradeable = default;
             m_terminalFamily = default;
             m_databaseHasPrivateFields = false;
-            ((IDisposable)m_maciTerminal)?.Dispose();
+            m_maciTerminal?.Dispose();
             m_maciTerminal = new Terminal();
             // The keylog is flushed after the terminal is disposed, so any secrets reported up to
             // the end of that session are included.

@@ -805,7 +805,7 @@ namespace GarnoTra
                 var fw_version = GetDescriptorValueOrDefault("FW_VERSION", string.Empty).Split('.')[2].Split(' ')[0];
                 if (int.TryParse(fw_version, out var ma_revision))
                 {
-                    return ma_revision - (int) revision;
+                    return ma_revision - revision;
                 }
 
                 // An unreadable revision is treated as 0, so any requested revision above 0
