@@ -30,6 +30,7 @@ namespace GarnoTra
             URI = string.Format("{0}{1}", Tools.URI_BASE64_STRING, Convert.ToBase64String(data));
             Format = format;
             Quality = null;
+            Identifier = identifier;
         }
 
 
@@ -38,6 +39,7 @@ namespace GarnoTra
             URI = uri;
             Format = format;
             Quality = null;
+            Identifier = identifier;
         }
 
 
@@ -46,6 +48,7 @@ namespace GarnoTra
             URI = uri;
             Format = format;
             Quality = quality;
+            Identifier = identifier;
         }
 
 
@@ -85,15 +88,15 @@ namespace GarnoTra
             // which gives 0xFE again when the extension is unknown.
             BioDataFormat format = Format != (BioDataFormat)0xFE ? Format : ExtensionToBioDataFormat(URI);
 
-            // Only this branch passes defaultIdentifier. The other branch builds BioData from
-            // data, type and format alone.
+            // Identifier 0 means unset, so the caller's defaultIdentifier is used.
+            BioDataIdentifier identifier = Identifier != (BioDataIdentifier)0 ? Identifier : defaultIdentifier;
             if (Quality.HasValue)
             {
-                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format, defaultIdentifier, Quality.Value);
+                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format, identifier, Quality.Value);
             }
             else
             {
-                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format);
+                return new BioData(new ByteVector(data), BioDataType.BL_FACE_RAW_IMAG, format, identifier);
             }
         }
 

@@ -139,6 +139,17 @@ public class DatabaseProxyTabTests : IDisposable
         Assert.Equal(BioDataFormatName("PK_COMP_V2"), user.FirstFinger.Format);
     }
 
+    [Fact]
+    public void AFaceIsStoredOnAVisionPassTerminalWithItsIdentifier()
+    {
+        Open(22007, "SIGMA", state => state["Peripherals"] = new JArray("Ethernet", "CAP_MORPHOSMART_CAMERA"));
+        m_ui.Get<ComboBox>("comboDbFinger1Id").SelectedItem = "BIOITEM_TYPE_FACE";
+        Build("1", Template("f7"));
+        m_ui.Click("btnAddUsers_Click");
+        var face = m_ui.State["Databases"]["0"]["Records"].Single()["m_bioData"].Single();
+        Assert.Equal((int)Ralsalio.ValsaRen.Maci.BioDataIdentifier.BIOITEM_TYPE_FACE, (int)face["m_identifier"]);
+    }
+
     private static Ralsalio.ValsaRen.Maci.BioDataFormat BioDataFormatName(string name) =>
         (Ralsalio.ValsaRen.Maci.BioDataFormat)Enum.Parse(typeof(Ralsalio.ValsaRen.Maci.BioDataFormat), name);
 
